@@ -1,0 +1,99 @@
+namespace Secretariat
+{
+    partial class FormLookUpPerson
+    {
+        private System.ComponentModel.IContainer components = null;
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        private void InitializeComponent()
+        {
+            this.components = new System.ComponentModel.Container();
+            Janus.Windows.GridEX.GridEXLayout grdPerson_DesignTimeLayout = new Janus.Windows.GridEX.GridEXLayout();
+            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(FormLookUpPerson));
+            this.btnOk = new System.Windows.Forms.Button();
+            this.grdPerson = new Janus.Windows.GridEX.GridEX();
+            this.bsPerson = new System.Windows.Forms.BindingSource(this.components);
+            ((System.ComponentModel.ISupportInitialize)(this.grdPerson)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.bsPerson)).BeginInit();
+            this.SuspendLayout();
+            // 
+            // btnOk
+            // 
+            this.btnOk.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
+            this.btnOk.Location = new System.Drawing.Point(522, 405);
+            this.btnOk.Margin = new System.Windows.Forms.Padding(3, 2, 3, 2);
+            this.btnOk.Name = "btnOk";
+            this.btnOk.Size = new System.Drawing.Size(83, 26);
+            this.btnOk.TabIndex = 35;
+            this.btnOk.Text = "انتخاب";
+            this.btnOk.UseVisualStyleBackColor = true;
+            this.btnOk.Click += new System.EventHandler(this.btnOk_Click);
+            // 
+            // grdPerson
+            // 
+            this.grdPerson.AllowEdit = Janus.Windows.GridEX.InheritableBoolean.False;
+            this.grdPerson.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) 
+            | System.Windows.Forms.AnchorStyles.Left) 
+            | System.Windows.Forms.AnchorStyles.Right)));
+            this.grdPerson.CellSelectionMode = Janus.Windows.GridEX.CellSelectionMode.EntireRow;
+            this.grdPerson.ColumnAutoResize = true;
+            this.grdPerson.DataSource = this.bsPerson;
+            this.grdPerson.DefaultFilterRowComparison = Janus.Windows.GridEX.FilterConditionOperator.Contains;
+            grdPerson_DesignTimeLayout.LayoutString = resources.GetString("grdPerson_DesignTimeLayout.LayoutString");
+            this.grdPerson.DesignTimeLayout = grdPerson_DesignTimeLayout;
+            this.grdPerson.EnterKeyBehavior = Janus.Windows.GridEX.EnterKeyBehavior.None;
+            this.grdPerson.FilterMode = Janus.Windows.GridEX.FilterMode.Automatic;
+            this.grdPerson.Font = new System.Drawing.Font("Tahoma", 9.75F);
+            this.grdPerson.GroupByBoxVisible = false;
+            this.grdPerson.HeaderFormatStyle.TextAlignment = Janus.Windows.GridEX.TextAlignment.Center;
+            this.grdPerson.Location = new System.Drawing.Point(12, 11);
+            this.grdPerson.Name = "grdPerson";
+            this.grdPerson.RecordNavigator = true;
+            this.grdPerson.RowFormatStyle.BackColor = System.Drawing.SystemColors.Menu;
+            this.grdPerson.RowFormatStyle.BackColorGradient = System.Drawing.Color.White;
+            this.grdPerson.RowHeaderContent = Janus.Windows.GridEX.RowHeaderContent.RowPosition;
+            this.grdPerson.RowHeaders = Janus.Windows.GridEX.InheritableBoolean.True;
+            this.grdPerson.Size = new System.Drawing.Size(593, 385);
+            this.grdPerson.TabIndex = 34;
+            this.grdPerson.TableHeaderFormatStyle.BackColor = System.Drawing.Color.White;
+            this.grdPerson.TableHeaderFormatStyle.BackColorGradient = System.Drawing.Color.White;
+            this.grdPerson.TableHeaders = Janus.Windows.GridEX.InheritableBoolean.Default;
+            this.grdPerson.VisualStyle = Janus.Windows.GridEX.VisualStyle.Office2007;
+            this.grdPerson.VisualStyleAreas.HeadersStyle = Janus.Windows.GridEX.VisualStyle.Office2007;
+            this.grdPerson.VisualStyleAreas.ScrollBarsStyle = Janus.Windows.GridEX.VisualStyle.Office2007;
+            this.grdPerson.DoubleClick += new System.EventHandler(this.grdPerson_DoubleClick);
+            this.grdPerson.KeyDown += new System.Windows.Forms.KeyEventHandler(this.GrdPerson_KeyDown);
+            // 
+            // bsPerson
+            // 
+            this.bsPerson.DataSource = typeof(JalnovoPayrollModel.EmployModel);
+            // 
+            // FormLookUpPerson
+            // 
+            this.AutoScaleDimensions = new System.Drawing.SizeF(7F, 16F);
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.ClientSize = new System.Drawing.Size(617, 443);
+            this.Controls.Add(this.btnOk);
+            this.Controls.Add(this.grdPerson);
+            this.Name = "FormLookUpPerson";
+            this.Text = "انتخاب شخص";
+            this.Load += new System.EventHandler(this.FormLookUpPerson_Load);
+            ((System.ComponentModel.ISupportInitialize)(this.grdPerson)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.bsPerson)).EndInit();
+            this.ResumeLayout(false);
+
+        }
+
+        private System.Windows.Forms.Button btnOk;
+        private Janus.Windows.GridEX.GridEX grdPerson;
+        private System.Windows.Forms.BindingSource bsPerson;
+    }
+}
