@@ -1,5 +1,7 @@
 using Newtonsoft.Json;
 using NopSharp.Models;
+using NortaLor;
+using NortaLor.Models;
 using System.Collections.Generic;
 
 namespace NopSharp.Factories
