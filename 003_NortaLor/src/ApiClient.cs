@@ -7,8 +7,8 @@ using System.Text;
 namespace NortaLor
 {
     /// <summary>
-    /// Sends every request with a form-encoded body and returns the raw response text; parsing is
-    /// left to the caller.
+    /// Sends every request but a GET with a form-encoded body, the access token as a Bearer header,
+    /// and returns the raw response text; parsing is left to the caller.
     /// </summary>
     public class ApiClient
     {
@@ -28,24 +28,27 @@ namespace NortaLor
         }
 
         /// <summary>
-        /// callParams is turned into the body with ToString(), so it must be non-null and already
-        /// form-encoded.
+        /// callParams is turned into the body with ToString(), so for any method but GET it must be
+        /// non-null and already form-encoded.
         /// </summary>
         public object Call(HttpMethods method, string path, object callParams)
         {
             var url = _serverUrl + path;
             var restRequest = WebRequest.Create(url);
             restRequest.Method = method.ToString();
-            // A NameValueCollection passed through Get goes through ToString() as well, so it is
-            // not encoded as key=value pairs here.
-            var postData = Encoding.UTF8.GetBytes(callParams.ToString());
-            restRequest.ContentType = DefaultContentType;
-            // ContentLength is the UTF-8 byte count, not the character count; for example "a=é" is
-            // 3 characters but 4 bytes.
-            restRequest.ContentLength = postData.Length;
-            Stream requestWriter = restRequest.GetRequestStream();
-            requestWriter.Write(postData, 0, postData.Length);
-            requestWriter.Close();
+            if (!string.IsNullOrEmpty(_accessToken))
+                restRequest.Headers[HttpRequestHeader.Authorization] = "Bearer " + _accessToken;
+            if (method != HttpMethods.Get)
+            {
+                var postData = Encoding.UTF8.GetBytes(callParams.ToString());
+                restRequest.ContentType = DefaultContentType;
+                // ContentLength is the UTF-8 byte count, not the character count; for example "a=é" is
+                // 3 characters but 4 bytes.
+                restRequest.ContentLength = postData.Length;
+                Stream requestWriter = restRequest.GetRequestStream();
+                requestWriter.Write(postData, 0, postData.Length);
+                requestWriter.Close();
+            }
 
             // A non-success status code makes GetResponse throw a WebException, so the lines below
             // only run for successful responses.
@@ -68,7 +71,6 @@ namespace NortaLor
 
         public object Get(string path)
         {
-            // Passing null makes Call throw when it calls ToString() on callParams.
             return Get(path, null);
         }
 

@@ -1,0 +1,18 @@
+namespace DORSANEX.CommonLibrary
+{
+    /// <summary>
+    /// The program AutoBatiz starts and the pieces of its .exe.config; @@CNN stands for the encrypted connection string.
+    /// </summary>
+    public static class ConfigContent
+    {
+        public const string ExeFileName = "Secretariat";
+
+        public const string StartFile = "<?xml version=\"1.0\" encoding=\"utf-8\"?>\r\n<configuration>\r\n  <connectionStrings>";
+
+        public const string ConfigSqlCon = "    <add name=\"SQLCONFIG\" connectionString=\"@@CNN\" providerName=\"System.Data.SqlClient\" />";
+
+        public const string SqlCon = "    <add name=\"SqlCon\" connectionString=\"@@CNN\" providerName=\"System.Data.SqlClient\" />";
+
+        public const string EndFile = "  </connectionStrings>\r\n  <startup>\r\n    <supportedRuntime version=\"v4.0\" sku=\".NETFramework,Version=v4.8\" />\r\n  </startup>\r\n</configuration>";
+    }
+}
