@@ -30,8 +30,8 @@ namespace Secretariat
 
         private void btnBackup_Click(object sender, System.EventArgs e)
         {
-            // The catalog comes from DORSANEXBackupRestore's own CGolobalValue. Program sets only
-            // the payroll and CGlobalValue copies.
+            // The catalog Program set: DORSANEXBackupRestore's CGolobalValue shares CGlobalValue's
+            // values.
             DORSANEXBackupRestore.FormBackUp frm = new DORSANEXBackupRestore.FormBackUp(DORSANEXBackupRestore.CGolobalValue.sqlcatalog);
             frm.ShowDialog();
 

@@ -1,0 +1,7 @@
+namespace BuyAndSale
+{
+    /// <summary>Alias of Secretariat.CGlobalValue (GuCode).</summary>
+    public class CGolobalValue : Secretariat.CGlobalValue
+    {
+    }
+}

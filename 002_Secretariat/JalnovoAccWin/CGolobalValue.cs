@@ -1,0 +1,7 @@
+namespace JalnovoAccWin
+{
+    /// <summary>Alias of Secretariat.CGlobalValue (sqlconectionString).</summary>
+    public class CGolobalValue : Secretariat.CGlobalValue
+    {
+    }
+}
