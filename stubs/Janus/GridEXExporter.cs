@@ -25,11 +25,11 @@ namespace Janus.Windows.GridEX.Export
             {
                 w.WriteStartDocument();
                 w.WriteProcessingInstruction("mso-application", "progid=\"Excel.Sheet\"");
-                w.WriteStartElement("Workbook", Ss);
+                w.WriteStartElement("", "Workbook", Ss);
                 w.WriteAttributeString("xmlns", "ss", null, Ss);
-                w.WriteStartElement("Worksheet", Ss);
-                w.WriteAttributeString("Name", Ss, string.IsNullOrEmpty(GridEX.Name) ? "Sheet1" : GridEX.Name);
-                w.WriteStartElement("Table", Ss);
+                w.WriteStartElement("", "Worksheet", Ss);
+                w.WriteAttributeString("ss", "Name", Ss, string.IsNullOrEmpty(GridEX.Name) ? "Sheet1" : GridEX.Name);
+                w.WriteStartElement("", "Table", Ss);
                 Row(w, cols.Select(c => (object)c.Caption));
                 foreach (var r in GridEX.GetRows())
                     Row(w, cols.Select(c => r.Cells[c].Value is object v && !(v is DBNull) && IsNumber(v) ? v : GridEX.FormattedText(c, r.Cells[c].Value)));
@@ -46,12 +46,12 @@ namespace Janus.Windows.GridEX.Export
 
         static void Row(XmlWriter w, System.Collections.Generic.IEnumerable<object> values)
         {
-            w.WriteStartElement("Row", Ss);
+            w.WriteStartElement("", "Row", Ss);
             foreach (object v in values)
             {
-                w.WriteStartElement("Cell", Ss);
-                w.WriteStartElement("Data", Ss);
-                w.WriteAttributeString("Type", Ss, IsNumber(v) ? "Number" : "String");
+                w.WriteStartElement("", "Cell", Ss);
+                w.WriteStartElement("", "Data", Ss);
+                w.WriteAttributeString("ss", "Type", Ss, IsNumber(v) ? "Number" : "String");
                 w.WriteString(IsNumber(v) ? Convert.ToString(v, CultureInfo.InvariantCulture) : Convert.ToString(v) ?? "");
                 w.WriteEndElement();
                 w.WriteEndElement();

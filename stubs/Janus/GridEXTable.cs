@@ -75,9 +75,9 @@ namespace Janus.Windows.GridEX
         public int Position
         {
             get => Col?.DisplayIndex ?? pos;
-            set { pos = value; if (Col?.DataGridView != null) Col.DisplayIndex = Math.Max(0, Math.Min(value, Col.DataGridView.Columns.Count - 1)); }
+            set { pos = value; if (Col?.DataGridView != null) Table.GridEX.MoveColumn(this, value); }
         }
-        internal int StoredPosition => pos;
+        internal int StoredPosition { get => pos; set => pos = value; }
         public string FormatString { get => formatString; set { formatString = value; if (Col != null) Col.DefaultCellStyle.Format = value; } }
         public string TotalFormatString { get => totalFormatString; set { totalFormatString = value; Table?.GridEX.UpdateTotals(); } }
         public AggregateFunction AggregateFunction { get => aggregate; set { aggregate = value; Table?.GridEX.UpdateTotals(); } }

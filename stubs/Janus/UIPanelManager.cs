@@ -87,7 +87,7 @@ namespace Janus.Windows.UI.Dock
     {
         readonly Panel caption = new Panel { Dock = DockStyle.Top, Height = 20, BackColor = SystemColors.ActiveCaption };
         readonly Label captionText = new Label { Dock = DockStyle.Fill, TextAlign = ContentAlignment.MiddleCenter, ForeColor = SystemColors.ActiveCaptionText };
-        readonly Button closeButton = new Button { Dock = DockStyle.Left, Width = 20, Text = "×", FlatStyle = FlatStyle.Flat };
+        readonly Button closeButton = new Button { Dock = DockStyle.Left, Width = 20, Text = "x", FlatStyle = FlatStyle.Flat };
         InheritableBoolean captionVisible, closeButtonVisible;
         bool closed;
         Form floatForm;
