@@ -7,7 +7,6 @@ using System.Data.SqlClient;
 using SecretariatModel;
 using SecretariatDAL;
 using DORSANEX.CommonLibrary;
-using UserAccessDAL;
 
 namespace Secretariat
 {

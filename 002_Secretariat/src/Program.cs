@@ -253,6 +253,7 @@ namespace Secretariat
                 //PayRoll
                 JalnovoPayroll.CGolobalValue.GuCode = CGlobalValue.User.GUserID;
                 BussAndSale.GuCode = CGlobalValue.User.GUserID;
+                DPA.CommonLibrary.AHelper.GuCode = CGlobalValue.User.GUserID;
 
                 // Takes the first four characters of the converted date as the year. The converted
                 // text must start with a four-digit year, otherwise Parse throws.

@@ -28,7 +28,6 @@ using Janus.Windows.GridEX;
 using MirroredControls;
 
 using JalnovoAccWin;
-using DatabaseButon;
 
 using Janus.Data;
 using DORSANEXLogic;

@@ -5,7 +5,6 @@ using DPA.CommonLibrary;
 using SecretariatBLL;
 using SecretariatDAL;
 using SecretariatModel;
-using ArgessCommon;
 using System;
 using System.Data.SqlClient;
 using UserAccess;
