@@ -6,7 +6,7 @@ using SecretariatDAL;
 namespace ArgessAccBusiness
 {
     /// <summary>Saved grid column layouts: per template (TemplateID), or per user, form and grid when there is no template.</summary>
-    public class FormsPropertiesBLL
+    public partial class FormsPropertiesBLL
     {
         public void Insert_UpdateGridEx(List<FormGridExPropertiesModel> list, Guid GuCode, string DatabaseName)
         {

@@ -17,7 +17,11 @@ namespace ArgessAccModel
 
     public class FormPropertyTemplatesModel
     {
+        [System.ComponentModel.Browsable(false)]
         public Guid TemplateID { get; set; }
+        [System.ComponentModel.DisplayName("نام قالب")]
         public string TemplateName { get; set; }
+        [System.ComponentModel.DisplayName("پیش فرض")]
+        public bool IsDefault { get; set; }
     }
 }

@@ -7,7 +7,7 @@ using EmployModel = JalnovoPayrollModel.EmployModel;
 namespace SecretariatDAL
 {
     /// <summary>Letter subjects: a tree whose codes grow by 3 characters a level.</summary>
-    public static class SubjectDAL
+    public static partial class SubjectDAL
     {
         public static string SelectNameByCode(string sCode)
         {
@@ -38,7 +38,7 @@ namespace SecretariatDAL
     }
 
     /// <summary>The secretariat's settings (dabirkhane): letter numbering and default positions.</summary>
-    public static class SettingsDAL
+    public static partial class SettingsDAL
     {
         public static Guid Insert(SettingsModel model)
         {
@@ -74,7 +74,7 @@ WHERE GSettingsID = @GSettingsID", Args(model.GSettingsID, model));
         }
     }
 
-    public static class GenerateLetterNoDAL
+    public static partial class GenerateLetterNoDAL
     {
         /// <summary>The parts (^Year, ^Serial, ...) of the settings' letter-number format, in order.</summary>
         public static List<GenerateLetterNoModel> SelectAll(Guid GSettingsID)
@@ -83,7 +83,7 @@ WHERE GSettingsID = @GSettingsID", Args(model.GSettingsID, model));
         }
     }
 
-    public static class TemplateDAL
+    public static partial class TemplateDAL
     {
         public static List<TemplateModel> SelectAll(SqlConnection sqlcon, SqlTransaction sqlTran, string DatabaseName)
         {

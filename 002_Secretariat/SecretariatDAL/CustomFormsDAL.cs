@@ -7,7 +7,7 @@ using SecretariatModel;
 namespace SecretariatDAL
 {
     /// <summary>Custom forms (SecCustomForms): each keeps its records in its own table, one column a field, keyed by GTableID.</summary>
-    public static class SecCustomFormsDAL
+    public static partial class SecCustomFormsDAL
     {
         /// <summary>A reader over the form's ProcessFile (workflow XAML) and TableName; reading it to the end closes its connection.</summary>
         public static IDataReader GetProcessFile(Guid GFormID, SqlConnection sqlcon, SqlTransaction sqlTran, string DatabaseName)
@@ -23,6 +23,8 @@ namespace SecretariatDAL
         public static Guid CreateField(SecCustomFormsDetailModel detail, SecCustomFormsModel form, string formMode, int i, int fieldSize)
         {
             Guid id = detail.GFieldsID;
+            // A dependent field (8) asks no name: its column is named after the list column it shows, filled from its list's table.
+            if (detail.FieldTypeCode == 8) { detail.FieldName = detail.DependFieldName; detail.DependFieldType = detail.DependFieldType == 0 ? 1 : detail.DependFieldType; }
             object args = new
             {
                 GFieldsID = formMode == FormMode.Insert.ToString() ? (id = Guid.NewGuid()) : id, detail.GFormID, detail.FieldName, detail.FieldCaption, detail.FieldTypeCode,
@@ -73,10 +75,11 @@ GParentFieldsID, Command, DependFieldType, FieldOrder, IsVisible, IsEnabled) VAL
                 new { GFormID, GFieldsID }, sqlcon, sqlTran, DatabaseName);
         }
 
-        /// <summary>The dependent fields (type 8) filled from the list field GFieldsID.</summary>
+        /// <summary>The dependent fields (type 8) filled from the list field GFieldsID: those over the same list.</summary>
         public static List<SecCustomFormsDetailModel> SelectDependField(Guid GFormID, Guid GFieldsID, SqlConnection sqlcon, SqlTransaction sqlTran, string DatabaseName)
         {
-            return Comon.Query<SecCustomFormsDetailModel>(Select + "AND d.GParentFieldsID = @GFieldsID ORDER BY d.FieldOrder", new { GFormID, GFieldsID }, sqlcon, sqlTran, DatabaseName);
+            return Comon.Query<SecCustomFormsDetailModel>(Select + @"AND d.FieldTypeCode = 8 AND d.GSecCustomFormsListMasterID =
+(SELECT p.GSecCustomFormsListMasterID FROM SecCustomFormsDetail p WHERE p.GFieldsID = @GFieldsID) ORDER BY d.FieldOrder", new { GFormID, GFieldsID }, sqlcon, sqlTran, DatabaseName);
         }
     }
 
@@ -114,7 +117,7 @@ GParentFieldsID, Command, DependFieldType, FieldOrder, IsVisible, IsEnabled) VAL
         }
     }
 
-    public static class SecCustomValueDAL
+    public static partial class SecCustomValueDAL
     {
         /// <summary>
         /// The stored values of record GTableID of the form's table, one per column. FieldValue is the stored text ("True"/"False"

@@ -5,13 +5,13 @@ using SecretariatModel;
 
 namespace SecretariatDAL
 {
-    public static class LettersDAL
+    public static partial class LettersDAL
     {
         /// <summary>The inner letters (LetterKind.InnerLetter) the employee sent or received, newest first.</summary>
         public static List<LettersModel> SelectAllInnerLetters(Guid GempID)
         {
-            return Comon.Query<LettersModel>(@"SELECT l.*, s.sName, r.empName + ' ' + r.empFamily AS ReceiverName, se.empName + ' ' + se.empFamily AS SenderName
-FROM Letters l LEFT JOIN Subject s ON l.GSubjectID = s.GsID
+            return Comon.Query<LettersModel>(@"SELECT l.*, s.sName, k.kName, r.empName + ' ' + r.empFamily AS ReceiverName, se.empName + ' ' + se.empFamily AS SenderName
+FROM Letters l LEFT JOIN Subject s ON l.GSubjectID = s.GsID LEFT JOIN Kelase k ON l.GKelaseID = k.GkID
 LEFT JOIN tblEmploy r ON l.GReceiverID = r.GempID LEFT JOIN tblEmploy se ON l.GSenderID = se.GempID
 WHERE l.LetterKind = @LetterKind AND (l.GSenderID = @GempID OR l.GReceiverID = @GempID)
 ORDER BY l.LetterYear DESC, l.LetterNo DESC", new { GempID, LetterKind = (int)LetterKind.InnerLetter });
@@ -30,7 +30,7 @@ ORDER BY l.LetterYear DESC, l.LetterNo DESC", new { GempID, LetterKind = (int)Le
         }
     }
 
-    public static class ErjahDAL
+    public static partial class ErjahDAL
     {
         public static ErjahModel Select(Guid GErjahID)
         {

@@ -99,7 +99,7 @@ FROM UserKartabl k INNER JOIN tblEmploy e ON k.GPersonID = e.GempID WHERE k.GUse
         }
     }
 
-    public static class MessageGroupMasterDAL
+    public static partial class MessageGroupMasterDAL
     {
         /// <summary>The message groups the user made.</summary>
         public static List<MessageGroupMasterModel> SelectAll(Guid GUserID, SqlConnection sqlcon, SqlTransaction sqlTran, string DatabaseName)

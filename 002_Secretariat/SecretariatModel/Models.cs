@@ -11,7 +11,7 @@ namespace SecretariatModel
         public string FullName { get; set; }
     }
 
-    public class StructuresModel
+    public partial class StructuresModel
     {
         public Guid GstID { get; set; }
         public string stCode { get; set; }
@@ -250,7 +250,7 @@ namespace SecretariatModel
         public string FieldTypeName { get; set; }
     }
 
-    public class ErjahModel
+    public partial class ErjahModel
     {
         public Guid GErjahID { get; set; }
         public Guid GLetterID { get; set; }
@@ -274,7 +274,7 @@ namespace SecretariatModel
         public Guid BMName { get; set; }
     }
 
-    public class LettersModel
+    public partial class LettersModel
     {
         public Guid GLetterID { get; set; }
         public int LetterNo { get; set; }

@@ -3,8 +3,9 @@ using System.Collections.Generic;
 using System.Data;
 using System.Data.SqlClient;
 using System.IO;
+using System.Linq;
 using System.Runtime.DurableInstancing;
-using System.Runtime.Serialization;
+using System.Runtime.Serialization.Formatters.Binary;
 using System.Threading;
 using System.Xml.Linq;
 using DORSANEX.CommonLibrary;
@@ -103,10 +104,10 @@ namespace Secretariat
                 Stream mem = new MemoryStream(buffer, 0, buffer.Length);
                 mem.Position = 0;
 
-                NetDataContractSerializer deserializer = new NetDataContractSerializer();
-                // Must match the shape SaveInSqlServer writes: a dictionary of XName to raw
-                // values.
-                IDictionary<XName, object> stored = (IDictionary<XName, object>)deserializer.Deserialize(mem);
+                BinaryFormatter deserializer = new BinaryFormatter();
+                // Must match the shape SaveInSqlServer writes: raw values keyed by the XName's
+                // expanded text.
+                IDictionary<XName, object> stored = ((Dictionary<string, object>)deserializer.Deserialize(mem)).ToDictionary(k => XName.Get(k.Key), k => k.Value);
                 mem.Dispose();
 
                 foreach (KeyValuePair<XName, object> item in stored)
@@ -141,9 +142,9 @@ namespace Secretariat
                     lastUpdate = string.Format("{0} {1}", AHelper.ToShamsi(DateTime.Today), DateTime.Now.ToString("HH:mm"));
                 }
             }
-            NetDataContractSerializer serializer = new NetDataContractSerializer();
+            BinaryFormatter serializer = new BinaryFormatter();
             MemoryStream memoryStream = new MemoryStream();
-            serializer.Serialize(memoryStream, objectState);
+            serializer.Serialize(memoryStream, objectState.ToDictionary(k => k.Key.ToString(), k => k.Value));
             memoryStream.Position = 0;
             byte[] buffer = new byte[memoryStream.Length];
 

@@ -815,7 +815,7 @@ namespace Secretariat
                             foreach (Control cnt in groupBoxTop1.Controls)
                             {
                                 if (!(cnt is TextBox)) continue;
-                                if (cnt.Name == "txt" + item.FieldName)
+                                if (cnt.Name == "txt" + item.FieldName + "8")
                                 {
                                     SecCustomValueModel value = new SecCustomValueModel();
                                     value.FieldCaption = item.FieldCaption; ;
@@ -911,6 +911,7 @@ namespace Secretariat
                 // The update writes to the same record that was loaded, so the returned ID is
                 // simply GTableID.
                 new SecretariatBLL.SecCustomValueBLL().Update(GTableID, SecCustomForms, lstValue, "");
+                AuditHelper.Log("UPDATE", SecCustomForms.TableName, GTableID.ToString(), null, lstValue);
                 retVal = GTableID;
             }
             #endregion
@@ -1079,7 +1080,7 @@ namespace Secretariat
                             foreach (Control cnt in groupBoxTop1.Controls)
                             {
                                 if (!(cnt is TextBox)) continue;
-                                if (cnt.Name == "txt" + item.FieldName)
+                                if (cnt.Name == "txt" + item.FieldName + "8")
                                 {
                                     SecCustomValueModel value = new SecCustomValueModel();
                                     value.FieldCaption = item.FieldCaption; ;
@@ -1172,6 +1173,7 @@ namespace Secretariat
                 // Insert returns the new record ID. Guid.Empty is treated as not saved, and no
                 // success message is shown for it.
                 retVal = new SecretariatBLL.SecCustomValueBLL().Insert(SecCustomForms, lstValue, "");
+                AuditHelper.Log("INSERT", SecCustomForms.TableName, retVal.ToString(), null, lstValue);
             }
             #endregion
 
@@ -1556,7 +1558,7 @@ namespace Secretariat
                             foreach (Control cnt in groupBoxTop1.Controls)
                             {
                                 if (!(cnt is TextBox)) continue;
-                                if (cnt.Name == "txtname" + item.FieldName)
+                                if (cnt.Name == "txt" + item.FieldName)
                                 {
                                     SecCustomValueModel value = new SecCustomValueModel();
                                     value.FieldCaption = item.FieldCaption; ;
@@ -1577,7 +1579,7 @@ namespace Secretariat
                         foreach (Control cnt in groupBoxTop1.Controls)
                         {
                             if (!(cnt is TextBox)) continue;
-                            if (cnt.Name == "txt" + item.FieldName)
+                            if (cnt.Name == "txt" + item.FieldName + "8")
                             {
                                 SecCustomValueModel value = new SecCustomValueModel();
                                 value.FieldCaption = item.FieldCaption; ;
@@ -1596,6 +1598,7 @@ namespace Secretariat
             }
             // The record is keyed by the activity ID here, not by GTableID.
             new SecretariatBLL.SecCustomValueBLL().Update(m_crmModel.GActivityID, SecCustomForms, lstValue, "");
+            AuditHelper.Log("UPDATE", SecCustomForms.TableName, m_crmModel.GActivityID.ToString(), null, lstValue);
             SaveWorkFlow(m_crmModel.GActivityID, lstValue);
             this.Close();
         }
@@ -1616,6 +1619,7 @@ namespace Secretariat
         /// </summary>
         private void FormCustomFormMainNew_Load(object sender, EventArgs e)
         {
+            AuditHelper.LogFormAccess(SecCustomForms.GFormID.ToString(), SecCustomForms.FormName, formMode.ToString());
             if (CGlobalValue.Person  == null || CGlobalValue.Structures  == null)
             {
                 FMessageBox.Show("برای شما کارتابل ایجاد نشده است بنابراین بنابراین در صورت داشتن فرآیند این کار برای کسی ارسال نمی شود");

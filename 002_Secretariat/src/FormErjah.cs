@@ -343,7 +343,7 @@ namespace Secretariat
 
         #endregion GridEx Events
         /// <summary>
-        /// Ticks every grid row whose receiver ID matches a structure chosen in the group dialog.
+        /// Ticks every grid row whose receiver holds a position chosen in the group dialog.
         /// Rows already ticked stay ticked, and nothing is unticked. The inner break stops at the
         /// first matching row.
         /// </summary>
@@ -358,7 +358,7 @@ namespace Secretariat
                 {
                     foreach (GridEXRow gr in rows)
                     {
-                        if (stm.GstID == ((ErjahModel)gr.DataRow).GReceiverID)
+                        if (EmployToUserDAL.SelectStructures(((ErjahModel)gr.DataRow).GReceiverID).Exists(s => s.GstID == stm.GstID))
                         {
                             gr.CheckState = RowCheckState.Checked;
                             break;

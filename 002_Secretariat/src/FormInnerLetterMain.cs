@@ -21,6 +21,10 @@ namespace Secretariat
         #region Windows Form Designer generated code
         private ToolStrip toolStrip1;
         private ToolStripButton btnAdd;
+        private ToolStripButton btnEdit;
+        private ToolStripButton btnDelete;
+        private ToolStripButton btnFinal;
+        private ToolStripButton btnOtherRonevesht;
         private ToolStripSeparator toolStripSeparator3;
         private ToolStripButton btnAttachedFile;
         private ToolStripSeparator toolStripSeparator4;
@@ -66,6 +70,7 @@ namespace Secretariat
 
             btnAttachedFile.Enabled = true;
             btnOtherReceiver.Enabled = true;
+            btnEdit.Enabled = btnDelete.Enabled = btnFinal.Enabled = btnOtherRonevesht.Enabled = LettersBS.Count > 0;
             if (LettersBS.Count == 0)
             {
                 btnAttachedFile.Enabled = false;
@@ -134,6 +139,7 @@ namespace Secretariat
                 ((LettersModel)LettersBS.Current).GSubjectID = frm.IncomeLetter.GSubjectID;
                 ((LettersModel)LettersBS.Current).GUnitInfoID = frm.IncomeLetter.GUnitInfoID;
                 ((LettersModel)LettersBS.Current).MemberId = frm.IncomeLetter.MemberId;
+                ((LettersModel)LettersBS.Current).kName = frm.IncomeLetter.kName;
                 // Refetch redraws the grid from the bound objects after their properties were
                 // changed directly.
                 grdIncomeLetter.Refetch();
@@ -174,8 +180,7 @@ namespace Secretariat
         private void btnAttachedFile_Click(object sender, EventArgs e)
         {
             LettersModel LeModel = (LettersModel)LettersBS.Current;
-            // MemberNo.ToString() and LetterNo.ToString() throw if those values are null.
-            DORSANEX.General.Attachments.frmAttachedFiles frm = new DORSANEX.General.Attachments.frmAttachedFiles(LeModel.GLetterID, LeModel.LetterNo.ToString(), LeModel.MemberNo.ToString(), LeModel.DocumentDesc, CGlobalValue.CompName, FormMode.Visit);
+            DORSANEX.General.Attachments.frmAttachedFiles frm = new DORSANEX.General.Attachments.frmAttachedFiles(LeModel.GLetterID, LeModel.LetterNo.ToString(), Convert.ToString(LeModel.MemberNo), LeModel.DocumentDesc, CGlobalValue.CompName, FormMode.Visit);
             frm.ShowDialog();
         }
         private void btnOtherReceiver_Click(object sender, EventArgs e)
@@ -207,6 +212,8 @@ namespace Secretariat
                     mObj.DocumentDesc, 0, 1, byte.Parse( mObj.Emergence), mObj.ResponseExpire, mObj.GReceiverID,
                     mObj.GSenderID, Guid.Empty, Guid.Empty, Guid.Empty, Guid.Empty, Guid.Empty);
                 SecretariatDAL.LettersDAL.UpdateStatus(mObj.GLetterID, "2");
+                mObj.LetterStatus = "2";
+                grdIncomeLetter.Refetch();
                 FMessageBox.Show("نامه ثبت شد", "توجه");
             }
             else
@@ -383,6 +390,10 @@ namespace Secretariat
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(Secretariat.FormInnerLetterMain));
             this.toolStrip1 = new System.Windows.Forms.ToolStrip();
             this.btnAdd = new System.Windows.Forms.ToolStripButton();
+            this.btnEdit = new System.Windows.Forms.ToolStripButton();
+            this.btnDelete = new System.Windows.Forms.ToolStripButton();
+            this.btnFinal = new System.Windows.Forms.ToolStripButton();
+            this.btnOtherRonevesht = new System.Windows.Forms.ToolStripButton();
             this.toolStripSeparator3 = new System.Windows.Forms.ToolStripSeparator();
             this.btnAttachedFile = new System.Windows.Forms.ToolStripButton();
             this.btnOtherReceiver = new System.Windows.Forms.ToolStripButton();
@@ -401,9 +412,13 @@ namespace Secretariat
             this.toolStrip1.ImageScalingSize = new System.Drawing.Size(32, 32);
             this.toolStrip1.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.btnAdd,
+            this.btnEdit,
+            this.btnDelete,
+            this.btnFinal,
             this.toolStripSeparator3,
             this.btnAttachedFile,
             this.btnOtherReceiver,
+            this.btnOtherRonevesht,
             this.toolStripSeparator4,
             this.btnGridSetting});
             this.toolStrip1.Location = new System.Drawing.Point(5, 5);
@@ -418,6 +433,26 @@ namespace Secretariat
             this.btnAdd.Size = new System.Drawing.Size(71, 36);
             this.btnAdd.Text = "جديد";
             this.btnAdd.Click += new System.EventHandler(this.btnAdd_Click);
+            this.btnEdit.Font = new System.Drawing.Font("Tahoma", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(178)));
+            this.btnEdit.Image = global::Secretariat.Properties.Resources.edit;
+            this.btnEdit.Name = "btnEdit";
+            this.btnEdit.Text = "اصلاح";
+            this.btnEdit.Click += new System.EventHandler(this.btnEdit_Click);
+            this.btnDelete.Font = new System.Drawing.Font("Tahoma", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(178)));
+            this.btnDelete.Image = global::Secretariat.Properties.Resources.delete;
+            this.btnDelete.Name = "btnDelete";
+            this.btnDelete.Text = "حذف";
+            this.btnDelete.Click += new System.EventHandler(this.btnDelete_Click);
+            this.btnFinal.Font = new System.Drawing.Font("Tahoma", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(178)));
+            this.btnFinal.Image = global::Secretariat.Properties.Resources.Referal;
+            this.btnFinal.Name = "btnFinal";
+            this.btnFinal.Text = "ثبت نهايي";
+            this.btnFinal.Click += new System.EventHandler(this.btnFinal_Click);
+            this.btnOtherRonevesht.Font = new System.Drawing.Font("Tahoma", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(178)));
+            this.btnOtherRonevesht.Image = global::Secretariat.Properties.Resources.Tarikhche;
+            this.btnOtherRonevesht.Name = "btnOtherRonevesht";
+            this.btnOtherRonevesht.Text = "رونوشت ها";
+            this.btnOtherRonevesht.Click += new System.EventHandler(this.btnOtherRonevesht_Click);
             this.toolStripSeparator3.AutoSize = false;
             this.toolStripSeparator3.ForeColor = System.Drawing.SystemColors.ActiveCaption;
             this.toolStripSeparator3.Name = "toolStripSeparator3";

@@ -244,11 +244,15 @@ namespace Secretariat
             // The login runs against the SQLCONFIG string, not the SqlCon one.
             _DlogAdmin = new UserAccess.frmLoginAdmin(_connstrAdmin, false);
 
-            if (_DlogAdmin.ShowDialog() == DialogResult.OK)
+            DialogResult loginResult = _DlogAdmin.ShowDialog();
+            AuditHelper.EnsureAuditTableExists();
+            if (loginResult == DialogResult.OK)
             {
+                new FixTables(CGlobalValue.sqlconectionString).SetNewDataChange();
                 CGlobalValue.User_Code = _DlogAdmin.uID;
                 CGlobalValue.User = SecretariatDAL.UserDAL.Select(_DlogAdmin.uID);
                 CGlobalValue.GuCode = CGlobalValue.User.GUserID;
+                AuditHelper.LogLogin(CGlobalValue.User_Code, CGlobalValue.User_Name, true);
 
                 //PayRoll
                 JalnovoPayroll.CGolobalValue.GuCode = CGlobalValue.User.GUserID;
@@ -278,6 +282,7 @@ namespace Secretariat
             else
             {
                 // A cancelled or failed login shows this message and never opens the main form.
+                AuditHelper.LogLogin(_DlogAdmin.TriedUserID, _DlogAdmin.TriedUserID, false, loginResult.ToString());
                 DORSANEX.CommonLibrary.FMessageBox.Show("امكان اتصال به پايگاه داده نيست", "اخطار", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 Application.Exit();
 

@@ -106,6 +106,7 @@ namespace Secretariat
 			ds.Tables.Add(dt);
 			string safeTableName=tb1.TableName.Replace("'","''");
 			SqlHelper.FillData("Select  * from p20_Relation where BaseTable='"+safeTableName+"' OR RefTable='"+safeTableName+"'",out ds);
+			dt=ds.Tables[0];
 			for(int i=0;i<dt.Rows.Count;i++)
 			{
 				string stbl1Name="";

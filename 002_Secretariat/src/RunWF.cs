@@ -38,6 +38,8 @@ namespace Secretariat
                 // Each new run gets a unique bookmark name, stored on the argument that the
                 // workflow receives as "arg".
                 baseArg.BookMarkName = Guid.NewGuid().ToString();
+                // The referral keeps the bookmark's name: ResumeWf resumes by Erjah.BMName.
+                ErjahDAL.UpdateBMName(baseArg.Erjah.GErjahID, baseArg.Erjah.BMName = new Guid(baseArg.BookMarkName));
                 string activityFilePath = fileName;
                 // Definitions are cached by file path, so the XAML is parsed only the first time a
                 // path is used.

@@ -12,6 +12,7 @@ using System.Threading;
 
 using FastReport;
 using FastReport.Utils;
+using Utils = FastReport.Utils;
 using FastReport.Design.PageDesigners.Code;
 using FastReport.Design.PageDesigners.Page;
 using FastReport.Design.Toolbars;
@@ -186,10 +187,13 @@ namespace Secretariat
 
 
             this.LoadBaseViewTree();
+            this.LoadAllTableViewTree();
             this.SetDataSource();
 
             LoadReportGroup();
             LoadReportList();
+            if (Query != "")
+                LoadQuery("", Query, false);
 
             this.Cursor = Cursors.Default;
 
@@ -283,6 +287,9 @@ namespace Secretariat
 	}
 	public void LoadAllTableViewTree()
 	{
+		this.trvSavedItem.Nodes.Clear();
+		foreach (DataRow row in SecretariatDAL.SavedViewDAL.SelectAll().Rows)
+			this.trvSavedItem.Nodes.Add(new TreeNode(row["Title"].ToString()) { Tag = row["ID"].ToString() });
 	}
 	public void LoadBaseViewTree()
 	{
@@ -951,12 +958,13 @@ namespace Secretariat
     private void uiTab1_SelectedTabChanged(object sender, System.EventArgs e)
     {
         TabControl ss = (TabControl)sender;
-        if ((ss.TabIndex - 1) == 0)
+        int tab = ss.SelectedTab == TabPageQuery ? 0 : ss.SelectedTab == TabPageTableView ? 1 : ss.SelectedTab == TabPageFastReport ? 2 : ss.SelectedTab == TabPageChart ? 3 : 4;
+        if ((tab - 1) == 0)
         {
             //Primary or Report Query View
             NeedRequery = NeedApply2 = NeedApply3 = NeedApply4 = true;
         }
-        if (ss.TabIndex == 1 && NeedApply2)
+        if (tab == 1 && NeedApply2)
         {
             //Grid View
             NeedApply2 = false;
@@ -965,18 +973,18 @@ namespace Secretariat
             
             PreparingInTableInvoke();
         }
-        if (ss.TabIndex == 2)
+        if (tab == 2)
         {
             if(this.CmbShowType.SelectedIndex < 0)
                 this.CmbShowType.SelectedIndex = 0;
             //Fast Report Viewer
             PreparingViewer();
         }
-        if (ss.TabIndex == 3)
+        if (tab == 3)
         {
             PrepairingChart();
         }
-        if (ss.TabIndex == 4)
+        if (tab == 4)
         {
             PrepairingGauge();
         }
@@ -1069,7 +1077,6 @@ namespace Secretariat
     }
     void filler_FillFinished(DataSet result)
     {
-        if (this.InvokeRequired)
         {
             this.Invoke(new MethodInvoker(
                     delegate
@@ -1285,6 +1292,24 @@ namespace Secretariat
     }
     private void SendFax(string FaxNumber, string RecipientName, string Subject, string PDFFileName)
     {
+        try
+        {
+            FAXCOMEXLib.FaxServer server = new FAXCOMEXLib.FaxServer();
+            server.Connect("");
+            FAXCOMEXLib.FaxDocument doc = new FAXCOMEXLib.FaxDocument();
+            doc.Body = PDFFileName;
+            doc.DocumentName = Path.GetFileName(PDFFileName);
+            doc.Subject = Subject;
+            doc.Recipients.Add(FaxNumber, RecipientName);
+            doc.ConnectedSubmit(server);
+            server.Disconnect();
+            DORSANEX.FastReports.Logger.SaveReportLog(SendType.Fax, FaxNumber, Subject, ExecutiveResult.Success, DateTime.Now, "فکس ارسال شد.");
+        }
+        catch (Exception ex)
+        {
+            MessageBox.Show("ارسال فکس با مشکل مواجه شد" + Environment.NewLine + ex.Message, "اخطار", MessageBoxButtons.OK, MessageBoxIcon.Stop);
+            DORSANEX.FastReports.Logger.SaveReportLog(SendType.Fax, FaxNumber, Subject, ExecutiveResult.Fail, DateTime.Now, ex.Message);
+        }
     }
     private void btnExit_Click(object sender, EventArgs e)
     {
@@ -1306,12 +1331,12 @@ namespace Secretariat
     }
     private string ExportToPDF()
     {
-        DirectoryInfo dir = new DirectoryInfo("C:\\EmailPDF");
+        DirectoryInfo dir = new DirectoryInfo(Path.Combine(Path.GetTempPath(), "EmailPDF"));
         if (dir.Exists == false) dir.Create();
 
         Random rnd = new Random();
 
-        string Newstr = dir.ToString() + @"\" + "tmpMail" + rnd.Next(10000).ToString().PadLeft(4, '0') + ".pdf";
+        string Newstr = Path.Combine(dir.FullName, "tmpMail" + rnd.Next(10000).ToString().PadLeft(4, '0') + ".pdf");
 
         System.IO.FileInfo fl = new System.IO.FileInfo(Newstr);
         Stream x = fl.Create();
@@ -1327,6 +1352,7 @@ namespace Secretariat
 
             System.Net.Mail.MailMessage msg = new System.Net.Mail.MailMessage();
             msg.To.Add(to);
+            if (!string.IsNullOrEmpty(Bcc)) msg.Bcc.Add(Bcc);
 
             msg.Subject = subject;
             System.Net.Mail.Attachment attachment = new System.Net.Mail.Attachment(AttachmentAddress);
@@ -1337,6 +1363,9 @@ namespace Secretariat
 
             msg.From = sender;
             System.Net.Mail.SmtpClient smptp = new System.Net.Mail.SmtpClient();
+            System.Net.Configuration.SmtpSection smtpSection = ConfigurationManager.GetSection("system.net/mailSettings/smtp") as System.Net.Configuration.SmtpSection;
+            if (smtpSection != null && smtpSection.DeliveryMethod == System.Net.Mail.SmtpDeliveryMethod.SpecifiedPickupDirectory) { smptp.DeliveryMethod = smtpSection.DeliveryMethod; smptp.PickupDirectoryLocation = smtpSection.SpecifiedPickupDirectory.PickupDirectoryLocation; }
+            if (!string.IsNullOrEmpty(smptp.PickupDirectoryLocation)) Directory.CreateDirectory(smptp.PickupDirectoryLocation);
             smptp.Send(msg);
             DORSANEX.FastReports.Logger.SaveReportLog(SendType.Email, to, subject, ExecutiveResult.Success, DateTime.Now, "ایمیل ارسال شد.");
         }
@@ -1354,6 +1383,7 @@ namespace Secretariat
                 if (ValidQuery(this.txtQuery.Text.Trim()))
                     Query = this.txtQuery.Text.Trim();
         
+        _LoadedID = SecretariatDAL.SavedViewDAL.Save(_LoadedID, _LoadedID > -1 ? Text : Text + " " + DateTime.Now.ToString("yyyy/MM/dd HH:mm"), Query);
         this.DialogResult = DialogResult.OK;
         this.Close();
     }

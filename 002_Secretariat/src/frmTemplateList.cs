@@ -33,14 +33,14 @@ namespace Secretariat
         }
 
         /// <summary>
-        /// These stay 0 when the matching box is empty, so callers should read 0 as not chosen.
+        /// These stay Guid.Empty when the matching box is empty, so callers should read Guid.Empty as not chosen.
         /// </summary>
-        int m_ReceiverID = 0;
-        int m_SubjectID = 0;
-        int m_ReceiverSematID = 0;
-        public int GReceiverID { get { return m_ReceiverID; } }
-        public int GSubjectID { get { return m_SubjectID; } }
-        public int GReceiverSematID { get { return m_ReceiverSematID; } }
+        Guid m_ReceiverID = Guid.Empty;
+        Guid m_SubjectID = Guid.Empty;
+        Guid m_ReceiverSematID = Guid.Empty;
+        public Guid GReceiverID { get { return m_ReceiverID; } }
+        public Guid GSubjectID { get { return m_SubjectID; } }
+        public Guid GReceiverSematID { get { return m_ReceiverSematID; } }
 
 
         private void btnOk_Click(object sender, EventArgs e)
@@ -68,15 +68,15 @@ namespace Secretariat
 
             m_Template = (TemplateModel)TemplateBS.Current;
 
-            // Tags must be resolved before the int.Parse calls below, since text copied from a
+            // Tags must be resolved before the Guid parsing below, since text copied from a
             // template row arrives without a Tag.
             FillID();
             if (txtReceiver.Text != string.Empty)
-                m_ReceiverSematID = int.Parse(txtReceiver.Tag.ToString());
+                m_ReceiverSematID = new Guid(txtReceiver.Tag.ToString());
             if (txtReceiverPers.Text != string.Empty)
-                m_ReceiverID = int.Parse(txtReceiverPers.Tag.ToString());
+                m_ReceiverID = new Guid(txtReceiverPers.Tag.ToString());
             if (txtSubject.Text != string.Empty)
-                m_SubjectID = int.Parse(txtSubject.Tag.ToString());
+                m_SubjectID = new Guid(txtSubject.Tag.ToString());
 
 
             this.DialogResult = DialogResult.OK;
@@ -125,7 +125,7 @@ namespace Secretariat
             if (frm.ShowDialog() == DialogResult.OK)
             {
                 txtSubject.Text = frm.currentSubject.sName;
-                // Stored as a string, unlike the other Tags; int.Parse in btnOk_Click goes through
+                // Stored as a string, unlike the other Tags; btnOk_Click parses the Guid through
                 // ToString, so both kinds work.
                 txtSubject.Tag = frm.currentSubject.GsID.ToString();
             }

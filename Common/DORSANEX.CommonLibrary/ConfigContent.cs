@@ -13,6 +13,9 @@ namespace DORSANEX.CommonLibrary
 
         public const string SqlCon = "    <add name=\"SqlCon\" connectionString=\"@@CNN\" providerName=\"System.Data.SqlClient\" />";
 
-        public const string EndFile = "  </connectionStrings>\r\n  <startup>\r\n    <supportedRuntime version=\"v4.0\" sku=\".NETFramework,Version=v4.8\" />\r\n  </startup>\r\n</configuration>";
+        /// <summary>Where Secretariat's System.Net.Mail sends go: .eml files in a pickup folder.</summary>
+        public const string MailSettings = "  <system.net>\r\n    <mailSettings>\r\n      <smtp deliveryMethod=\"SpecifiedPickupDirectory\" from=\"secretariat@localhost\">\r\n        <specifiedPickupDirectory pickupDirectoryLocation=\"/tmp/SecretariatMail\" />\r\n      </smtp>\r\n    </mailSettings>\r\n  </system.net>\r\n";
+
+        public const string EndFile = "  </connectionStrings>\r\n" + MailSettings + "  <startup>\r\n    <supportedRuntime version=\"v4.0\" sku=\".NETFramework,Version=v4.8\" />\r\n  </startup>\r\n</configuration>";
     }
 }

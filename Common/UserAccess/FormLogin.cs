@@ -22,6 +22,12 @@ namespace UserAccess
 
         public int LanguageID { get; private set; }
 
+        /// <summary>The user name as typed, for recording a refused or cancelled login.</summary>
+        public string TriedUserID { get { return txtUserName.Text.Trim(); } }
+
+        /// <summary>False where the program needs no company chosen first (frmLoginAdmin): a right login is then OK.</summary>
+        protected bool CompanyRequired = true;
+
         public FormLogin(string connectionString, bool flag, string systemName)
         {
             InitializeComponent();
@@ -62,7 +68,7 @@ namespace UserAccess
                     uID = user;
                     LanguageID = language;
                     LastUserID = user;
-                    DialogResult = companies == 0 ? DialogResult.Abort : DialogResult.OK;
+                    DialogResult = companies == 0 && CompanyRequired ? DialogResult.Abort : DialogResult.OK;
                 }
             }
             catch (SqlException ex)
