@@ -58,7 +58,7 @@ public class QueryBuilderTests
         {
             fill?.Invoke(f);
             t.Start();
-            f.BeginInvoke((Action)delegate { Get<Button>(f, button).PerformClick(); if (f.Visible && f.DialogResult == DialogResult.None) f.BeginInvoke((Action)f.Close); });
+            f.BeginInvoke((Action)delegate { if (button != null) Get<Button>(f, button).PerformClick(); if (f.Visible && f.DialogResult == DialogResult.None) f.BeginInvoke((Action)f.Close); });
         };
         DialogResult r = f.ShowDialog();
         t.Stop();
@@ -135,5 +135,20 @@ public class QueryBuilderTests
             .Invoke(System.Runtime.Serialization.FormatterServices.GetUninitializedObject(typeof(frmQueryBuilder)), new object[] { "02112345678", "دفتر", "گزارش", pdf });
         Assert.Single(Directory.GetFiles(outbox, "*.pdf"));
         Assert.Contains("Number: 02112345678", File.ReadAllText(Directory.GetFiles(outbox, "*.txt").Single()));
+    }
+
+    [Fact]
+    public void SavedQuery_LoadedAndSteppedThrough_FillsTheResultGrid()
+    {
+        DataTable rows = null;
+        Run(new frmQueryBuilder(ReportKind.PrintReport, "SELECT  TBLEMPLOY.[EMPNAME]  FROM  TBLEMPLOY,STRUCTURETOPERSON  WHERE (1=1) AND STRUCTURETOPERSON.[GPERSONID]  =  TBLEMPLOY.[GEMPID]"), null, f =>
+        {
+            GridEX g = Get<GridEX>(f, "gridEX1");
+            g.Focus();
+            foreach (DataGridViewRow r in g.Rows) foreach (DataGridViewCell c in r.Cells) if (c.Visible) { g.CurrentCell = c; Application.DoEvents(); }
+            Get<TabControl>(f, "uiTab1").SelectedTab = Get<TabPage>(f, "TabPageTableView");
+            rows = (DataTable)Get<DataGrid>(f, "dataGrid1").DataSource;
+        });
+        Assert.Equal(Convert.ToInt32(Sql("SELECT COUNT(*) FROM StructureToPerson s INNER JOIN tblEmploy e ON s.GPersonID = e.GempID")), rows.Rows.Count);
     }
 }

@@ -23,7 +23,7 @@ namespace DORSANEXBackupRestore
 
         private void btnOk_Click(object sender, EventArgs e)
         {
-            if (BackupRestore.Run("BACKUP DATABASE " + BackupRestore.Name(txtCatalog.Text) + " TO DISK = " + BackupRestore.Text(txtPath.Text) + " WITH INIT", "پشتیبان گیری"))
+            if (BackupRestore.Run("BACKUP DATABASE @db TO DISK = @path WITH INIT", txtCatalog.Text, txtPath.Text, "پشتیبان گیری"))
                 DialogResult = DialogResult.OK;
         }
 
@@ -33,18 +33,15 @@ namespace DORSANEXBackupRestore
         }
     }
 
-    /// <summary>Runs a BACKUP / RESTORE statement from master; the database name and file cannot be parameters, so they are quoted.</summary>
+    /// <summary>Runs a BACKUP / RESTORE statement from master with the database name and file as @db and @path.</summary>
     static class BackupRestore
     {
-        internal static string Name(string name) { return "[" + name.Trim().Replace("]", "]]") + "]"; }
-        internal static string Text(string text) { return "N'" + text.Trim().Replace("'", "''") + "'"; }
-
-        internal static bool Run(string sql, string title)
+        internal static bool Run(string sql, string db, string path, string title)
         {
             try
             {
                 Cursor.Current = Cursors.WaitCursor;
-                Secretariat.CustomForm.Helper.RunQuery(sql, null, null, "master");
+                SecretariatDAL.Comon.Execute(sql, new { db = db.Trim(), path = path.Trim() }, null, null, "master");
                 FMessageBox.Show(title + " با موفقیت انجام شد", title, MessageBoxButtons.OK, MessageBoxIcon.Information);
                 return true;
             }

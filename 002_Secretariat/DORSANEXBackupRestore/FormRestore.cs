@@ -23,7 +23,7 @@ namespace DORSANEXBackupRestore
             if (txtPath.Text.Trim() == "" || DORSANEX.CommonLibrary.FMessageBox.Show("اطلاعات فعلی بانک " + txtCatalog.Text + " با اطلاعات فایل پشتیبان جایگزین می شود. ادامه می دهید؟", "بازیابی",
                 MessageBoxButtons.YesNo, MessageBoxIcon.Warning) != DialogResult.Yes)
                 return;
-            if (BackupRestore.Run("RESTORE DATABASE " + BackupRestore.Name(txtCatalog.Text) + " FROM DISK = " + BackupRestore.Text(txtPath.Text) + " WITH REPLACE", "بازیابی"))
+            if (BackupRestore.Run("RESTORE DATABASE @db FROM DISK = @path WITH REPLACE", txtCatalog.Text, txtPath.Text, "بازیابی"))
                 DialogResult = DialogResult.OK;
         }
 

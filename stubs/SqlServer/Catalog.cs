@@ -391,8 +391,8 @@ static class Ddl
                 break;
             case BackupDatabaseStatement b:
                 {
-                    string db = b.DatabaseName.Value ?? ed.Render(b.DatabaseName).Trim('\'', '"');
-                    string file = Device(ed, b.Devices);
+                    string db = b.DatabaseName.Identifier?.Value ?? Convert.ToString(e.Scalar("SELECT " + ed.Render(b.DatabaseName)));
+                    string file = Device(e, ed, b.Devices);
                     Directory.CreateDirectory(Path.GetDirectoryName(file));
                     File.Delete(file);
                     using var src = Catalog.Open(db, e);
@@ -403,8 +403,8 @@ static class Ddl
                 }
             case RestoreStatement rs when rs.Kind == RestoreStatementKind.Database:
                 {
-                    string db = rs.DatabaseName.Value ?? ed.Render(rs.DatabaseName).Trim('\'', '"');
-                    string file = Device(ed, rs.Devices);
+                    string db = rs.DatabaseName.Identifier?.Value ?? Convert.ToString(e.Scalar("SELECT " + ed.Render(rs.DatabaseName)));
+                    string file = Device(e, ed, rs.Devices);
                     if (!File.Exists(file))
                         throw new SqlFail(3201, $"Cannot open backup device '{file}'. Operating system error 2(The system cannot find the file specified.).");
                     using var src = new SqliteConnection($"Data Source={file};Mode=ReadOnly;Pooling=False");
@@ -421,10 +421,10 @@ static class Ddl
     static string Names(IEnumerable<ColumnReferenceExpression> cols) => string.Join(", ", cols.Select(x => Sql.Q(x.MultiPartIdentifier.Identifiers[^1].Value)));
     static string Names(IEnumerable<Identifier> cols) => string.Join(", ", cols.Select(x => Sql.Q(x.Value)));
 
-    /// <summary>A backup file: Windows paths (C:\...) land under the data folder's disk/ folder.</summary>
-    static string Device(Sql ed, IList<DeviceInfo> devices)
+    /// <summary>A backup file named by a literal or a variable: Windows paths (C:\...) land under the data folder's disk/ folder.</summary>
+    static string Device(Engine e, Sql ed, IList<DeviceInfo> devices)
     {
-        string p = devices.Count == 0 ? "" : ed.Render(devices[0].PhysicalDevice).Trim().Trim('\'').Replace('\\', '/');
+        string p = devices.Count == 0 ? "" : Convert.ToString(e.Scalar("SELECT " + ed.Render(devices[0].PhysicalDevice))).Replace('\\', '/');
         var drive = Regex.Match(p, "^([A-Za-z]):/?(.*)$");
         if (drive.Success) return Path.Combine(Program.DataDir, "disk", drive.Groups[1].Value.ToUpperInvariant(), drive.Groups[2].Value);
         return Path.IsPathRooted(p) ? p : Path.Combine(Program.DataDir, p);
