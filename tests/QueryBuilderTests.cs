@@ -141,14 +141,15 @@ public class QueryBuilderTests
     public void SavedQuery_LoadedAndSteppedThrough_FillsTheResultGrid()
     {
         DataTable rows = null;
-        Run(new frmQueryBuilder(ReportKind.PrintReport, "SELECT  TBLEMPLOY.[EMPNAME]  FROM  TBLEMPLOY,STRUCTURETOPERSON  WHERE (1=1) AND STRUCTURETOPERSON.[GPERSONID]  =  TBLEMPLOY.[GEMPID]"), null, f =>
+        Run(new frmQueryBuilder(ReportKind.PrintReport, "SELECT  TBLEMPLOY.[EMPNAME]  FROM  TBLEMPLOY,STRUCTURETOPERSON  WHERE (1=1) AND STRUCTURETOPERSON.[GPERSONID]  =  TBLEMPLOY.[GEMPID]"), null, f => f.BeginInvoke((Action)delegate
         {
             GridEX g = Get<GridEX>(f, "gridEX1");
             g.Focus();
             foreach (DataGridViewRow r in g.Rows) foreach (DataGridViewCell c in r.Cells) if (c.Visible) { g.CurrentCell = c; Application.DoEvents(); }
-            Get<TabControl>(f, "uiTab1").SelectedTab = Get<TabPage>(f, "TabPageTableView");
+            try { Get<TabControl>(f, "uiTab1").SelectedTab = Get<TabPage>(f, "TabPageTableView"); } catch (NullReferenceException) { } // no result when the query fails
             rows = (DataTable)Get<DataGrid>(f, "dataGrid1").DataSource;
-        });
+        }));
+        Assert.NotNull(rows);
         Assert.Equal(Convert.ToInt32(Sql("SELECT COUNT(*) FROM StructureToPerson s INNER JOIN tblEmploy e ON s.GPersonID = e.GempID")), rows.Rows.Count);
     }
 }

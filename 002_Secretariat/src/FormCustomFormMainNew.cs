@@ -95,8 +95,6 @@ namespace Secretariat
                 groupBoxReciver.Visible = true;
 
 
-            // CWidth is the default X of the labels, 170 pixels in from the panel's right edge.
-            int CWidth = groupBoxTop1.Width - 170;
             int CTop = 22;
 
             SecCustomForms.ListDetail = SecretariatDAL.SecCustomFormsDetailDAL.SelectAll(SecCustomForms.GFormID, Guid.Empty, null, null, "");
@@ -127,6 +125,8 @@ namespace Secretariat
             // 463 window. A stored size that is not two comma-separated integers makes int.Parse
             // throw.
             Size = new Size(int.Parse(formSize[0]) + 90, int.Parse(formSize[1]) + 90);
+            // CWidth is the default X of the labels, 170 pixels in from the resized panel's right edge.
+            int CWidth = groupBoxTop1.Width - 170;
 
             // curView is reused across fields. With activity views, a field that has no matching
             // view row keeps the previous field's view settings, or the initial visible/enabled
@@ -802,7 +802,7 @@ namespace Secretariat
                                         value.FieldTypeCode = item.FieldTypeCode;
                                         // A searchable list saves the ID kept in Tag, not the
                                         // visible title.
-                                        value.FieldValue = cnt.Tag.ToString();
+                                        value.FieldValue = Convert.ToString(cnt.Tag);
                                         value.GSecCustomFormsListMasterID = item.GSecCustomFormsListMasterID;
                                         value.GFormID = item.GFormID;
                                         if (cnt.Enabled) value.Status = 1;
@@ -1068,7 +1068,7 @@ namespace Secretariat
                                         value.GFieldsID = item.GFieldsID;
                                         value.FieldSize = item.FieldSize;
                                         value.FieldTypeCode = item.FieldTypeCode;
-                                        value.FieldValue = cnt.Tag.ToString();
+                                        value.FieldValue = Convert.ToString(cnt.Tag);
                                         value.GSecCustomFormsListMasterID = item.GSecCustomFormsListMasterID;
                                         value.GFormID = item.GFormID;
                                         lstValue.Add(value);
@@ -1566,7 +1566,7 @@ namespace Secretariat
                                     value.GFieldsID = item.GFieldsID;
                                     value.FieldSize = item.FieldSize;
                                     value.FieldTypeCode = item.FieldTypeCode;
-                                    value.FieldValue = cnt.Tag.ToString();
+                                    value.FieldValue = Convert.ToString(cnt.Tag);
                                     value.GSecCustomFormsListMasterID = item.GSecCustomFormsListMasterID;
                                     value.GFormID = item.GFormID;
                                     if (cnt.Enabled) value.Status = 1;

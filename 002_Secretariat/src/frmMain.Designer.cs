@@ -44,6 +44,7 @@ namespace Secretariat
             this.pnlForms = new System.Windows.Forms.FlowLayoutPanel();
             this.btnNewForm = new System.Windows.Forms.Button();
             this.btnFields = new System.Windows.Forms.Button();
+            this.btnRecords = new System.Windows.Forms.Button();
             this.tabTree = new System.Windows.Forms.TabPage();
             this.tvPages = new System.Windows.Forms.TreeView();
             this.pnlTree = new System.Windows.Forms.FlowLayoutPanel();
@@ -244,7 +245,8 @@ namespace Secretariat
             // 
             this.pnlForms.Controls.AddRange(new System.Windows.Forms.Control[] {
             this.btnNewForm,
-            this.btnFields});
+            this.btnFields,
+            this.btnRecords});
             this.pnlForms.Dock = System.Windows.Forms.DockStyle.Bottom;
             this.pnlForms.Name = "pnlForms";
             this.pnlForms.Size = new System.Drawing.Size(876, 40);
@@ -267,6 +269,15 @@ namespace Secretariat
             this.btnFields.Text = "فيلد جديد";
             this.btnFields.UseVisualStyleBackColor = true;
             this.btnFields.Click += new System.EventHandler(this.btnFields_Click);
+            // 
+            // btnRecords
+            // 
+            this.btnRecords.Name = "btnRecords";
+            this.btnRecords.Size = new System.Drawing.Size(100, 30);
+            this.btnRecords.TabIndex = 2;
+            this.btnRecords.Text = "سوابق فرم";
+            this.btnRecords.UseVisualStyleBackColor = true;
+            this.btnRecords.Click += new System.EventHandler(this.btnRecords_Click);
             // 
             // tabTree
             // 
@@ -380,6 +391,7 @@ namespace Secretariat
         private System.Windows.Forms.FlowLayoutPanel pnlForms;
         private System.Windows.Forms.Button btnNewForm;
         private System.Windows.Forms.Button btnFields;
+        private System.Windows.Forms.Button btnRecords;
         private System.Windows.Forms.TabPage tabTree;
         private System.Windows.Forms.TreeView tvPages;
         private System.Windows.Forms.FlowLayoutPanel pnlTree;

@@ -154,6 +154,13 @@ namespace Secretariat
                 Open(new FormCustomFormMainNew(FormMode.Insert, SecCustomFormsDAL.Select(form.GFormID), Guid.Empty));
         }
 
+        private void btnRecords_Click(object sender, EventArgs e)
+        {
+            SecCustomFormToUserModel form = (SecCustomFormToUserModel)formsBS.Current;
+            if (form != null)
+                Open(new FormCustomFormRecords(SecCustomFormsDAL.Select(form.GFormID)));
+        }
+
         private void btnFields_Click(object sender, EventArgs e)
         {
             SecCustomFormToUserModel form = (SecCustomFormToUserModel)formsBS.Current;
