@@ -510,6 +510,12 @@ namespace Secretariat
             this.grdIncomeLetter.VisualStyle = Janus.Windows.GridEX.VisualStyle.Office2007;
             this.grdIncomeLetter.VisualStyleAreas.HeadersStyle = Janus.Windows.GridEX.VisualStyle.Office2007;
             this.grdIncomeLetter.VisualStyleAreas.ScrollBarsStyle = Janus.Windows.GridEX.VisualStyle.Office2007;
+            this.grdIncomeLetter.ApplyingFilter += new System.ComponentModel.CancelEventHandler(this.grdIncomeLetter_ApplyingFilter);
+            this.grdIncomeLetter.RowDrag += new Janus.Windows.GridEX.RowDragEventHandler(this.grdIncomeLetter_RowDrag);
+            this.grdIncomeLetter.DragDrop += new System.Windows.Forms.DragEventHandler(this.grdIncomeLetter_DragDrop);
+            this.grdIncomeLetter.DragEnter += new System.Windows.Forms.DragEventHandler(this.grdIncomeLetter_DragEnter);
+            this.grdIncomeLetter.DragOver += new System.Windows.Forms.DragEventHandler(this.grdIncomeLetter_DragOver);
+            this.grdIncomeLetter.DragLeave += new System.EventHandler(this.grdIncomeLetter_DragLeave);
             this.imageListDrag.ImageStream = ((System.Windows.Forms.ImageListStreamer)(resources.GetObject("imageListDrag.ImageStream")));
             this.imageListDrag.TransparentColor = System.Drawing.Color.Transparent;
             this.imageListDrag.Images.SetKeyName(0, "256peachyfile.ico");

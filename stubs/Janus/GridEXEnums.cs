@@ -53,6 +53,7 @@ namespace Janus.Windows.GridEX
     public delegate void EndCustomEditEventHandler(object sender, EndCustomEditEventArgs e);
 
     public class RowDragEventArgs : EventArgs { }
+    public delegate void RowDragEventHandler(object sender, RowDragEventArgs e);
 }
 
 namespace Janus.Windows.GridEX.EditControls
