@@ -24,12 +24,6 @@ public class CustomFormsTests
         CGlobalValue.User = UserDAL.Select("admin");
         CGlobalValue.GetPersonByUser();
         AuditHelper.EnsureAuditTableExists();
-        // CustomInstanceStore reads SqlCon from the host's config.
-        ConnectionStringSettingsCollection own = ConfigurationManager.ConnectionStrings;
-        typeof(ConfigurationElement).GetField("readOnly", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(own, false);
-        if (own["SqlCon"] == null)
-            own.Add(ConfigurationManager.OpenMappedExeConfiguration(new ExeConfigurationFileMap { ExeConfigFilename = typeof(CGlobalValue).Assembly.Location + ".config" },
-                ConfigurationUserLevel.None).ConnectionStrings.ConnectionStrings["SqlCon"]);
     }
 
     const string Audit = "SELECT COUNT(*) FROM SecCustomFormsAudit WHERE RecordID = @id";

@@ -91,14 +91,7 @@ public class MainTests
     [Fact]
     public void Start_RefusesAWrongPassword_FillsTheGlobals_LogsInAndOut_AndFixTablesRunsAgain()
     {
-        // Program.Main reads SQLCONFIG and SqlCon from the config beside the program; the test host's own config gets them.
-        string bin = Path.GetDirectoryName(typeof(CGlobalValue).Assembly.Location);
-        ConnectionStringSettingsCollection own = ConfigurationManager.ConnectionStrings;
-        typeof(ConfigurationElement).GetField("readOnly", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(own, false);
-        foreach (ConnectionStringSettings cs in ConfigurationManager.OpenMappedExeConfiguration(new ExeConfigurationFileMap { ExeConfigFilename = Path.Combine(bin, "Secretariat.exe.config") },
-                 ConfigurationUserLevel.None).ConnectionStrings.ConnectionStrings)
-            if (own[cs.Name] == null)
-                own.Add(new ConnectionStringSettings(cs.Name, cs.ConnectionString));
+        // Program.Main reads SQLCONFIG and SqlCon from the host's config: tests/App.config holds them.
         AuditHelper.EnsureAuditTableExists();
         string audit = "SELECT COUNT(*) FROM SecCustomFormsAudit WHERE RecordID = 'admin' AND ActionType = ";
         int logins = Convert.ToInt32(Sql(audit + "'LOGIN_SUCCESS'")), logouts = Convert.ToInt32(Sql(audit + "'LOGOUT'"));
