@@ -1,0 +1,125 @@
+using System;
+using System.Collections.Generic;
+using System.Data.SqlClient;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Secretariat;
+using SecretariatDAL;
+using Timer = System.Windows.Forms.Timer;
+
+/// <summary>What the tests share: the globals as the admin's login sets them, parameterised SQL, and driving the windows.</summary>
+static class Ui
+{
+    public const string Con = "user id=sa;data source=127.0.0.1;persist security info=True;initial catalog=Jalnovo_Config;password=Jalnovo_123";
+    public static readonly Guid Admin = new Guid("7A5E0000-0000-4000-8000-000000000001");
+    public static readonly Guid Manager = new Guid("7A5E0000-0000-4000-8000-000000000002");
+
+    static Ui()
+    {
+        Login();
+    }
+
+    /// <summary>The globals as Program.Main and frmLoginAdmin set them for admin.</summary>
+    public static void Login()
+    {
+        CGlobalValue.sqlconectionString = Con;
+        CGlobalValue.DatabaseName = "Jalnovo_Config";
+        CGlobalValue.User_Code = "admin";
+        CGlobalValue.User = UserDAL.Select("admin");
+        CGlobalValue.GuCode = DPA.CommonLibrary.AHelper.GuCode = CGlobalValue.User.GUserID;
+        CGlobalValue.GetPersonByUser();
+        CGlobalValue.GetSettingID();
+    }
+
+    /// <summary>Runs sql with each property of args as a parameter @Name; returns the first value (null for none or NULL).</summary>
+    public static object Sql(string sql, object args = null)
+    {
+        using (SqlConnection con = new SqlConnection(Con))
+        using (SqlCommand cmd = new SqlCommand(sql, con))
+        {
+            if (args != null)
+                foreach (PropertyInfo p in args.GetType().GetProperties())
+                    cmd.Parameters.AddWithValue("@" + p.Name, p.GetValue(args, null));
+            con.Open();
+            object v = cmd.ExecuteScalar();
+            return v == DBNull.Value ? null : v;
+        }
+    }
+
+    public static int Count(string sql, object args = null)
+    {
+        return Convert.ToInt32(Sql(sql, args));
+    }
+
+    public static T Find<T>(Control c, string name) where T : Control
+    {
+        return (T)c.Controls.Find(name, true)[0];
+    }
+
+    /// <summary>A form's field (a component that is no control, such as a menu item or a binding source).</summary>
+    public static T Get<T>(object o, string name)
+    {
+        for (Type t = o.GetType(); t != null; t = t.BaseType)
+        {
+            FieldInfo f = t.GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public);
+            if (f != null) return (T)f.GetValue(o);
+        }
+        throw new MissingFieldException(name);
+    }
+
+    /// <summary>Clicks after the caller's tick returns, so the tick can answer the windows the click opens.</summary>
+    public static void Click(Form f, string button)
+    {
+        f.BeginInvoke((Action)Find<Button>(f, button).PerformClick);
+    }
+
+    /// <summary>
+    /// Runs act while a timer answers each window that opens (but main): a message box with box (None: closed), any other
+    /// through answer until it returns true (it closes the window; none given: closed). Returns each answered window's type and caption.
+    /// </summary>
+    public static List<string> Windows(Action act, Form main = null, Func<Form, bool> answer = null, DialogResult box = DialogResult.None)
+    {
+        List<string> seen = new List<string>();
+        HashSet<Form> done = new HashSet<Form>(Application.OpenForms.Cast<Form>().Where(f => f.Visible));
+        Timer timer = new Timer { Interval = 150 };
+        timer.Tick += delegate
+        {
+            foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f != main && f.Visible && !done.Contains(f)).ToList())
+            {
+                bool msg = f.GetType().Name == "MessageBoxForm";
+                if (!msg && answer != null && !answer(f))
+                    continue;
+                done.Add(f);
+                seen.Add(f.GetType().Name + ":" + f.Text);
+                if (msg && box != DialogResult.None)
+                    f.DialogResult = box;
+                else if (msg || answer == null)
+                    f.Close();
+            }
+        };
+        timer.Start();
+        try { act(); }
+        finally { timer.Stop(); }
+        Application.DoEvents();
+        return seen;
+    }
+
+    /// <summary>The main window as the admin's login opens it.</summary>
+    public static frmMain Main()
+    {
+        Login();
+        frmMain frm = new frmMain();
+        frm.Show();
+        Application.DoEvents();
+        return frm;
+    }
+
+    /// <summary>Opens a screen from the main window's menu (items and sub-items by name) and hands it to use while it is open.</summary>
+    public static List<string> Menu(frmMain main, string item, Func<Form, bool> use, DialogResult box = DialogResult.None)
+    {
+        ToolStripMenuItem mi = main.MainMenuStrip.Items.Cast<ToolStripItem>().OfType<ToolStripMenuItem>()
+            .SelectMany(i => new[] { i }.Concat(i.DropDownItems.OfType<ToolStripMenuItem>())).First(i => i.Name == item);
+        return Windows(mi.PerformClick, main, use, box);
+    }
+}
