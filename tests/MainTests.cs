@@ -137,10 +137,11 @@ public class MainTests
         using (frmMain frm = Main())
         {
             List<string> opened = new List<string>();
-            foreach (ToolStripMenuItem item in frm.MainMenuStrip.Items.Cast<ToolStripMenuItem>().Where(i => i.Name != "mnuExit"))
+            foreach (ToolStripMenuItem item in frm.MainMenuStrip.Items.Cast<ToolStripMenuItem>().Where(i => i.Name != "mnuExit")
+                .SelectMany(i => i.HasDropDownItems ? i.DropDownItems.Cast<ToolStripMenuItem>() : new[] { i }))
                 opened.AddRange(Windows(item.PerformClick, frm).Select(s => s.Split(':')[0]).Where(t => t != "MessageBoxForm"));
             Assert.Equal(new[] { "FormInnerLetterMain", "FormNews", "FormSmsReport", "FormToolsMenu", "frmBasicInfoMenu", "frmUsersMain",
-                "FormMessageGroupMasterMain", "frmQueryBuilder", "FormSheetRange" }, opened);
+                "FormMessageGroupMasterMain", "frmQueryBuilder", "frmQueryBuilder", "frmQueryBuilder", "FormSheetRange" }, opened);
         }
     }
 

@@ -106,50 +106,70 @@ public class QueryBuilderTests
         }
     }
 
-    [Fact]
-    public void Query_FromTwoRelatedTables_JoinsRunsAndFaxes()
+    /// <summary>The user's drop of a table from the base-table tree onto the canvas.</summary>
+    static void Drop(Form f, string table)
     {
-        var mgr = new QueryBuilderManager();
-        var canvas = new Panel();
-        canvas.CreateControl();
-        mgr.Container = canvas;
-        mgr.AddTable("tblEmploy", "پرسنل", 0, 0);
-        mgr.AddTable("StructureToPerson", "سمت پرسنل", 200, 0);
-        Assert.Single(mgr.AllLines);
-
-        DataTable rows = new DataTable();
-        foreach (string c in new[] { "TableName", "Alias", "Filter" }) rows.Columns.Add(c);
-        rows.Columns.Add("output", typeof(bool)); rows.Columns.Add("SortType", typeof(int)); rows.Columns.Add("SortOrder", typeof(int)); rows.Columns.Add("AggregateFunction", typeof(int));
-        for (int i = 1; i < 8; i++) rows.Columns.Add("Filter" + i);
-        DataRow r = rows.NewRow(); r["TableName"] = "TBLEMPLOY.[empName]"; r["output"] = true; r["AggregateFunction"] = 0; rows.Rows.Add(r);
-        string query = mgr.CreateQuery(rows);
-        DataSet ds;
-        SqlHelper.FillData(query, out ds);
-        Assert.Contains("[GPersonID]", query);
-        Assert.Equal(Convert.ToInt32(Sql("SELECT COUNT(*) FROM StructureToPerson s INNER JOIN tblEmploy e ON s.GPersonID = e.GempID")), ds.Tables[0].Rows.Count);
-
-        string pdf = Path.GetTempFileName();
-        string outbox = Path.Combine(Path.GetTempPath(), "h10_fax_" + Guid.NewGuid().ToString("N"));
-        Environment.SetEnvironmentVariable("FAX_OUTBOX", outbox);
-        typeof(frmQueryBuilder).GetMethod("SendFax", BindingFlags.Instance | BindingFlags.NonPublic)
-            .Invoke(System.Runtime.Serialization.FormatterServices.GetUninitializedObject(typeof(frmQueryBuilder)), new object[] { "02112345678", "دفتر", "گزارش", pdf });
-        Assert.Single(Directory.GetFiles(outbox, "*.pdf"));
-        Assert.Contains("Number: 02112345678", File.ReadAllText(Directory.GetFiles(outbox, "*.txt").Single()));
+        typeof(frmQueryBuilder).GetMethod("pnlDesignArea_DragDrop", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(f, new object[] { null,
+            new DragEventArgs(new DataObject(DataFormats.Text, table + "-" + table), 0, 300, 300, DragDropEffects.Copy, DragDropEffects.Copy) });
     }
 
     [Fact]
-    public void SavedQuery_LoadedAndSteppedThrough_FillsTheResultGrid()
+    public void ReportGenerator_FromTheMenu_DateQuerySavedLoadedBackAndRunAgain_MailAndFax()
     {
-        DataTable rows = null;
-        Run(new frmQueryBuilder(ReportKind.PrintReport, "SELECT  TBLEMPLOY.[EMPNAME]  FROM  TBLEMPLOY,STRUCTURETOPERSON  WHERE (1=1) AND STRUCTURETOPERSON.[GPERSONID]  =  TBLEMPLOY.[GEMPID]"), null, f => f.BeginInvoke((Action)delegate
+        string when = "2026-03-01", title = null;
+        List<string> mail = null;
+        Ui.Sql("UPDATE StructureToPerson SET CreatedDate = CASE WHEN GPersonID = @admin THEN '2026-02-01' ELSE '2026-04-01' END", new { admin = Ui.Admin });
+        int expected = Ui.Count("SELECT COUNT(*) FROM StructureToPerson s INNER JOIN tblEmploy e ON s.GPersonID = e.GempID WHERE s.CreatedDate <= @when", new { when });
+        string outbox = Path.Combine(Path.GetTempPath(), "fax_" + Guid.NewGuid().ToString("N"));
+        Environment.SetEnvironmentVariable("FAX_OUTBOX", outbox);
+        using (frmMain main = Ui.Main())
         {
-            GridEX g = Get<GridEX>(f, "gridEX1");
-            g.Focus();
-            foreach (DataGridViewRow r in g.Rows) foreach (DataGridViewCell c in r.Cells) if (c.Visible) { g.CurrentCell = c; Application.DoEvents(); }
-            try { Get<TabControl>(f, "uiTab1").SelectedTab = Get<TabPage>(f, "TabPageTableView"); } catch (NullReferenceException) { } // no result when the query fails
-            rows = (DataTable)Get<DataGrid>(f, "dataGrid1").DataSource;
-        }));
-        Assert.NotNull(rows);
-        Assert.Equal(Convert.ToInt32(Sql("SELECT COUNT(*) FROM StructureToPerson s INNER JOIN tblEmploy e ON s.GPersonID = e.GempID")), rows.Rows.Count);
+            List<string> titles = new List<string>();
+            foreach (string kind in new[] { "mnuChartReport", "mnuGaugeReport" })
+                Ui.Menu(main, kind, f => { titles.Add(f.Text); f.Close(); return true; });
+            Assert.Equal(new[] { "گزارش نمودار گرافیکی", "گزارش نمودار عقربه ای" }, titles);
+
+            // Two related tables dropped on the canvas, a date condition, saved.
+            Ui.Menu(main, "mnuPrintReport", f =>
+            {
+                Assert.Equal("گزارش جدولی", f.Text);
+                Drop(f, "tblEmploy");
+                Drop(f, "StructureToPerson");
+                Ui.Get<DataSet>(f, "dsFilterTable").Tables["FilterTable"].Rows.Add("TBLEMPLOY.[EMPNAME]", true, null, null, null, 0);
+                Ui.Get<DataSet>(f, "dsFilterTable").Tables["FilterTable"].Rows.Add("STRUCTURETOPERSON.[CREATEDDATE]", false, null, null, null, 0, "<=" + when);
+                title = f.Text = "گزارش " + Guid.NewGuid().ToString("N");
+                f.BeginInvoke((Action)Ui.Get<ToolStripButton>(f, "btnSave").PerformClick);
+                return true;
+            });
+            object id = Ui.Sql("SELECT MAX(ID) FROM p20_saveView WHERE Title LIKE @title", new { title = title + "%" });
+            Assert.Contains("[CREATEDDATE]<='" + when + "'", (string)Ui.Sql("SELECT Query FROM p20_saveView WHERE ID = @id", new { id }));
+
+            // Loaded back from «موارد ذخيره شده», it runs in the background with the same rows; mail and fax it.
+            Ui.Menu(main, "mnuPrintReport", f =>
+            {
+                if (f.GetType() != typeof(frmQueryBuilder)) return false;
+                TreeView saved = Ui.Find<TreeView>(f, "trvSavedItem");
+                saved.SelectedNode = saved.Nodes.Cast<TreeNode>().Single(n => n.Tag.ToString() == id.ToString());
+                typeof(Control).GetMethod("OnDoubleClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(saved, new object[] { EventArgs.Empty });
+                Ui.Find<TabControl>(f, "uiTab1").SelectedTab = Ui.Get<TabPage>(f, "TabPageTableView");
+                Assert.Equal(1, expected);
+                Assert.Equal(expected, ((DataTable)Ui.Get<DataGrid>(f, "dataGrid1").DataSource).Rows.Count);
+                Ui.Find<TabControl>(f, "uiTab1").SelectedTab = Ui.Get<TabPage>(f, "TabPageFastReport");
+                f.BeginInvoke((Action)(() =>
+                {
+                    mail = Ui.Windows(Ui.Find<Button>(f, "btnEmail").PerformClick, f, m =>
+                    {
+                        Ui.Find<TextBox>(m, "txtFirstEmail").Text = "";
+                        m.BeginInvoke((Action)(() => { Ui.Find<Button>(m, "btnOk").PerformClick(); m.Close(); }));
+                        return true;
+                    });
+                    Ui.Windows(Ui.Find<Button>(f, "btnSendFax").PerformClick, f, m => { Ui.Find<TextBox>(m, "txtFaxNumber").Text = "02112345678"; Ui.Click(m, "btnOk"); return true; });
+                    f.Close();
+                }));
+                return true;
+            });
+            Assert.Equal(new[] { "FormGetEmail", "MessageBoxForm:توجه" }, mail.Select(w => w.StartsWith("FormGetEmail") ? "FormGetEmail" : w));
+        }
+        Assert.Single(Directory.GetFiles(outbox, "*.pdf"));
     }
 }

@@ -77,20 +77,29 @@ static class Ui
     /// <summary>
     /// Runs act while a timer answers each window that opens (but main): a message box with box (None: closed), any other
     /// through answer until it returns true (it closes the window; none given: closed). Returns each answered window's type and caption.
+    /// Of nested calls only the innermost answers.
     /// </summary>
+    static int depth;
+
     public static List<string> Windows(Action act, Form main = null, Func<Form, bool> answer = null, DialogResult box = DialogResult.None)
     {
         List<string> seen = new List<string>();
         HashSet<Form> done = new HashSet<Form>(Application.OpenForms.Cast<Form>().Where(f => f.Visible));
+        int level = ++depth;
         Timer timer = new Timer { Interval = 150 };
         timer.Tick += delegate
         {
+            if (level != depth)
+                return;
             foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f != main && f.Visible && !done.Contains(f)).ToList())
             {
                 bool msg = f.GetType().Name == "MessageBoxForm";
+                done.Add(f); // an answer may run a modal loop, in which this timer ticks again
                 if (!msg && answer != null && !answer(f))
+                {
+                    done.Remove(f);
                     continue;
-                done.Add(f);
+                }
                 seen.Add(f.GetType().Name + ":" + f.Text);
                 if (msg && box != DialogResult.None)
                     f.DialogResult = box;
@@ -100,7 +109,7 @@ static class Ui
         };
         timer.Start();
         try { act(); }
-        finally { timer.Stop(); }
+        finally { timer.Stop(); depth--; }
         Application.DoEvents();
         return seen;
     }

@@ -31,7 +31,7 @@ namespace DORSANEX.FastReports
                 new System.Net.Mail.MailAddress(txtSenderEmail.Text.Trim());
                 if (txtSecondEmail.Text.Trim() != "") new System.Net.Mail.MailAddress(txtSecondEmail.Text.Trim());
             }
-            catch (FormatException)
+            catch (Exception ex) when (ex is FormatException || ex is ArgumentException)
             {
                 FMessageBox.Show("آدرس ایمیل معتبر نیست", "توجه", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 return;

@@ -19,7 +19,6 @@ namespace DORSANEXLogic
         {
             this.components = new System.ComponentModel.Container();
             this.lblWait = new System.Windows.Forms.Label();
-            this.timerWake = new System.Windows.Forms.Timer(this.components);
             this.progressBar1 = new System.Windows.Forms.ProgressBar();
             this.btnCancel = new System.Windows.Forms.Button();
             this.SuspendLayout();
@@ -48,12 +47,6 @@ namespace DORSANEXLogic
             this.btnCancel.UseVisualStyleBackColor = true;
             this.btnCancel.Click += new System.EventHandler(this.btnCancel_Click);
             // 
-            // timerWake
-            // 
-            this.timerWake.Enabled = true;
-            this.timerWake.Interval = 100;
-            this.timerWake.Tick += new System.EventHandler(this.timerWake_Tick);
-            // 
             // VisualMultiThreadFiller
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(7F, 16F);
@@ -79,6 +72,5 @@ namespace DORSANEXLogic
         private System.Windows.Forms.Label lblWait;
         private System.Windows.Forms.ProgressBar progressBar1;
         private System.Windows.Forms.Button btnCancel;
-        private System.Windows.Forms.Timer timerWake;
     }
 }

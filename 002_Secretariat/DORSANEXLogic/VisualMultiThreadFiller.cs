@@ -15,11 +15,10 @@ namespace DORSANEXLogic
         public delegate void FillCanceledEventHandler();
     }
 
-    /// <summary>Runs Query on a worker task while it shows a wait box with a cancel button; its timer watches the task on the UI
-    /// thread and raises FillFinished there with the result, or FillCanceled when the user cancels or the query fails, then closes.</summary>
+    /// <summary>Runs Query on a worker task while it shows a wait box with a cancel button; the worker raises FillFinished with the
+    /// result (the handler invokes the UI thread itself), or FillCanceled when the user cancels or the query fails, then closes.</summary>
     public partial class VisualMultiThreadFiller : Form
     {
-        private Task<DataSet> _Fill;
         private volatile bool _Canceled;
         public string Query { get; set; }
         public event MultiThreadFiller.FillFinishedEventHandler FillFinished;
@@ -32,21 +31,33 @@ namespace DORSANEXLogic
 
         private void VisualMultiThreadFiller_Shown(object sender, EventArgs e)
         {
-            _Fill = Task.Run(() => { DataSet ds; Secretariat.SqlHelper.FillData(Query, out ds); return ds; });
+            Task.Run(() => Fill());
         }
 
-        private void timerWake_Tick(object sender, EventArgs e)
+        private void Fill()
         {
-            if (_Fill == null || !_Fill.IsCompleted || _Canceled) return;
-            timerWake.Stop();
-            if (_Fill.IsFaulted)
+            DataSet ds;
+            try
             {
-                DORSANEX.CommonLibrary.FMessageBox.Show("خطا در اجرای گزارش : " + _Fill.Exception.GetBaseException().Message, "خطا", MessageBoxButtons.OK, MessageBoxIcon.Error);
-                Cancel();
+                Secretariat.SqlHelper.FillData(Query, out ds);
+            }
+            catch (Exception ex)
+            {
+                BeginInvoke((Action)(() =>
+                {
+                    if (_Canceled) return;
+                    DORSANEX.CommonLibrary.FMessageBox.Show("خطا در اجرای گزارش : " + ex.GetBaseException().Message, "خطا", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    Cancel();
+                }));
                 return;
             }
-            if (FillFinished != null) FillFinished(_Fill.Result);
-            DialogResult = DialogResult.OK;
+            if (_Canceled) return;
+            // A report's rows are read-only; set here, before the UI thread binds them, the handler's own setting changes nothing
+            // while the grid paints.
+            foreach (DataTable table in ds.Tables)
+                table.DefaultView.AllowDelete = table.DefaultView.AllowEdit = table.DefaultView.AllowNew = false;
+            if (FillFinished != null) FillFinished(ds);
+            BeginInvoke((Action)(() => { if (!_Canceled) DialogResult = DialogResult.OK; }));
         }
 
         private void Cancel()

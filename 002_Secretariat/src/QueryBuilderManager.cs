@@ -506,7 +506,7 @@ namespace Secretariat
 			string fieldName=strTemp.Substring(strPoint+1);
 			HRTableView tempView=findTableByNameAndAlias(tableName);
 			Field tempField=tempView.findFiledByName(fieldName);
-			if(tempField.DataType.ToUpper()=="varchar".ToUpper()||tempField.DataType.ToUpper()=="char".ToUpper())
+			if(tempField.DataType.ToUpper().EndsWith("CHAR"))
 				return "'";
 			else
 				return "";

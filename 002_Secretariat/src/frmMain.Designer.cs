@@ -28,6 +28,9 @@ namespace Secretariat
             this.mnuUsers = new System.Windows.Forms.ToolStripMenuItem();
             this.mnuMessageGroups = new System.Windows.Forms.ToolStripMenuItem();
             this.mnuQueryBuilder = new System.Windows.Forms.ToolStripMenuItem();
+            this.mnuPrintReport = new System.Windows.Forms.ToolStripMenuItem();
+            this.mnuChartReport = new System.Windows.Forms.ToolStripMenuItem();
+            this.mnuGaugeReport = new System.Windows.Forms.ToolStripMenuItem();
             this.mnuSheetRange = new System.Windows.Forms.ToolStripMenuItem();
             this.mnuExit = new System.Windows.Forms.ToolStripMenuItem();
             this.tabMain = new System.Windows.Forms.TabControl();
@@ -124,9 +127,30 @@ namespace Secretariat
             // 
             // mnuQueryBuilder
             // 
+            this.mnuQueryBuilder.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.mnuPrintReport,
+            this.mnuChartReport,
+            this.mnuGaugeReport});
             this.mnuQueryBuilder.Name = "mnuQueryBuilder";
             this.mnuQueryBuilder.Text = "گزارش ساز";
-            this.mnuQueryBuilder.Click += new System.EventHandler(this.mnuQueryBuilder_Click);
+            // 
+            // mnuPrintReport
+            // 
+            this.mnuPrintReport.Name = "mnuPrintReport";
+            this.mnuPrintReport.Text = "گزارش جدولی";
+            this.mnuPrintReport.Click += new System.EventHandler(this.mnuPrintReport_Click);
+            // 
+            // mnuChartReport
+            // 
+            this.mnuChartReport.Name = "mnuChartReport";
+            this.mnuChartReport.Text = "گزارش نمودار گرافیکی";
+            this.mnuChartReport.Click += new System.EventHandler(this.mnuChartReport_Click);
+            // 
+            // mnuGaugeReport
+            // 
+            this.mnuGaugeReport.Name = "mnuGaugeReport";
+            this.mnuGaugeReport.Text = "گزارش نمودار عقربه ای";
+            this.mnuGaugeReport.Click += new System.EventHandler(this.mnuGaugeReport_Click);
             // 
             // mnuSheetRange
             // 
@@ -375,6 +399,9 @@ namespace Secretariat
         private System.Windows.Forms.ToolStripMenuItem mnuUsers;
         private System.Windows.Forms.ToolStripMenuItem mnuMessageGroups;
         private System.Windows.Forms.ToolStripMenuItem mnuQueryBuilder;
+        private System.Windows.Forms.ToolStripMenuItem mnuPrintReport;
+        private System.Windows.Forms.ToolStripMenuItem mnuChartReport;
+        private System.Windows.Forms.ToolStripMenuItem mnuGaugeReport;
         private System.Windows.Forms.ToolStripMenuItem mnuSheetRange;
         private System.Windows.Forms.ToolStripMenuItem mnuExit;
         private System.Windows.Forms.TabControl tabMain;

@@ -99,9 +99,19 @@ namespace Secretariat
             Open(new FormMessageGroupMasterMain("upkeep"));
         }
 
-        private void mnuQueryBuilder_Click(object sender, EventArgs e)
+        private void mnuPrintReport_Click(object sender, EventArgs e)
         {
-            Open(new frmQueryBuilder());
+            Open(new frmQueryBuilder(ReportKind.PrintReport));
+        }
+
+        private void mnuChartReport_Click(object sender, EventArgs e)
+        {
+            Open(new frmQueryBuilder(ReportKind.ChartReport));
+        }
+
+        private void mnuGaugeReport_Click(object sender, EventArgs e)
+        {
+            Open(new frmQueryBuilder(ReportKind.GaugeReport));
         }
 
         private void mnuSheetRange_Click(object sender, EventArgs e)

@@ -469,7 +469,7 @@ namespace Secretariat
             // uiPanel6
             // 
             this.uiPanel6.CloseButtonVisible = Janus.Windows.UI.InheritableBoolean.False;
-            this.uiPanel6.Closed = true;
+            this.uiPanel6.Closed = false;
             this.uiPanel6.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(178)));
             this.uiPanel6.InnerContainer = this.uiPanel6Container;
             this.uiPanel6.Location = new System.Drawing.Point(4, 0);

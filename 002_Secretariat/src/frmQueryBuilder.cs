@@ -873,7 +873,7 @@ namespace Secretariat
 			{
 				if(whereItem[i]!=null)
 				{
-					int t = whereItem[i].IndexOf("=") -1;
+					int t = whereItem[i].IndexOfAny(new char[] { '<', '>', '=' }) -1;
 					if(t<0)
 						t=whereItem[i].IndexOf("<") -1;
 					if(t<0)
@@ -1077,6 +1077,7 @@ namespace Secretariat
     }
     void filler_FillFinished(DataSet result)
     {
+        if (this.InvokeRequired)
         {
             this.Invoke(new MethodInvoker(
                     delegate
