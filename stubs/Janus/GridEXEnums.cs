@@ -21,9 +21,7 @@ namespace Janus.Windows.GridEX
     public enum VisualStyle { VS2005, Office2007, Office2010 }
     public enum AggregateFunction { None, Sum }
     public enum RowCheckState { Unchecked, Checked }
-    public enum ColumnType { Text, CheckBox }
     public enum EditType { TextBox, Custom }
-    public enum ButtonStyle { NoButton, ButtonCell }
 
     public class ColumnActionEventArgs : EventArgs
     {

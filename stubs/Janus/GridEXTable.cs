@@ -87,8 +87,6 @@ namespace Janus.Windows.GridEX
         public GridEXValueListItemCollection ValueList { get; } = new GridEXValueListItemCollection();
         public GridEXDropDown DropDown { get => dropDown; set { dropDown = value; Table?.GridEX.BuildColumns(); } }
         public EditType EditType { get; set; }
-        public ColumnType ColumnType { get; set; }
-        public ButtonStyle ButtonStyle { get; set; }
         public bool ActAsSelector { get; set; }
     }
 
