@@ -141,22 +141,26 @@ public class CustomFormsTests
     }
 
     [Fact]
-    public void Workflow_StartsForAReferral_ThenResumesAtItsBookmark()
+    public void Workflow_TheReferralsFormSavedTwiceInTheKartabl_StartsThenResumesTheSameInstance()
     {
         SecCustomFormsModel form = NewForm(true);
         Guid erjah = Guid.NewGuid(), record = new SecretariatBLL.SecCustomValueBLL().Insert(form, new System.Collections.Generic.List<SecCustomValueModel>(), "");
-        Sql("INSERT INTO Erjah (GErjahID, ErjahNo, Emergence, GFormID, GLetterID) VALUES (@id, 1, 0, '" + form.GFormID + "', '" + record + "')", erjah);
-        for (int run = 0; run < 2; run++)
-        {
-            using (FormCustomFormMainNew frm = Open(new FormCustomFormMainNew(FormMode.Update, form, ErjahDAL.Select(erjah))))
-                Click(frm, "btnOk");
-            string rows = "SELECT COUNT(*) FROM WorkFlowInstances w JOIN Erjah e ON w.InstanceID = e.WfInstanceId WHERE e.GErjahID = @id AND w.Status = '" + (run == 0 ? "Idle'" : "Closed'");
-            for (int i = 0; i < 50 && Convert.ToInt32(Sql(rows, erjah)) == 0; i++)
-                Thread.Sleep(100);
-            ErjahModel e = ErjahDAL.Select(erjah);
-            Assert.Equal(248, e.OperKind);
-            Assert.Equal(1, Sql(rows, erjah));
-            Assert.Equal(run + 1, Sql("SELECT COUNT(*) FROM WorkFlowInstances WHERE InstanceID = @id", e.WfInstanceId));
-        }
+        Ui.Sql("INSERT INTO Erjah (GErjahID, ErjahNo, Emergence, GFormID, GLetterID, GReceiverID) VALUES (@erjah, 1, 0, @form, @record, @admin)",
+            new { erjah, form = form.GFormID, record, admin = Ui.Admin });
+        using (frmMain main = Ui.Main())
+            for (int run = 0; run < 2; run++)
+            {
+                BindingSource kartabl = Ui.Get<BindingSource>(main, "kartablBS");
+                kartabl.Position = kartabl.Cast<ErjahModel>().ToList().FindIndex(e => e.GErjahID == erjah);
+                Ui.Windows(Ui.Find<Button>(main, "btnActivity").PerformClick, main, f =>
+                {
+                    f.BeginInvoke((Action)(() => { Ui.Find<Button>(f, "btnOk").PerformClick(); f.Close(); }));
+                    return true;
+                });
+            }
+        string rows = "SELECT COUNT(*) FROM WorkFlowInstances w JOIN Erjah e ON w.InstanceID = e.WfInstanceId WHERE e.GErjahID = @erjah";
+        Assert.Equal(2, Ui.Count(rows, new { erjah }));
+        Assert.Equal(1, Ui.Count(rows + " AND w.Status = @status", new { erjah, status = "Closed" }));
+        Assert.Equal(248, ErjahDAL.Select(erjah).OperKind);
     }
 }

@@ -187,25 +187,41 @@ public class MainTests
     }
 
     [Fact]
-    public void PageTree_BranchIsAddedRenamedAndDeleted()
+    public void PageTree_BranchIsAddedRenamedAndDeletedWithAllItsDescendants_ANewBranchTakesAFreeCode()
     {
-        using (frmMain frm = Main())
+        using (frmMain frm = Ui.Main())
         {
-            Find<TabControl>(frm, "tabMain").SelectedIndex = 2;
+            Ui.Find<TabControl>(frm, "tabMain").SelectedIndex = 2;
             Application.DoEvents();
-            TreeView tree = Find<TreeView>(frm, "tvPages");
-            string name = "شاخه " + Guid.NewGuid().ToString("N").Substring(0, 6);
-            Func<string, Func<Form, bool>> type = text => f => { Find<TextBox>(f, "txtkName").Text = text; Click(f, "btnOk"); return true; };
-            Func<TreeNode> branch = () => tree.Nodes[0].Nodes.Cast<TreeNode>().FirstOrDefault(n => n.Text.StartsWith(name));
+            TreeView tree = Ui.Find<TreeView>(frm, "tvPages");
+            string name = "شاخه " + Guid.NewGuid().ToString("N").Substring(0, 6), root = tree.Nodes[0].Text;
+            Func<TreeNode, string, TreeNode> node = null;
+            node = (n, text) => n.Text == text ? n : n.Nodes.Cast<TreeNode>().Select(c => node(c, text)).FirstOrDefault(c => c != null);
+            Action<string, string, string> branch = (button, on, text) =>
+            {
+                tree.SelectedNode = node(tree.Nodes[0], on);
+                Ui.Windows(Ui.Find<Button>(frm, button).PerformClick, frm, f => { Ui.Find<TextBox>(f, "txtkName").Text = text; Ui.Click(f, "btnOk"); return true; });
+            };
+            Func<int> rows = () => Ui.Count("SELECT COUNT(*) FROM MainPage WHERE MainPageTitle LIKE @name", new { name = name + "%" });
+            Func<string, object> code = title => Ui.Sql("SELECT MainPageCode FROM MainPage WHERE MainPageTitle = @title", new { title });
 
-            Windows(Find<Button>(frm, "btnAddBranch").PerformClick, frm, type(name));
-            tree.SelectedNode = branch();
-            Windows(Find<Button>(frm, "btnRenameBranch").PerformClick, frm, type(name + " ۲"));
-            Assert.Equal(name + " ۲", branch().Text);
-            tree.SelectedNode = branch();
-            Windows(Find<Button>(frm, "btnDeleteBranch").PerformClick, frm, type(""));
-            Assert.Null(branch());
-            Assert.Equal(0, Convert.ToInt32(Sql("SELECT COUNT(*) FROM MainPage WHERE MainPageTitle LIKE N'" + name + "%'")));
+            branch("btnAddBranch", root, name);
+            branch("btnRenameBranch", name, name + "0");
+            Assert.NotNull(node(tree.Nodes[0], name + "0"));
+            branch("btnAddBranch", name + "0", name + "1");
+            branch("btnAddBranch", name + "0", name + "2");
+            branch("btnAddBranch", name + "1", name + "3");
+            branch("btnAddBranch", name + "3", name + "4");
+            Assert.Equal(5, rows());
+
+            // The branch, its child and its grandchild go; the new branch is numbered past its remaining sibling.
+            branch("btnDeleteBranch", name + "1", "");
+            Assert.Null(node(tree.Nodes[0], name + "1"));
+            Assert.Equal(2, rows());
+            branch("btnAddBranch", name + "0", name + "5");
+            Assert.NotEqual(code(name + "2"), code(name + "5"));
+            branch("btnDeleteBranch", name + "0", "");
+            Assert.Equal(0, rows());
         }
     }
 }

@@ -53,8 +53,8 @@ namespace Secretariat
 
                 WorkflowApplication _wfApp = new WorkflowApplication(activity, new Dictionary<string, object> { { "arg", baseArg } });
 
-                // Run is asynchronous. This event holds the caller until the workflow pauses or
-                // fails.
+                // Run is asynchronous. This event holds the caller until the instance store has
+                // written the paused workflow, or until it fails.
                 AutoResetEvent waitHandle = new AutoResetEvent(false);
                 CustomInstanceStore instanceStore = new CustomInstanceStore
                 {
@@ -69,7 +69,6 @@ namespace Secretariat
 
                 _wfApp.Idle = ev =>
                 {
-                    waitHandle.Set();
                 };
 
                 // Releasing the waiter here keeps an unhandled error from blocking the caller

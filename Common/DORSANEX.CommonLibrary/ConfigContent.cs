@@ -16,6 +16,6 @@ namespace DORSANEX.CommonLibrary
         /// <summary>Where Secretariat's System.Net.Mail sends go: .eml files in a pickup folder.</summary>
         public const string MailSettings = "  <system.net>\r\n    <mailSettings>\r\n      <smtp deliveryMethod=\"SpecifiedPickupDirectory\" from=\"secretariat@localhost\">\r\n        <specifiedPickupDirectory pickupDirectoryLocation=\"/tmp/SecretariatMail\" />\r\n      </smtp>\r\n    </mailSettings>\r\n  </system.net>\r\n";
 
-        public const string EndFile = "  </connectionStrings>\r\n" + MailSettings + "  <startup>\r\n    <supportedRuntime version=\"v4.0\" sku=\".NETFramework,Version=v4.8\" />\r\n  </startup>\r\n</configuration>";
+        public const string EndFile = "  </connectionStrings>\r\n" + MailSettings + "  <startup>\r\n    <supportedRuntime version=\"v4.0\" sku=\".NETFramework,Version=v4.8\" />\r\n  </startup>\r\n  <runtime>\r\n    <legacyUnhandledExceptionPolicy enabled=\"1\" />\r\n  </runtime>\r\n</configuration>";
     }
 }
