@@ -14,6 +14,8 @@ namespace Secretariat
     public partial class frmBasicListMain : frmBase
     {
         protected bool m_SelectMode;
+        /// <summary>The basic-information table the list shows, when the form names one.</summary>
+        private BasicInfoTable m_Table;
 
         public frmBasicListMain()
         {
@@ -30,10 +32,16 @@ namespace Secretariat
                 grdList.RootTable.Columns.Add(new Janus.Windows.GridEX.GridEXColumn { Key = columns[i], DataMember = columns[i], Caption = columns[i + 1] });
         }
 
-        protected virtual IList LoadRows() { return null; }
+        /// <summary>A list of the rows of a basic-information table, edited with frmBasicInfoItem.</summary>
+        protected frmBasicListMain(bool selectMode, BasicInfoTable table, string title, params string[] columns) : this(selectMode, title, columns)
+        {
+            m_Table = table;
+        }
+
+        protected virtual IList LoadRows() { return BasicListDAL.SelectAll(m_Table); }
 
         /// <summary>Shows the row's editor in the mode; true when it saved (or deleted) the row.</summary>
-        protected virtual bool EditRow(FormMode mode, object row) { return false; }
+        protected virtual bool EditRow(FormMode mode, object row) { return EditBasicRow(m_Table, mode, (BasicInfoModel)row); }
 
         /// <summary>Keeps the chosen row for the caller.</summary>
         protected virtual void Choose(object row) { }

@@ -1,6 +1,4 @@
-using System.Collections;
 using SecretariatDAL;
-using SecretariatModel;
 
 namespace Secretariat
 {
@@ -10,18 +8,8 @@ namespace Secretariat
     public class frmDocumentMain : frmBasicListMain
     {
         public frmDocumentMain()
-            : base(false, "انواع مدرک", "Name", "عنوان مدرک")
+            : base(false, BasicInfoTable.Document, "انواع مدرک", "Name", "عنوان مدرک")
         {
-        }
-
-        protected override IList LoadRows()
-        {
-            return BasicListDAL.SelectAll(BasicInfoTable.Document);
-        }
-
-        protected override bool EditRow(FormMode mode, object row)
-        {
-            return EditBasicRow(BasicInfoTable.Document, mode, (BasicInfoModel)row);
         }
     }
 }

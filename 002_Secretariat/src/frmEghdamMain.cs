@@ -1,6 +1,4 @@
-using System.Collections;
 using SecretariatDAL;
-using SecretariatModel;
 
 namespace Secretariat
 {
@@ -10,18 +8,8 @@ namespace Secretariat
     public class frmEghdamMain : frmBasicListMain
     {
         public frmEghdamMain(bool selectMode)
-            : base(selectMode, "انواع اقدام", "Name", "عنوان اقدام")
+            : base(selectMode, BasicInfoTable.Eghdam, "انواع اقدام", "Name", "عنوان اقدام")
         {
-        }
-
-        protected override IList LoadRows()
-        {
-            return BasicListDAL.SelectAll(BasicInfoTable.Eghdam);
-        }
-
-        protected override bool EditRow(FormMode mode, object row)
-        {
-            return EditBasicRow(BasicInfoTable.Eghdam, mode, (BasicInfoModel)row);
         }
     }
 }

@@ -1,6 +1,4 @@
-using System.Collections;
 using SecretariatDAL;
-using SecretariatModel;
 
 namespace Secretariat
 {
@@ -10,18 +8,8 @@ namespace Secretariat
     public class frmSendReceiveMain : frmBasicListMain
     {
         public frmSendReceiveMain()
-            : base(false, "نحوه ارسال و دريافت", "Name", "عنوان")
+            : base(false, BasicInfoTable.SendReceive, "نحوه ارسال و دريافت", "Name", "عنوان")
         {
-        }
-
-        protected override IList LoadRows()
-        {
-            return BasicListDAL.SelectAll(BasicInfoTable.SendReceive);
-        }
-
-        protected override bool EditRow(FormMode mode, object row)
-        {
-            return EditBasicRow(BasicInfoTable.SendReceive, mode, (BasicInfoModel)row);
         }
     }
 }

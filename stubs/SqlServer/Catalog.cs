@@ -81,7 +81,6 @@ CREATE TEMP VIEW information_schema_columns AS SELECT '{name}' AS TABLE_CATALOG,
     static void Functions(SqliteConnection c, string db, Engine e)
     {
         F(c, "getdate", a => DateTime.Now.ToString(DateFormat, Inv));
-        F(c, "getutcdate", a => DateTime.UtcNow.ToString(DateFormat, Inv));
         F(c, "newid", a => Guid.NewGuid().ToString().ToUpperInvariant());
         F(c, "db_name", a => e.Db ?? db);
         F(c, "trancount", a => (long)e.TranCount);

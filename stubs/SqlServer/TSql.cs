@@ -12,13 +12,11 @@ sealed class Sql : TSqlFragmentVisitor
 {
     static readonly Dictionary<string, string> Functions = new(StringComparer.OrdinalIgnoreCase)
     {
-        ["ISNULL"] = "ifnull", ["SUBSTRING"] = "substr", ["SCOPE_IDENTITY"] = "last_insert_rowid", ["SYSDATETIME"] = "getdate",
-        ["LEFT"] = "left_", ["RIGHT"] = "right_",
+        ["ISNULL"] = "ifnull", ["SUBSTRING"] = "substr", ["LEFT"] = "left_", ["RIGHT"] = "right_",
     };
     static readonly Dictionary<string, string> Globals = new(StringComparer.OrdinalIgnoreCase)
     {
         ["@@IDENTITY"] = "last_insert_rowid()", ["@@ROWCOUNT"] = "changes()", ["@@TRANCOUNT"] = "trancount()",
-        ["@@ERROR"] = "0", ["@@VERSION"] = "'Microsoft SQL Server (stand-in over SQLite)'", ["@@SPID"] = "51",
     };
     readonly IList<TSqlParserToken> t;
     readonly Dictionary<int, string> rep = new(), pre = new(), post = new();
@@ -67,7 +65,7 @@ sealed class Sql : TSqlFragmentVisitor
     public override void Visit(FunctionCall f)
     {
         if (Functions.TryGetValue(f.FunctionName.Value, out var name)) rep[f.FunctionName.FirstTokenIndex] = name;
-        if (f.FunctionName.Value.ToUpperInvariant() is "DATEADD" or "DATEDIFF" or "DATEPART" or "DATENAME" && f.Parameters.Count > 0)
+        if (f.FunctionName.Value.ToUpperInvariant() is "DATEADD" or "DATEDIFF" or "DATEPART" && f.Parameters.Count > 0)
         {
             var p = f.Parameters[0];
             Blank(p.FirstTokenIndex, p.LastTokenIndex, "'" + Raw(p).Trim().ToLowerInvariant() + "'");
@@ -198,7 +196,6 @@ sealed class Engine : IDisposable
     Sql ed;
     Dictionary<string, object> vars = new();
     bool noCount, fmtOnly;
-    readonly HashSet<string> savepoints = new(StringComparer.OrdinalIgnoreCase);
 
     public void Dispose() => Conn?.Dispose();
 
@@ -213,7 +210,7 @@ sealed class Engine : IDisposable
 
     public void Reset(string loginDb)
     {
-        if (TranCount > 0) { TranCount = 0; savepoints.Clear(); NonQuery("ROLLBACK"); }
+        if (TranCount > 0) { TranCount = 0; NonQuery("ROLLBACK"); }
         noCount = fmtOnly = false;
         if (!string.Equals(Db, loginDb, StringComparison.OrdinalIgnoreCase)) Use(loginDb);
     }
@@ -309,10 +306,7 @@ sealed class Engine : IDisposable
                 }
             case BeginTransactionStatement: Begin(r); break;
             case CommitTransactionStatement: Commit(r); break;
-            case RollbackTransactionStatement rb:
-                Rollback(r, rb.Name?.Value);
-                break;
-            case SaveTransactionStatement sp: Savepoint("SAVEPOINT", sp.Name.Value); break;
+            case RollbackTransactionStatement: Rollback(r); break;
             case ExecuteStatement ex:
                 throw new SqlFail(2812, "Could not find stored procedure '" +
                     ((ex.ExecuteSpecification.ExecutableEntity as ExecutableProcedureReference)?.ProcedureReference?.ProcedureReference?.Name?.BaseIdentifier.Value ?? "") + "'.");
@@ -339,26 +333,16 @@ sealed class Engine : IDisposable
     {
         if (TranCount == 0) throw new SqlFail(3902, "The COMMIT TRANSACTION request has no corresponding BEGIN TRANSACTION.");
         if (--TranCount > 0) return;
-        savepoints.Clear();
         NonQuery("COMMIT");
         reply.EnvBytes(9, Array.Empty<byte>(), BitConverter.GetBytes(tranId));
     }
 
-    public void Rollback(Reply reply, string name)
+    public void Rollback(Reply reply)
     {
-        if (name != null && savepoints.Contains(name)) { Savepoint("ROLLBACK TO", name); return; }
         if (TranCount == 0) throw new SqlFail(3903, "The ROLLBACK TRANSACTION request has no corresponding BEGIN TRANSACTION.");
         TranCount = 0;
-        savepoints.Clear();
         NonQuery("ROLLBACK");
         reply.EnvBytes(10, Array.Empty<byte>(), BitConverter.GetBytes(tranId));
-    }
-
-    public void Savepoint(string verb, string name)
-    {
-        if (TranCount == 0) throw new SqlFail(628, "Cannot issue SAVE TRANSACTION when there is no active transaction.");
-        NonQuery(verb + " " + Sql.Q(name));
-        savepoints.Add(name);
     }
 
     void Select(SelectStatement s)

@@ -416,12 +416,7 @@ sealed class Session
         {
             if (kind == 5) eng.Begin(reply);
             else if (kind == 7) eng.Commit(reply);
-            else if (kind == 8)
-            {
-                string name = rd.Ucs2(rd.B() / 2);
-                eng.Rollback(reply, name.Length > 0 ? name : null);
-            }
-            else if (kind == 9) eng.Savepoint("SAVEPOINT", rd.Ucs2(rd.B() / 2));
+            else if (kind == 8) eng.Rollback(reply);
         }
         catch (SqlFail f) { reply.Error(f); }
         reply.Done(0xFD, reply.Failed ? 2 : 0, 0, 0);
