@@ -2,10 +2,11 @@ using System;
 using System.Collections.Generic;
 using System.Data.SqlClient;
 using SecretariatModel;
+using DORSANEX.CommonLibrary;
 
 namespace SecretariatDAL
 {
-    public static partial class LettersDAL
+    public static class LettersDAL
     {
         /// <summary>The inner letters (LetterKind.InnerLetter) the employee sent or received, newest first.</summary>
         public static List<LettersModel> SelectAllInnerLetters(Guid GempID)
@@ -28,45 +29,63 @@ ORDER BY l.LetterYear DESC, l.LetterNo DESC", new { GempID, LetterKind = (int)Le
             Comon.Execute("UPDATE Letters SET GKelaseID = @GKelaseID, LetterStatus = @LetterStatus WHERE GLetterID = @GLetterID",
                 new { GLetterID, GKelaseID, LetterStatus }, sqlcon, sqlTran, DatabaseName);
         }
-    }
 
-    public static partial class ErjahDAL
-    {
-        public static ErjahModel Select(Guid GErjahID)
+        const string Fields = "GSenderID = @GSenderID, GReceiverID = @GReceiverID, GSendRecID = @GSendRecID, Emergence = @Emergence, LetterDate = @LetterDate, ResponseExpire = @ResponseExpire, "
+            + "SenderNo = @SenderNo, Checkideh = @Checkideh, Category = @Category, GSubjectID = @GSubjectID, GKelaseID = @GKelaseID, GDocumentID = @GDocumentID, "
+            + "DocumentDesc = @DocumentDesc, SenderName = @SenderName, MemberNo = @MemberNo, Atf = @Atf, Peyro = @Peyro";
+
+        /// <summary>
+        /// Saves a new letter (status 1) numbered from the settings: LetterNo is the next serial of its year (of its kind too
+        /// when the settings number kinds apart, NextLetterNo "0"), from FirstInLetterNo (income) or FirstOutLetterNo on;
+        /// CLetterNo is the settings' format (GenerateLetterNo parts joined by Seperate) filled in.
+        /// </summary>
+        public static void Insert(LettersModel m, Guid GSettingsID)
         {
-            return Comon.First<ErjahModel>(@"SELECT e.*, r.empCode AS ReceiverCode, r.empName + ' ' + r.empFamily AS ReceiverName
-FROM Erjah e LEFT JOIN tblEmploy r ON e.GReceiverID = r.GempID WHERE e.GErjahID = @GErjahID", new { GErjahID });
+            SettingsModel s = Comon.First<SettingsModel>("SELECT * FROM Settings WHERE GSettingsID = @GSettingsID", new { GSettingsID }) ?? new SettingsModel();
+            object max = Comon.Scalar("SELECT MAX(LetterNo) FROM Letters WHERE LetterYear = @LetterYear" + (s.NextLetterNo == "1" ? "" : " AND LetterKind = @LetterKind"),
+                new { m.LetterYear, LetterKind = (int)m.LetterKind });
+            int first = Math.Max(1, m.LetterKind == (byte)LetterKind.Income ? s.FirstInLetterNo : s.FirstOutLetterNo);
+            m.LetterNo = max == null ? first : Math.Max(first, Convert.ToInt32(max) + 1);
+            string date = AHelper.ToShamsi(m.DabirDate);
+            List<string> parts = new List<string>();
+            foreach (GenerateLetterNoModel g in GenerateLetterNoDAL.SelectAll(GSettingsID))
+                switch (g.FieldName)
+                {
+                    case "^Year": parts.Add(m.LetterYear.ToString()); break;
+                    case "^Month": parts.Add(date.Substring(5, 2)); break;
+                    case "^Day": parts.Add(date.Substring(8, 2)); break;
+                    case "^Dabir": parts.Add(s.DabirCode); break;
+                    case "^Serial": parts.Add(m.LetterNo.ToString()); break;
+                    default:
+                        List<StructuresModel> semat = EmployToUserDAL.SelectStructures(m.GSenderID);
+                        parts.Add(semat.Count > 0 ? semat[0].stCode : "");
+                        break;
+                }
+            m.CLetterNo = parts.Count == 0 ? m.LetterNo.ToString() : string.Join(s.Seperate ?? "/", parts.ToArray());
+            m.GLetterID = Guid.NewGuid();
+            m.LetterStatus = "1";
+            Comon.Execute(@"INSERT INTO Letters (GLetterID, LetterYear, LetterNo, CLetterNo, LetterKind, DabirDate, LetterStatus) VALUES (@GLetterID, @LetterYear, @LetterNo, @CLetterNo, @LetterKind, @DabirDate, @LetterStatus)", Args(m));
+            Update(m);
         }
 
-        /// <summary>The number the next referral of the letter gets.</summary>
-        public static int Count(Guid GLetterID)
+        public static void Update(LettersModel m)
         {
-            return Convert.ToInt32(Comon.Scalar("SELECT COUNT(*) FROM Erjah WHERE GLetterID = @GLetterID", new { GLetterID })) + 1;
+            Comon.Execute("UPDATE Letters SET " + Fields + " WHERE GLetterID = @GLetterID", Args(m));
         }
 
-        public static void Insert(int ErjahNo, int OperKind, Guid GLetterID, string IndicatorNo, string ErjahDesc, byte ErjahStatus, byte ErjahKind, byte Emergence, DateTime ExpireDate, Guid GReceiverID, Guid GSenderID)
+        /// <summary>Deletes the letter with its other receivers, copies and attached files.</summary>
+        public static void Delete(Guid GLetterID)
         {
-            Insert(ErjahNo, OperKind, GLetterID, IndicatorNo, ErjahDesc, ErjahStatus, ErjahKind, Emergence, ExpireDate, GReceiverID, GSenderID, Guid.Empty, Guid.Empty, Guid.Empty, Guid.Empty, Guid.Empty);
+            Comon.Execute("DELETE FROM OtherSendRecLetter WHERE GLetterID = @GLetterID", new { GLetterID });
+            Comon.Execute("DELETE FROM AttachedFiles WHERE GOperID = @GLetterID", new { GLetterID });
+            Comon.Execute("DELETE FROM Letters WHERE GLetterID = @GLetterID", new { GLetterID });
         }
 
-        /// <summary>A referral; the last five ids tie it to a custom form, its workflow activity, a kartabl branch and the workflow bookmark and instance (empty: none).</summary>
-        public static void Insert(int ErjahNo, int OperKind, Guid GLetterID, int IndicatorNo, string ErjahDesc, byte ErjahStatus, byte ErjahKind, byte Emergence, DateTime ExpireDate, Guid GReceiverID, Guid GSenderID, Guid GFormID, Guid GActivityID, Guid GMainPageID, Guid BMName, Guid WfInstanceId)
+        static object Args(LettersModel m)
         {
-            Insert(ErjahNo, OperKind, GLetterID, IndicatorNo.ToString(), ErjahDesc, ErjahStatus, ErjahKind, Emergence, ExpireDate, GReceiverID, GSenderID, GFormID, GActivityID, GMainPageID, BMName, WfInstanceId);
-        }
-
-        static void Insert(int ErjahNo, int OperKind, Guid GLetterID, string IndicatorNo, string ErjahDesc, byte ErjahStatus, byte ErjahKind, byte Emergence, DateTime ExpireDate, Guid GReceiverID, Guid GSenderID, Guid GFormID, Guid GActivityID, Guid GMainPageID, Guid BMName, Guid WfInstanceId)
-        {
-            Comon.Execute(@"INSERT INTO Erjah (GErjahID, ErjahNo, ErjahDate, OperKind, GLetterID, IndicatorNo, ErjahDesc, ErjahStatus, ErjahKind, Emergence, ExpireDate, GReceiverID, GSenderID, GFormID, GActivityID, GMainPageID, BMName, WfInstanceId)
-VALUES (NEWID(), @ErjahNo, GETDATE(), @OperKind, @GLetterID, @IndicatorNo, @ErjahDesc, @ErjahStatus, @ErjahKind, @Emergence, @ExpireDate, @GReceiverID, @GSenderID, @GFormID, @GActivityID, @GMainPageID, @BMName, @WfInstanceId)",
-                new { ErjahNo, OperKind, GLetterID, IndicatorNo, ErjahDesc, ErjahStatus = (int)ErjahStatus, ErjahKind = (int)ErjahKind, Emergence = (int)Emergence, ExpireDate, GReceiverID, GSenderID,
-                      GFormID = Comon.Id(GFormID), GActivityID = Comon.Id(GActivityID), GMainPageID = Comon.Id(GMainPageID), BMName = Comon.Id(BMName), WfInstanceId = Comon.Id(WfInstanceId) });
-        }
-
-        /// <summary>0 new, 1 referred on, 2 archived (baygani).</summary>
-        public static void UpdateStatus(Guid GErjahID, byte ErjahStatus, SqlConnection sqlcon = null, SqlTransaction sqlTran = null, string DatabaseName = "")
-        {
-            Comon.Execute("UPDATE Erjah SET ErjahStatus = @ErjahStatus WHERE GErjahID = @GErjahID", new { GErjahID, ErjahStatus = (int)ErjahStatus }, sqlcon, sqlTran, DatabaseName);
+            return new { m.GLetterID, m.LetterYear, m.LetterNo, m.CLetterNo, LetterKind = (int)m.LetterKind, m.DabirDate, m.LetterStatus, GSenderID = Comon.Id(m.GSenderID),
+                GReceiverID = Comon.Id(m.GReceiverID), GSendRecID = Comon.Id(m.GSendRecID), m.Emergence, m.LetterDate, m.ResponseExpire, m.SenderNo, m.Checkideh, m.Category,
+                GSubjectID = Comon.Id(m.GSubjectID), GKelaseID = Comon.Id(m.GKelaseID), GDocumentID = Comon.Id(m.GDocumentID), m.DocumentDesc, m.SenderName, m.MemberNo, m.Atf, m.Peyro };
         }
     }
 }

@@ -1,11 +1,12 @@
 using System;
 using System.Collections.Generic;
 using SecretariatModel;
+using System.Data.SqlClient;
 
 namespace SecretariatDAL
 {
     /// <summary>A user's message group (MessageGroupMaster) and its members (MessageGroupDetail).</summary>
-    public static partial class MessageGroupMasterDAL
+    public static class MessageGroupMasterDAL
     {
         public static void Insert(MessageGroupMasterModel m, Guid GUserID)
         {
@@ -31,6 +32,13 @@ namespace SecretariatDAL
             Comon.Execute("DELETE FROM MessageGroupDetail WHERE GMessageGroupID = @GMessageGroupID", new { GMessageGroupID });
             foreach (Guid GUserID in users)
                 Comon.Execute("INSERT INTO MessageGroupDetail (GMessageGroupDetailID, GMessageGroupID, GUserID) VALUES (NEWID(), @GMessageGroupID, @GUserID)", new { GMessageGroupID, GUserID });
+        }
+
+        /// <summary>The message groups the user made.</summary>
+        public static List<MessageGroupMasterModel> SelectAll(Guid GUserID, SqlConnection sqlcon, SqlTransaction sqlTran, string DatabaseName)
+        {
+            return Comon.Query<MessageGroupMasterModel>("SELECT GMessageGroupID, MessageGroupTitle FROM MessageGroupMaster WHERE GUserID = @GUserID ORDER BY MessageGroupTitle",
+                new { GUserID }, sqlcon, sqlTran, DatabaseName);
         }
     }
 }
