@@ -24,34 +24,6 @@ public class AutoBatizTests
         return ProgramType.GetMethod(name, BindingFlags.Static | BindingFlags.NonPublic).Invoke(null, new object[] { arg });
     }
 
-    static T Find<T>(Form form, string name) where T : Control
-    {
-        return (T)form.Controls.Find(name, true)[0];
-    }
-
-    /// <summary>
-    /// Clicks a button of a shown form, closing every message box it opens; returns their captions.
-    /// </summary>
-    static List<string> Click(Form form, string button)
-    {
-        List<string> captions = new List<string>();
-        Timer timer = new Timer { Interval = 100 };
-        timer.Tick += delegate
-        {
-            foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
-                if (f.GetType().Name == "MessageBoxForm")
-                {
-                    captions.Add(f.Text);
-                    f.Close();
-                }
-        };
-        timer.Start();
-        Find<Button>(form, button).PerformClick();
-        timer.Stop();
-        Application.DoEvents();
-        return captions;
-    }
-
     static string[] SaveConfig(bool encode)
     {
         string file = Path.GetTempFileName();
@@ -59,11 +31,11 @@ public class AutoBatizTests
         {
             frm.Show();
             Application.DoEvents();
-            Find<TextBox>(frm, "txtServerName").Text = "127.0.0.1";
-            Find<TextBox>(frm, "txtPassword").Text = "Jalnovo_123";
-            Find<TextBox>(frm, "txtTransferPort").Text = "8080";
-            Find<RadioButton>(frm, encode ? "rdEncode" : "rdGeneral").Checked = true;
-            Assert.Equal(new[] { "توجه" }, Click(frm, "btnSave"));
+            Ui.Find<TextBox>(frm, "txtServerName").Text = "127.0.0.1";
+            Ui.Find<TextBox>(frm, "txtPassword").Text = "Jalnovo_123";
+            Ui.Find<TextBox>(frm, "txtTransferPort").Text = "8080";
+            Ui.Find<RadioButton>(frm, encode ? "rdEncode" : "rdGeneral").Checked = true;
+            Assert.Equal(new[] { "توجه" }, Ui.Boxes(frm, "btnSave"));
             Assert.Equal(DialogResult.OK, frm.DialogResult);
         }
         Assert.False((bool)CallProgram("IsOldest", file));
@@ -109,8 +81,8 @@ public class AutoBatizTests
         {
             frm.Show();
             Application.DoEvents();
-            Find<TextBox>(frm, "txtServerName").Text = " ";
-            Assert.Equal(new[] { "اخطار" }, Click(frm, "btnSave"));
+            Ui.Find<TextBox>(frm, "txtServerName").Text = " ";
+            Assert.Equal(new[] { "اخطار" }, Ui.Boxes(frm, "btnSave"));
             Assert.False(File.Exists(file));
             Assert.True(frm.Visible);
         }
@@ -121,9 +93,9 @@ public class AutoBatizTests
         FormLogin frm = new FormLogin(ConfigCon, false, "Batiz");
         frm.Show();
         Application.DoEvents();
-        Find<TextBox>(frm, "txtUserName").Text = user;
-        Find<TextBox>(frm, "txtPassword").Text = password;
-        captions.AddRange(Click(frm, "btnOk"));
+        Ui.Find<TextBox>(frm, "txtUserName").Text = user;
+        Ui.Find<TextBox>(frm, "txtPassword").Text = password;
+        captions.AddRange(Ui.Boxes(frm, "btnOk"));
         return frm;
     }
 
@@ -155,7 +127,7 @@ public class AutoBatizTests
         {
             frm.Show();
             Application.DoEvents();
-            Assert.Empty(Click(frm, "btnOk"));
+            Assert.Empty(Ui.Boxes(frm, "btnOk"));
             Assert.Equal(DialogResult.OK, frm.DialogResult);
             Assert.Equal("Jalnovo_Config", frm.DataBaseName);
             Assert.Equal("شرکت نمونه", frm.CompanyName);
@@ -169,22 +141,11 @@ public class AutoBatizTests
         }
     }
 
-    static void Execute(string sql, string user)
-    {
-        using (SqlConnection con = new SqlConnection(ConfigCon))
-        {
-            con.Open();
-            SqlCommand cmd = new SqlCommand(sql, con);
-            cmd.Parameters.AddWithValue("@uID", user);
-            cmd.ExecuteNonQuery();
-        }
-    }
-
     [Fact]
     public void FirstLoginWithoutCompanyAbortsThenRecordsTheChoice()
     {
         string user = "u" + Guid.NewGuid().ToString("N").Substring(0, 8);
-        Execute("INSERT INTO TUA_User (GuCode, uID, uPW, uName, uTitle) VALUES (NEWID(), @uID, 'p1', @uID, @uID)", user);
+        Ui.Sql("INSERT INTO TUA_User (GuCode, uID, uPW, uName, uTitle) VALUES (NEWID(), @uID, @uPW, @uID, @uID)", new { uID = user, uPW = "p1" });
         try
         {
             List<string> captions = new List<string>();
@@ -194,7 +155,7 @@ public class AutoBatizTests
             {
                 frmA.Show();
                 Application.DoEvents();
-                Assert.Empty(Click(frmA, "btnOk"));
+                Assert.Empty(Ui.Boxes(frmA, "btnOk"));
                 Assert.Equal(DialogResult.OK, frmA.DialogResult);
             }
             using (FormLogin frm = Login(user, "p1", captions))
@@ -203,27 +164,8 @@ public class AutoBatizTests
         }
         finally
         {
-            Execute("DELETE FROM TUA_UserCompany WHERE uID = @uID", user);
-            Execute("DELETE FROM TUA_User WHERE uID = @uID", user);
+            Ui.Sql("DELETE FROM TUA_UserCompany WHERE uID = @uID", new { uID = user });
+            Ui.Sql("DELETE FROM TUA_User WHERE uID = @uID", new { uID = user });
         }
-    }
-
-    [Fact]
-    public void WrittenExeConfigDecryptsToTheConnectionStrings()
-    {
-        string sqlCon = ConfigCon.Replace("Jalnovo_Config", "Company_DB");
-        string file = Path.Combine(Path.GetTempPath(), ConfigContent.ExeFileName + ".exe.config");
-        using (StreamWriter sw = new FileInfo(file).CreateText())
-        {
-            sw.WriteLine(ConfigContent.StartFile);
-            sw.WriteLine(ConfigContent.ConfigSqlCon.Replace("@@CNN", (string)CallProgram("Encript", ConfigCon)));
-            sw.WriteLine(ConfigContent.SqlCon.Replace("@@CNN", (string)CallProgram("Encript", sqlCon)));
-            sw.WriteLine(ConfigContent.EndFile);
-        }
-        Configuration config = ConfigurationManager.OpenMappedExeConfiguration(
-            new ExeConfigurationFileMap { ExeConfigFilename = file }, ConfigurationUserLevel.None);
-        Assert.Equal(ConfigCon, (string)CallProgram("Decript", config.ConnectionStrings.ConnectionStrings["SQLCONFIG"].ConnectionString));
-        Assert.Equal(sqlCon, (string)CallProgram("Decript", config.ConnectionStrings.ConnectionStrings["SqlCon"].ConnectionString));
-        File.Delete(file);
     }
 }

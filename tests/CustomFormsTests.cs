@@ -14,61 +14,28 @@ using Xunit;
 /// <summary>Custom forms made, filled, edited, deleted (audited), their workflow started and resumed; on Jalnovo_Config.</summary>
 public class CustomFormsTests
 {
-    const string Con = "user id=sa;data source=127.0.0.1;initial catalog=Jalnovo_Config;password=Jalnovo_123";
     static readonly Guid PersonList = new Guid("7A5E0000-0000-4000-8000-000000000071"), Manager = new Guid("7A5E0000-0000-4000-8000-000000000002");
 
     static CustomFormsTests()
     {
-        CGlobalValue.sqlconectionString = Con;
-        CGlobalValue.DatabaseName = "Jalnovo_Config";
-        CGlobalValue.User = UserDAL.Select("admin");
-        CGlobalValue.GetPersonByUser();
+        Ui.Login();
         AuditHelper.EnsureAuditTableExists();
     }
 
     const string Audit = "SELECT COUNT(*) FROM SecCustomFormsAudit WHERE RecordID = @id";
-
-    static T Find<T>(Control c, string name) where T : Control
-    {
-        return (T)c.Controls.Find(name, true)[0];
-    }
-
-    static object Sql(string sql, object arg = null)
-    {
-        using (SqlConnection con = new SqlConnection(Con))
-        using (SqlCommand cmd = new SqlCommand(sql, con))
-        {
-            cmd.Parameters.AddWithValue("@id", arg ?? DBNull.Value);
-            con.Open();
-            return cmd.ExecuteScalar();
-        }
-    }
-
-    static void Click(Form f, string button)
-    {
-        System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 100 };
-        timer.Tick += delegate
-        {
-            foreach (Form box in Application.OpenForms.Cast<Form>().Where(b => b.GetType().Name == "MessageBoxForm").ToList())
-                box.Controls.OfType<Button>().First(b => b.Text == "Yes" || b.Text == "OK").PerformClick();
-        };
-        timer.Start();
-        try { Find<Button>(f, button).PerformClick(); }
-        finally { timer.Stop(); }
-    }
 
     static void Field(SecCustomFormsModel form, string name, int kind, string size = null, Guid list = default(Guid), string depend = null)
     {
         using (FormSecCustomField frm = new FormSecCustomField(FormMode.Insert, form, null))
         {
             frm.Show();
-            Find<RadioButton>(frm, "rb" + kind).PerformClick();
-            Find<TextBox>(frm, "txtFieldCaption").Text = Find<TextBox>(frm, "txtFieldName").Text = name ?? "None";
-            Find<TextBox>(frm, "txtFieldOrder").Text = "1";
-            if (size != null) Find<TextBox>(frm, "txtFieldSize" + kind).Text = size;
-            if (list != Guid.Empty) Find<ComboBox>(frm, kind == 7 ? "cmbLovFieldValue" : "cmbLovFieldValueDepend").SelectedValue = list;
-            if (depend != null) Find<TextBox>(frm, "txtDependent").Text = depend;
-            Click(frm, "btnOk");
+            Ui.Find<RadioButton>(frm, "rb" + kind).PerformClick();
+            Ui.Find<TextBox>(frm, "txtFieldCaption").Text = Ui.Find<TextBox>(frm, "txtFieldName").Text = name ?? "None";
+            Ui.Find<TextBox>(frm, "txtFieldOrder").Text = "1";
+            if (size != null) Ui.Find<TextBox>(frm, "txtFieldSize" + kind).Text = size;
+            if (list != Guid.Empty) Ui.Find<ComboBox>(frm, kind == 7 ? "cmbLovFieldValue" : "cmbLovFieldValueDepend").SelectedValue = list;
+            if (depend != null) Ui.Find<TextBox>(frm, "txtDependent").Text = depend;
+            Ui.Confirm(frm, "btnOk");
         }
     }
 
@@ -80,11 +47,11 @@ public class CustomFormsTests
         using (FormSelectKindNewForm frm = new FormSelectKindNewForm())
         {
             frm.Show();
-            Find<TextBox>(frm, "txtFormName").Text = Find<TextBox>(frm, "txtFormCode").Text = "T1";
-            Find<RadioButton>(frm, "rbNewTable").Checked = true;
-            Find<TextBox>(frm, "txtTableName").Text = "Leave" + Guid.NewGuid().ToString("N").Substring(0, 8);
-            Find<TextBox>(frm, "txtProcessFile").Text = flow ? xaml : "";
-            Click(frm, "btnCreate");
+            Ui.Find<TextBox>(frm, "txtFormName").Text = Ui.Find<TextBox>(frm, "txtFormCode").Text = "T1";
+            Ui.Find<RadioButton>(frm, "rbNewTable").Checked = true;
+            Ui.Find<TextBox>(frm, "txtTableName").Text = "Leave" + Guid.NewGuid().ToString("N").Substring(0, 8);
+            Ui.Find<TextBox>(frm, "txtProcessFile").Text = flow ? xaml : "";
+            Ui.Confirm(frm, "btnCreate");
             Field(frm.SecCustomForms, "Days", 2, "3");
             Field(frm.SecCustomForms, "Deputy", 7, list: PersonList);
             Field(frm.SecCustomForms, null, 8, list: PersonList, depend: "empFamily");
@@ -115,29 +82,29 @@ public class CustomFormsTests
         SecCustomFormsModel form = NewForm(false);
         using (FormCustomFormMainNew frm = Open(new FormCustomFormMainNew(FormMode.Insert, form, Guid.Empty)))
         {
-            Find<TextBox>(frm, "txtDays").Text = "3";
-            Find<TextBox>(frm, "txtGDeputyID").Tag = Manager.ToString();
-            Find<TextBox>(frm, "txtempFamily8").Text = "عامل";
-            Click(frm, "btnOk");
+            Ui.Find<TextBox>(frm, "txtDays").Text = "3";
+            Ui.Find<TextBox>(frm, "txtGDeputyID").Tag = Manager.ToString();
+            Ui.Find<TextBox>(frm, "txtempFamily8").Text = "عامل";
+            Ui.Confirm(frm, "btnOk");
         }
-        Guid id = (Guid)Sql("SELECT GTableID FROM " + form.TableName);
-        Assert.Equal("عامل", Sql("SELECT empFamily FROM " + form.TableName));
+        Guid id = (Guid)Ui.Sql("SELECT GTableID FROM " + form.TableName);
+        Assert.Equal("عامل", Ui.Sql("SELECT empFamily FROM " + form.TableName));
         using (FormCustomFormMainNew frm = Open(new FormCustomFormMainNew(FormMode.Update, form, id)))
         {
-            Assert.Equal("عامل", Find<TextBox>(frm, "txtempFamily8").Text);
-            Find<TextBox>(frm, "txtDays").Text = "5";
-            Click(frm, "btnOk");
+            Assert.Equal("عامل", Ui.Find<TextBox>(frm, "txtempFamily8").Text);
+            Ui.Find<TextBox>(frm, "txtDays").Text = "5";
+            Ui.Confirm(frm, "btnOk");
         }
-        Assert.Equal(5, Sql("SELECT Days FROM " + form.TableName));
+        Assert.Equal(5, Ui.Sql("SELECT Days FROM " + form.TableName));
         using (FormCustomFormRecords frm = new FormCustomFormRecords(form))
         {
             frm.Show();
-            Click(frm, "btnDelete");
+            Ui.Confirm(frm, "btnDelete");
         }
-        Assert.Equal(0, Sql("SELECT COUNT(*) FROM " + form.TableName));
-        for (int i = 0; i < 50 && Convert.ToInt32(Sql(Audit, id.ToString())) < 3; i++)
+        Assert.Equal(0, Ui.Sql("SELECT COUNT(*) FROM " + form.TableName));
+        for (int i = 0; i < 50 && Convert.ToInt32(Ui.Sql(Audit, new { id = id.ToString() })) < 3; i++)
             Thread.Sleep(100);
-        Assert.Equal(3, Sql(Audit, id.ToString()));
+        Assert.Equal(3, Ui.Sql(Audit, new { id = id.ToString() }));
     }
 
     [Fact]

@@ -14,71 +14,24 @@ using Xunit;
 /// <summary>Issue 10's jobs on Jalnovo_Config: message groups, grid templates, backup and restore, the query builder's canvas and fax.</summary>
 public class QueryBuilderTests
 {
-    const string Con = "user id=sa;data source=127.0.0.1;persist security info=True;initial catalog=Jalnovo_Config;password=Jalnovo_123";
-
     static QueryBuilderTests()
     {
-        CGlobalValue.sqlconectionString = Con;
-        CGlobalValue.DatabaseName = "Jalnovo_Config";
-        CGlobalValue.User = UserDAL.Select("admin");
-        CGlobalValue.GuCode = DPA.CommonLibrary.AHelper.GuCode = CGlobalValue.User.GUserID;
-    }
-
-    static object Sql(string sql, object arg = null)
-    {
-        using (SqlConnection con = new SqlConnection(Con))
-        using (SqlCommand cmd = new SqlCommand(sql, con))
-        {
-            if (arg != null) cmd.Parameters.AddWithValue("@a", arg);
-            con.Open();
-            return cmd.ExecuteScalar();
-        }
-    }
-
-    static T Get<T>(object o, string name)
-    {
-        for (Type t = o.GetType(); t != null; t = t.BaseType)
-        {
-            FieldInfo f = t.GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public);
-            if (f != null) return (T)f.GetValue(o);
-        }
-        throw new MissingFieldException(name);
-    }
-
-    /// <summary>Shows the form, clicks its button with every message box answered Yes, and returns the DialogResult.</summary>
-    static DialogResult Run(Form f, string button, Action<Form> fill = null)
-    {
-        Timer t = new Timer { Interval = 100 };
-        t.Tick += delegate
-        {
-            foreach (Form box in Application.OpenForms.Cast<Form>().Where(x => x.GetType().Name == "MessageBoxForm").ToList())
-                (box.Controls.OfType<Button>().FirstOrDefault(b => b.Text.Replace("&", "") == "Yes") ?? box.Controls.OfType<Button>().First()).PerformClick();
-        };
-        f.Shown += delegate
-        {
-            fill?.Invoke(f);
-            t.Start();
-            f.BeginInvoke((Action)delegate { if (button != null) Get<Button>(f, button).PerformClick(); if (f.Visible && f.DialogResult == DialogResult.None) f.BeginInvoke((Action)f.Close); });
-        };
-        DialogResult r = f.ShowDialog();
-        t.Stop();
-        f.Dispose();
-        return r;
+        Ui.Login();
     }
 
     [Fact]
     public void MessageGroup_CreatedWithMembers_RenamedAndDeleted()
     {
         var group = new SecretariatModel.MessageGroupMasterModel();
-        Assert.Equal(DialogResult.OK, Run(new Secretariat.Messages.frmMessageGroupMaster(SecretariatModel.FormMode.Insert, group), "btnOk",
-            f => Get<TextBox>(f, "txtMessageGroupTitle").Text = "گروه آزمون"));
-        Assert.Equal(DialogResult.OK, Run(new Secretariat.Messages.FormMessageGroupDetail(group), "btnOk",
-            f => { foreach (GridEXRow r in Get<GridEX>(f, "grdUsers").GetRows()) r.CheckState = RowCheckState.Checked; }));
+        Assert.Equal(DialogResult.OK, Ui.Run(new Secretariat.Messages.frmMessageGroupMaster(SecretariatModel.FormMode.Insert, group), "btnOk",
+            f => Ui.Get<TextBox>(f, "txtMessageGroupTitle").Text = "گروه آزمون"));
+        Assert.Equal(DialogResult.OK, Ui.Run(new Secretariat.Messages.FormMessageGroupDetail(group), "btnOk",
+            f => { foreach (GridEXRow r in Ui.Get<GridEX>(f, "grdUsers").GetRows()) r.CheckState = RowCheckState.Checked; }));
         Assert.Contains(UserDAL.SelectMemberOfGroup(group.GMessageGroupID, null, null, ""), u => u.uID == "admin");
-        Run(new Secretariat.Messages.frmMessageGroupMaster(SecretariatModel.FormMode.Update, group), "btnOk", f => Get<TextBox>(f, "txtMessageGroupTitle").Text = "گروه آزمون ۲");
-        Assert.Equal("گروه آزمون ۲", Sql("SELECT MessageGroupTitle FROM MessageGroupMaster WHERE GMessageGroupID = @a", group.GMessageGroupID));
-        Assert.Equal(DialogResult.OK, Run(new Secretariat.Messages.frmMessageGroupMaster(SecretariatModel.FormMode.Delete, group), "btnOk"));
-        Assert.Equal(0, Convert.ToInt32(Sql("SELECT COUNT(*) FROM MessageGroupDetail WHERE GMessageGroupID = @a", group.GMessageGroupID)));
+        Ui.Run(new Secretariat.Messages.frmMessageGroupMaster(SecretariatModel.FormMode.Update, group), "btnOk", f => Ui.Get<TextBox>(f, "txtMessageGroupTitle").Text = "گروه آزمون ۲");
+        Assert.Equal("گروه آزمون ۲", Ui.Sql("SELECT MessageGroupTitle FROM MessageGroupMaster WHERE GMessageGroupID = @a", new { a = group.GMessageGroupID }));
+        Assert.Equal(DialogResult.OK, Ui.Run(new Secretariat.Messages.frmMessageGroupMaster(SecretariatModel.FormMode.Delete, group), "btnOk"));
+        Assert.Equal(0, Convert.ToInt32(Ui.Sql("SELECT COUNT(*) FROM MessageGroupDetail WHERE GMessageGroupID = @a", new { a = group.GMessageGroupID })));
     }
 
     [Fact]
@@ -86,7 +39,7 @@ public class QueryBuilderTests
     {
         string form = "Form" + Guid.NewGuid().ToString("N");
         var tmpl = new ArgessAccWin.FormGridTmpl("Secretariat", form);
-        Assert.Equal(DialogResult.OK, Run(tmpl, "btnOk", f => { Get<TextBox>(f, "txtTemplateName").Text = "قالب من"; Get<CheckBox>(f, "chkIsDefault").Checked = true; }));
+        Assert.Equal(DialogResult.OK, Ui.Run(tmpl, "btnOk", f => { Ui.Get<TextBox>(f, "txtTemplateName").Text = "قالب من"; Ui.Get<CheckBox>(f, "chkIsDefault").Checked = true; }));
         Assert.Equal(tmpl.TemplateID, new ArgessAccBusiness.FormsPropertiesBLL().SelectDefualtTemplate("Secretariat", form, CGlobalValue.GuCode, "").TemplateID);
     }
 
@@ -94,13 +47,14 @@ public class QueryBuilderTests
     public void Backup_ThenRestoreIntoAnotherCatalog()
     {
         string file = Path.Combine(Path.GetTempPath(), "h10_" + Guid.NewGuid().ToString("N") + ".bak");
-        Assert.Equal(DialogResult.OK, Run(new DORSANEXBackupRestore.FormBackUp("Jalnovo_Config"), "btnOk", f => Get<TextBox>(f, "txtPath").Text = file));
+        Assert.Equal(DialogResult.OK, Ui.Run(new DORSANEXBackupRestore.FormBackUp("Jalnovo_Config"), "btnOk", f => Ui.Get<TextBox>(f, "txtPath").Text = file));
         Assert.True(File.Exists(file));
         string catalog = "Jalnovo_Restored";
-        Assert.Equal(DialogResult.OK, Run(new DORSANEXBackupRestore.FormRestore(), "btnOk", f => { Get<TextBox>(f, "txtCatalog").Text = catalog; Get<TextBox>(f, "txtPath").Text = file; }));
-        using (SqlConnection con = new SqlConnection(Con.Replace("Jalnovo_Config", catalog)))
-        using (SqlCommand cmd = new SqlCommand("SELECT COUNT(*) FROM TUA_User WHERE uID = 'admin'", con))
+        Assert.Equal(DialogResult.OK, Ui.Run(new DORSANEXBackupRestore.FormRestore(), "btnOk", f => { Ui.Get<TextBox>(f, "txtCatalog").Text = catalog; Ui.Get<TextBox>(f, "txtPath").Text = file; }));
+        using (SqlConnection con = new SqlConnection(Ui.Con.Replace("Jalnovo_Config", catalog)))
+        using (SqlCommand cmd = new SqlCommand("SELECT COUNT(*) FROM TUA_User WHERE uID = @user", con))
         {
+            cmd.Parameters.AddWithValue("@user", "admin");
             con.Open();
             Assert.Equal(1, Convert.ToInt32(cmd.ExecuteScalar()));
         }
@@ -118,7 +72,7 @@ public class QueryBuilderTests
     {
         string when = "2026-03-01", title = null;
         List<string> mail = null;
-        Ui.Sql("UPDATE StructureToPerson SET CreatedDate = CASE WHEN GPersonID = @admin THEN '2026-02-01' ELSE '2026-04-01' END", new { admin = Ui.Admin });
+        Ui.Sql("UPDATE StructureToPerson SET CreatedDate = CASE WHEN GPersonID = @admin THEN @early ELSE @late END", new { admin = Ui.Admin, early = "2026-02-01", late = "2026-04-01" });
         int expected = Ui.Count("SELECT COUNT(*) FROM StructureToPerson s INNER JOIN tblEmploy e ON s.GPersonID = e.GempID WHERE s.CreatedDate <= @when", new { when });
         string outbox = Path.Combine(Path.GetTempPath(), "fax_" + Guid.NewGuid().ToString("N"));
         Environment.SetEnvironmentVariable("FAX_OUTBOX", outbox);

@@ -131,4 +131,76 @@ static class Ui
             .SelectMany(i => new[] { i }.Concat(i.DropDownItems.OfType<ToolStripMenuItem>())).First(i => i.Name == item);
         return Windows(mi.PerformClick, main, use, box);
     }
+
+    /// <summary>Clicks a shown form's button while every message box it opens is answered Yes (or OK).</summary>
+    public static void Confirm(Form f, string button)
+    {
+        Timer timer = new Timer { Interval = 100 };
+        timer.Tick += delegate
+        {
+            foreach (Form box in Application.OpenForms.Cast<Form>().Where(b => b.GetType().Name == "MessageBoxForm").ToList())
+                box.Controls.OfType<Button>().First(b => b.Text == "Yes" || b.Text == "OK").PerformClick();
+        };
+        timer.Start();
+        try { Find<Button>(f, button).PerformClick(); }
+        finally { timer.Stop(); }
+    }
+
+    /// <summary>Shows the form, clicks its button with every message box answered Yes, and returns the DialogResult.</summary>
+    public static DialogResult Run(Form f, string button, Action<Form> fill = null)
+    {
+        Timer t = new Timer { Interval = 100 };
+        t.Tick += delegate
+        {
+            foreach (Form box in Application.OpenForms.Cast<Form>().Where(x => x.GetType().Name == "MessageBoxForm").ToList())
+                (box.Controls.OfType<Button>().FirstOrDefault(b => b.Text.Replace("&", "") == "Yes") ?? box.Controls.OfType<Button>().First()).PerformClick();
+        };
+        f.Shown += delegate
+        {
+            fill?.Invoke(f);
+            t.Start();
+            f.BeginInvoke((Action)delegate { if (button != null) Find<Button>(f, button).PerformClick(); if (f.Visible && f.DialogResult == DialogResult.None) f.BeginInvoke((Action)f.Close); });
+        };
+        DialogResult r = f.ShowDialog();
+        t.Stop();
+        f.Dispose();
+        return r;
+    }
+
+    /// <summary>
+    /// Runs act, which opens dialogs: each step runs once its form (by type name) is the topmost one; message boxes are
+    /// closed as they come and their captions returned.
+    /// </summary>
+    public static List<string> Drive(Action act, params object[] steps)
+    {
+        List<string> captions = new List<string>();
+        int next = 0;
+        Form top = null;
+        Timer timer = new Timer { Interval = 50 };
+        timer.Tick += delegate
+        {
+            List<Form> open = Application.OpenForms.Cast<Form>().ToList();
+            Form box = open.FirstOrDefault(f => f.GetType().Name == "MessageBoxForm");
+            if (box != null) { captions.Add(box.Text); box.Close(); return; }
+            if (next >= steps.Length) return;
+            // The form must have been on top for a whole tick: a dialog just closed may still be running its loop.
+            Form form = open.LastOrDefault(f => f.Visible), was = top;
+            top = form;
+            if (form == null || form != was || form.GetType().Name != (string)steps[next]) return;
+            Action<Form> step = (Action<Form>)steps[next + 1];
+            next += 2;
+            form.BeginInvoke((Action)(() => step(form)));
+        };
+        timer.Start();
+        try { act(); }
+        finally { timer.Stop(); }
+        Xunit.Assert.Equal(steps.Length, next);
+        return captions;
+    }
+
+    /// <summary>Clicks a shown form's button, closing every message box it opens; returns their captions.</summary>
+    public static List<string> Boxes(Form form, string button)
+    {
+        return Windows(Find<Button>(form, button).PerformClick).Select(w => w.Substring(w.IndexOf(':') + 1)).ToList();
+    }
 }
