@@ -61,8 +61,8 @@ namespace Secretariat
             }
         }
         /// <summary>
-        /// Attachment and other-recipient buttons need a current letter, so they are disabled while
-        /// the list is empty. Add is always allowed.
+        /// Edit, delete, final, copies, attachment and other-recipient buttons need a current letter,
+        /// so they are disabled while the list is empty. Add is always allowed.
         /// </summary>
         private void CheckForEnable()
         {
@@ -221,8 +221,7 @@ namespace Secretariat
         }
         /// <summary>
         /// LetterStatus "1" is the only editable state; any other value counts as final.
-        /// btnFinal_Click changes it to "2". This needs a current row, so with an empty list
-        /// LettersBS.Current is null and this fails.
+        /// btnFinal_Click changes it to "2". Its callers are disabled while the list is empty.
         /// </summary>
         private bool isFinal()
         {
@@ -252,18 +251,18 @@ namespace Secretariat
         }
 
         /// <summary>
-        /// DragOver coordinates are in screen space; converting them to form-client space and
-        /// subtracting the grid's offset gives grid-relative positions. The +10 and +20 shift the
-        /// ghost image away from the pointer. Hovering over no row refuses the drop.
+        /// DragOver coordinates are in screen space; converting them to grid-client space gives
+        /// grid-relative positions, wherever the grid sits. The +10 and +20 shift the ghost image
+        /// away from the pointer. Hovering over no row refuses the drop.
         /// </summary>
         private void grdIncomeLetter_DragOver(object sender, DragEventArgs e)
         {
-            System.Drawing.Point p = this.PointToClient(new System.Drawing.Point(e.X, e.Y));
-            DragHelper.ImageList_DragMove(p.X - grdIncomeLetter.Left + 10, p.Y - grdIncomeLetter.Top + 20);
+            System.Drawing.Point p = grdIncomeLetter.PointToClient(new System.Drawing.Point(e.X, e.Y));
+            DragHelper.ImageList_DragMove(p.X + 10, p.Y + 20);
 
-            System.Drawing.Point pM = this.PointToClient(Control.MousePosition);
+            System.Drawing.Point pM = grdIncomeLetter.PointToClient(Control.MousePosition);
 
-            Janus.Windows.GridEX.GridEXRow r = grdIncomeLetter.GetRow(grdIncomeLetter.RowPositionFromPoint(pM.X - grdIncomeLetter.Left, pM.Y - grdIncomeLetter.Top));
+            Janus.Windows.GridEX.GridEXRow r = grdIncomeLetter.GetRow(grdIncomeLetter.RowPositionFromPoint(pM.X, pM.Y));
             if (r == null)
             {
                 e.Effect = System.Windows.Forms.DragDropEffects.None;
@@ -338,19 +337,18 @@ namespace Secretariat
         }
 
         /// <summary>
-        /// Uses the mouse position at drop time, not the drop event's coordinates. Grid-relative
-        /// coordinates come from subtracting the grid's Left and Top from a form-client point. The
-        /// row under the pointer is read from the bound source by its position.
+        /// Uses the mouse position at drop time, not the drop event's coordinates, converted to
+        /// grid-client space. The row under the pointer is read from the bound source by its
+        /// position; a drop on no row does nothing.
         /// </summary>
         private void grdIncomeLetter_DragDrop(object sender, DragEventArgs e)
         {
             DragHelper.ImageList_DragLeave(grdIncomeLetter.Handle);
 
-            Point myPoint = this.PointToClient(Control.MousePosition);
-            Janus.Windows.GridEX.GridEXRow r = grdIncomeLetter.GetRow(grdIncomeLetter.RowPositionFromPoint(myPoint.X - grdIncomeLetter.Left, myPoint.Y - grdIncomeLetter.Top));
-
-            // Dropping outside any row returns no row here, so r must be checked before its
-            // Position is read.
+            Point myPoint = grdIncomeLetter.PointToClient(Control.MousePosition);
+            Janus.Windows.GridEX.GridEXRow r = grdIncomeLetter.GetRow(grdIncomeLetter.RowPositionFromPoint(myPoint.X, myPoint.Y));
+            if (r == null)
+                return;
             LettersModel mo = (LettersModel)LettersBS[r.Position];
             FMessageBox.Show(mo.Checkideh + "\r\n" + mo.LetterNo.ToString());
 
@@ -365,12 +363,14 @@ namespace Secretariat
 
         /// <summary>
         /// Access rights are set on Load, after the constructor has already loaded the data. Button
-        /// handlers check them through UserHasAccess.
+        /// handlers check them through UserHasAccess. The user's default grid layout, saved with
+        /// «تنظیم جدول», is applied here.
         /// </summary>
         private void FormInnerLetterMain_Load(object sender, EventArgs e)
         {
             AHelper.FarsiBuilt(grdIncomeLetter);
             AHelper.Grouping(grdIncomeLetter);
+            ReadGridExPropertiesDefualt(NameSpace, Name, CGlobalValue.GuCode);
             BtnAccess = CGlobalValue.SetUserAccess(this.Tag.ToString());
         }
 

@@ -615,7 +615,7 @@ namespace Secretariat
         protected void SaveGridExProperties(Guid gTmplID)
         {
             List<FormGridExPropertiesModel> lstGridExModel = new List<FormGridExPropertiesModel>();
-            foreach (Control item in Controls)
+            foreach (Control item in Grids(this))
             {
                 // Grids with no RootTable are skipped so the column loop cannot throw.
                 if (item is Janus.Windows.GridEX.GridEX && ((Janus.Windows.GridEX.GridEX)item).RootTable != null)
@@ -660,10 +660,10 @@ namespace Secretariat
             lstGridExModel = new FormsPropertiesBLL().SelectGridExProperties(gTmplID, "");
             if (lstGridExModel.Count == 0)
                 return;
-            foreach (Control item in Controls)
+            foreach (Control item in Grids(this))
             {
-                // Unlike the save, this loop does not check RootTable for null, so a top-level
-                // grid with no layout throws here.
+                // Unlike the save, this loop does not check RootTable for null, so a grid with
+                // no layout throws here.
                 if (item is Janus.Windows.GridEX.GridEX)
                 {
                     for (int i = 0; i < ((Janus.Windows.GridEX.GridEX)item).RootTable.Columns.Count; i++)
@@ -712,7 +712,7 @@ namespace Secretariat
         protected void SaveGridExProperties()
         {
             List<FormGridExPropertiesModel> lstGridExModel = new List<FormGridExPropertiesModel>();
-            foreach (Control item in Controls)
+            foreach (Control item in Grids(this))
             {
                 if (item is Janus.Windows.GridEX.GridEX)
                 {
@@ -752,10 +752,10 @@ namespace Secretariat
             // The count restarts at 0 each time, so calling this again overwrites slots from 1
             // onward. Any panels still on the form from an earlier call are not removed.
             index = 0;
-            foreach (Control item in Controls)
+            foreach (Control item in Grids(this))
             {
-                // Only visible top-level grids get a panel. Column removal and drag are turned on
-                // so the field chooser can hide and reorder columns.
+                // Every visible grid gets a panel, inside containers too. Column removal and drag
+                // are turned on so the field chooser can hide and reorder columns.
                 if (item is Janus.Windows.GridEX.GridEX && item.Visible)
                 {
                     ((Janus.Windows.GridEX.GridEX)item).AllowRemoveColumns = Janus.Windows.GridEX.InheritableBoolean.True;
@@ -795,12 +795,26 @@ namespace Secretariat
 
             }
             // Panels are added only after the scan, because adding controls inside the foreach
-            // would change the Controls collection while it is being iterated.
+            // would change the Controls collection while it is being iterated. Each panel goes
+            // into its grid's own container, where the grid's Left and Top place it.
             for (int i = 1; i <= index; i++)
             {
-                Controls.Add(pnlSettingGrid[i]);
+                fldChooser1[i].GridEX.Parent.Controls.Add(pnlSettingGrid[i]);
                 // BringToFront keeps each panel above the grid it overlaps.
                 pnlSettingGrid[i].BringToFront();
+            }
+        }
+        /// <summary>
+        /// The grids among the controls of parent and of its containers, at any depth.
+        /// </summary>
+        private static IEnumerable<Control> Grids(Control parent)
+        {
+            foreach (Control item in parent.Controls)
+            {
+                if (item is Janus.Windows.GridEX.GridEX)
+                    yield return item;
+                foreach (Control grid in Grids(item))
+                    yield return grid;
             }
         }
         /// <summary>
@@ -814,7 +828,7 @@ namespace Secretariat
             {
                 try
                 {
-                    Controls.Remove(pnlSettingGrid[i]);
+                    fldChooser1[i].GridEX.Parent.Controls.Remove(pnlSettingGrid[i]);
                 }
                 catch
                 { }
