@@ -19,77 +19,9 @@ public class LettersTests
     static readonly Guid ClerkPosition = new Guid("7A5E0000-0000-4000-8000-000000000013");
     static readonly Guid Subject = new Guid("11111111-1111-1111-1111-111111111111");
 
-    /// <summary>The globals as Program.Main and the admin's login set them.</summary>
     static LettersTests()
     {
-        string con = "user id=sa;data source=127.0.0.1;persist security info=True;initial catalog=Jalnovo_Config;password=Jalnovo_123";
-        CGlobalValue.sqlconectionString = con;
-        CGlobalValue.DatabaseName = new SqlConnection(con).Database;
-        CGlobalValue.User = UserDAL.Select("admin");
-        CGlobalValue.GetPersonByUser();
-        CGlobalValue.GetSettingID();
-    }
-
-    static object Sql(string sql, Guid id)
-    {
-        using (SqlConnection con = new SqlConnection(CGlobalValue.sqlconectionString))
-        using (SqlCommand cmd = new SqlCommand(sql, con))
-        {
-            cmd.Parameters.AddWithValue("@id", id);
-            con.Open();
-            return cmd.ExecuteScalar();
-        }
-    }
-
-    static T Get<T>(object form, string name)
-    {
-        for (Type t = form.GetType(); ; t = t.BaseType)
-        {
-            FieldInfo f = t.GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public);
-            if (f != null) return (T)f.GetValue(form);
-        }
-    }
-
-    /// <summary>
-    /// Clicks a form's button; each form it opens goes to the next answer: a message box gets its caption recorded and
-    /// the button of that text pressed, another form is handed to the action. Returns the message boxes' captions.
-    /// </summary>
-    static List<string> Click(object form, string button, params object[] answers)
-    {
-        List<string> captions = new List<string>();
-        HashSet<Form> seen = new HashSet<Form>(Application.OpenForms.Cast<Form>());
-        Queue<object> queue = new Queue<object>(answers);
-        Timer timer = new Timer { Interval = 100 };
-        timer.Tick += delegate
-        {
-            Form top = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Visible && !seen.Contains(f));
-            if (top == null || queue.Count == 0) return;
-            seen.Add(top);
-            object answer = queue.Dequeue();
-            if (answer is string)
-            {
-                captions.Add(top.Text);
-                Control b = All(top).FirstOrDefault(c => c is Button && c.Text == (string)answer);
-                if (b != null) ((Button)b).PerformClick(); else top.Close();
-            }
-            else
-                ((Action<Form>)answer)(top);
-        };
-        timer.Start();
-        object x = Get<object>(form, button);
-        if (x is ToolStripItem) ((ToolStripItem)x).PerformClick(); else ((Button)x).PerformClick();
-        timer.Stop();
-        Application.DoEvents();
-        return captions;
-    }
-
-    static IEnumerable<Control> All(Control c)
-    {
-        foreach (Control x in c.Controls)
-        {
-            yield return x;
-            foreach (Control y in All(x)) yield return y;
-        }
+        Ui.Login();
     }
 
     static void Pick(TextBox box, string text, Guid id)
@@ -104,10 +36,10 @@ public class LettersTests
         using (frmIncomeLetter frm = new frmIncomeLetter(FormMode.Insert, new LettersModel(), LetterKind.InnerLetter, FormMode.Insert))
         {
             frm.Show();
-            Pick(Get<TextBox>(frm, "txtSubject"), "فیش حقوقی", Subject);
-            Pick(Get<TextBox>(frm, "txtReceiver"), "مدیر عامل", Manager);
-            Get<TextBox>(frm, "txtDocumentDesc").Text = desc;
-            Click(frm, "btnOk");
+            Pick(Ui.Get<TextBox>(frm, "txtSubject"), "فیش حقوقی", Subject);
+            Pick(Ui.Get<TextBox>(frm, "txtReceiver"), "مدیر عامل", Manager);
+            Ui.Get<TextBox>(frm, "txtDocumentDesc").Text = desc;
+            Ui.Press(frm, "btnOk");
             Assert.Equal(DialogResult.OK, frm.DialogResult);
             return frm.IncomeLetter;
         }
@@ -119,18 +51,18 @@ public class LettersTests
         using (frmIncomeLetter frm = new frmIncomeLetter(FormMode.Insert, new LettersModel(), LetterKind.InnerLetter, FormMode.Insert))
         {
             frm.Show();
-            Pick(Get<TextBox>(frm, "txtSubject"), "فیش حقوقی", Subject);
-            Get<TextBox>(frm, "txtDocumentDesc").Text = "بدون گیرنده";
-            Assert.Equal(new[] { "توجه" }, Click(frm, "btnOk", "OK"));
+            Pick(Ui.Get<TextBox>(frm, "txtSubject"), "فیش حقوقی", Subject);
+            Ui.Get<TextBox>(frm, "txtDocumentDesc").Text = "بدون گیرنده";
+            Assert.Equal(new[] { "توجه" }, Ui.Press(frm, "btnOk", "OK"));
             Assert.NotEqual(DialogResult.OK, frm.DialogResult);
         }
 
         LettersModel letter = AddLetter("نامه اول");
-        object before = Sql("SELECT MAX(LetterNo) FROM Letters WHERE LetterKind = 2 AND LetterYear = " + letter.LetterYear + " AND GLetterID <> @id", letter.GLetterID);
+        object before = Ui.Sql("SELECT MAX(LetterNo) FROM Letters WHERE LetterKind = 2 AND LetterYear = @year AND GLetterID <> @id", new { year = letter.LetterYear, id = letter.GLetterID });
         Assert.Equal(Admin, letter.GSenderID);
         Assert.Equal(before is int ? (int)before + 1 : 1, letter.LetterNo);
         Assert.Equal(letter.LetterYear + "/" + letter.LetterNo, letter.CLetterNo);
-        Assert.Equal(letter.CLetterNo, Sql("SELECT CLetterNo FROM Letters WHERE GLetterID = @id AND LetterStatus = '1'", letter.GLetterID));
+        Assert.Equal(letter.CLetterNo, Ui.Sql("SELECT CLetterNo FROM Letters WHERE GLetterID = @id AND LetterStatus = @status", new { id = letter.GLetterID, status = "1" }));
     }
 
     [Fact]
@@ -140,22 +72,22 @@ public class LettersTests
         using (frmIncomeLetter frm = new frmIncomeLetter(FormMode.Update, letter, FormMode.Insert))
         {
             frm.Show();
-            Get<TextBox>(frm, "txtDocumentDesc").Text = "پس از اصلاح";
-            Click(frm, "btnOk");
+            Ui.Get<TextBox>(frm, "txtDocumentDesc").Text = "پس از اصلاح";
+            Ui.Press(frm, "btnOk");
             Assert.Equal("پس از اصلاح", frm.IncomeLetter.DocumentDesc);
             Assert.Equal("پیش از اصلاح", letter.DocumentDesc);
         }
-        Assert.Equal("پس از اصلاح", Sql("SELECT DocumentDesc FROM Letters WHERE GLetterID = @id", letter.GLetterID));
+        Assert.Equal("پس از اصلاح", Ui.Sql("SELECT DocumentDesc FROM Letters WHERE GLetterID = @id", new { id = letter.GLetterID }));
 
         using (frmIncomeLetter frm = new frmIncomeLetter(FormMode.Delete, letter, FormMode.Insert))
         {
             frm.Show();
-            Click(frm, "btnOk", "No");
-            Assert.NotNull(Sql("SELECT GLetterID FROM Letters WHERE GLetterID = @id", letter.GLetterID));
-            Assert.Equal(new[] { "حذف" }, Click(frm, "btnOk", "Yes"));
+            Ui.Press(frm, "btnOk", "No");
+            Assert.NotNull(Ui.Sql("SELECT GLetterID FROM Letters WHERE GLetterID = @id", new { id = letter.GLetterID }));
+            Assert.Equal(new[] { "حذف" }, Ui.Press(frm, "btnOk", "Yes"));
             Assert.Equal(DialogResult.OK, frm.DialogResult);
         }
-        Assert.Null(Sql("SELECT GLetterID FROM Letters WHERE GLetterID = @id", letter.GLetterID));
+        Assert.Null(Ui.Sql("SELECT GLetterID FROM Letters WHERE GLetterID = @id", new { id = letter.GLetterID }));
     }
 
     [Fact]
@@ -165,15 +97,15 @@ public class LettersTests
         using (FormInnerLetterMain main = new FormInnerLetterMain())
         {
             main.Show();
-            BindingSource bs = Get<BindingSource>(main, "LettersBS");
+            BindingSource bs = Ui.Get<BindingSource>(main, "LettersBS");
             bs.Position = bs.List.Cast<LettersModel>().ToList().FindIndex(l => l.GLetterID == letter.GLetterID);
-            Click(main, "btnFinal", "OK", "OK");
+            Ui.Press(main, "btnFinal", "OK", "OK");
             Assert.Equal("2", ((LettersModel)bs.Current).LetterStatus);
-            Assert.Equal(new[] { "توجه" }, Click(main, "btnEdit", "OK"));
-            Click(main, "btnFinal", "OK", "OK");
+            Assert.Equal(new[] { "توجه" }, Ui.Press(main, "btnEdit", "OK"));
+            Ui.Press(main, "btnFinal", "OK", "OK");
         }
-        Assert.Equal("2", Sql("SELECT LetterStatus FROM Letters WHERE GLetterID = @id", letter.GLetterID));
-        Assert.Equal(1, Convert.ToInt32(Sql("SELECT COUNT(*) FROM Erjah WHERE GLetterID = @id AND OperKind = 182 AND GReceiverID = '7A5E0000-0000-4000-8000-000000000002'", letter.GLetterID)));
+        Assert.Equal("2", Ui.Sql("SELECT LetterStatus FROM Letters WHERE GLetterID = @id", new { id = letter.GLetterID }));
+        Assert.Equal(1, Convert.ToInt32(Ui.Sql("SELECT COUNT(*) FROM Erjah WHERE GLetterID = @id AND OperKind = 182 AND GReceiverID = @receiver", new { id = letter.GLetterID, receiver = Manager })));
     }
 
     [Fact]
@@ -181,19 +113,19 @@ public class LettersTests
     {
         LettersModel letter = AddLetter("برای ارجاع");
         ErjahDAL.Insert(1, 182, letter.GLetterID, letter.LetterNo, letter.DocumentDesc, 0, 1, 0, DateTime.Now, Admin, Manager, Guid.Empty, Guid.Empty, Guid.Empty, Guid.Empty, Guid.Empty);
-        Guid erjah = (Guid)Sql("SELECT GErjahID FROM Erjah WHERE GLetterID = @id", letter.GLetterID);
+        Guid erjah = (Guid)Ui.Sql("SELECT GErjahID FROM Erjah WHERE GLetterID = @id", new { id = letter.GLetterID });
         Guid group = ErjahGroupDAL.Insert("گروه آزمایشی " + erjah);
         ErjahGroupDAL.InsertDetail(group, ClerkPosition, Clerk);
 
         using (FormErjah frm = new FormErjah(erjah))
         {
             frm.Show();
-            Click(frm, "btnSelectFromGroup", (Action<Form>)(g =>
+            Ui.Press(frm, "btnSelectFromGroup", (Action<Form>)(g =>
             {
-                Get<BindingSource>(g, "erjahGroupMasterBS").List.Cast<ErjahGroupMasterModel>().Single(m => m.GErjahGroupID == group).Check = true;
-                Click(g, "btnSubmit");
+                Ui.Get<BindingSource>(g, "erjahGroupMasterBS").List.Cast<ErjahGroupMasterModel>().Single(m => m.GErjahGroupID == group).Check = true;
+                Ui.Press(g, "btnSubmit");
             }));
-            GridEXRow[] rows = Get<GridEX>(frm, "grdErjeh").GetRows();
+            GridEXRow[] rows = Ui.Get<GridEX>(frm, "grdErjeh").GetRows();
             GridEXRow clerk = rows.Single(r => ((ErjahModel)r.DataRow).GReceiverID == Clerk);
             Assert.Equal(RowCheckState.Checked, clerk.CheckState);
             GridEXRow manager = rows.Single(r => ((ErjahModel)r.DataRow).GReceiverID == Manager);
@@ -201,15 +133,15 @@ public class LettersTests
             ((ErjahModel)manager.DataRow).Runevesht = true;
             ((ErjahModel)clerk.DataRow).ErjahDesc = "جهت اقدام";
 
-            Click(frm, "btnSave", "OK");
-            Assert.Equal(0, Convert.ToInt32(Sql("SELECT COUNT(*) FROM Erjah WHERE GLetterID = @id AND OperKind = 181", letter.GLetterID)));
+            Ui.Press(frm, "btnSave", "OK");
+            Assert.Equal(0, Convert.ToInt32(Ui.Sql("SELECT COUNT(*) FROM Erjah WHERE GLetterID = @id AND OperKind = 181", new { id = letter.GLetterID })));
 
             ((ErjahModel)manager.DataRow).ErjahDesc = "جهت اطلاع";
-            Click(frm, "btnSave", "OK");
+            Ui.Press(frm, "btnSave", "OK");
         }
-        Assert.Equal(1, Convert.ToInt32(Sql("SELECT COUNT(*) FROM Erjah WHERE GLetterID = @id AND OperKind = 181 AND ErjahKind = 1 AND GReceiverID = '7A5E0000-0000-4000-8000-000000000003'", letter.GLetterID)));
-        Assert.Equal(1, Convert.ToInt32(Sql("SELECT COUNT(*) FROM Erjah WHERE GLetterID = @id AND OperKind = 181 AND ErjahKind = 2 AND GReceiverID = '7A5E0000-0000-4000-8000-000000000002'", letter.GLetterID)));
-        Assert.Equal(1, Convert.ToInt32(Sql("SELECT ErjahStatus FROM Erjah WHERE GErjahID = @id", erjah)));
+        Assert.Equal(1, Convert.ToInt32(Ui.Sql("SELECT COUNT(*) FROM Erjah WHERE GLetterID = @id AND OperKind = 181 AND ErjahKind = 1 AND GReceiverID = @receiver", new { id = letter.GLetterID, receiver = Clerk })));
+        Assert.Equal(1, Convert.ToInt32(Ui.Sql("SELECT COUNT(*) FROM Erjah WHERE GLetterID = @id AND OperKind = 181 AND ErjahKind = 2 AND GReceiverID = @receiver", new { id = letter.GLetterID, receiver = Manager })));
+        Assert.Equal(1, Convert.ToInt32(Ui.Sql("SELECT ErjahStatus FROM Erjah WHERE GErjahID = @id", new { id = erjah })));
     }
 
     [Fact]
@@ -219,14 +151,14 @@ public class LettersTests
         using (frmOtherRonevesht frm = new frmOtherRonevesht(letter))
         {
             frm.Show();
-            Click(frm, "btnAdd", (Action<Form>)(f => Click(f, "btnOk")));
-            Assert.Equal(1, Get<BindingSource>(frm, "OtherBS").Count);
-            Assert.Equal(new[] { "توجه" }, Click(frm, "btnAdd", (Action<Form>)(f => Click(f, "btnOk")), "OK"));
+            Ui.Press(frm, "btnAdd", (Action<Form>)(f => Ui.Press(f, "btnOk")));
+            Assert.Equal(1, Ui.Get<BindingSource>(frm, "OtherBS").Count);
+            Assert.Equal(new[] { "توجه" }, Ui.Press(frm, "btnAdd", (Action<Form>)(f => Ui.Press(f, "btnOk")), "OK"));
         }
         using (frmOtherRoneveshtLetter frm = new frmOtherRoneveshtLetter(letter))
         {
             frm.Show();
-            Assert.Equal(0, Get<BindingSource>(frm, "OtherBS").Count);
+            Assert.Equal(0, Ui.Get<BindingSource>(frm, "OtherBS").Count);
         }
     }
 }

@@ -203,4 +203,46 @@ static class Ui
     {
         return Windows(Find<Button>(form, button).PerformClick).Select(w => w.Substring(w.IndexOf(':') + 1)).ToList();
     }
+
+    /// <summary>
+    /// Clicks a form's button; each form it opens goes to the next answer: a message box gets its caption recorded and
+    /// the button of that text pressed, another form is handed to the action. Returns the message boxes' captions.
+    /// </summary>
+    public static List<string> Press(object form, string button, params object[] answers)
+    {
+        List<string> captions = new List<string>();
+        HashSet<Form> seen = new HashSet<Form>(Application.OpenForms.Cast<Form>());
+        Queue<object> queue = new Queue<object>(answers);
+        Timer timer = new Timer { Interval = 100 };
+        timer.Tick += delegate
+        {
+            Form top = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Visible && !seen.Contains(f));
+            if (top == null || queue.Count == 0) return;
+            seen.Add(top);
+            object answer = queue.Dequeue();
+            if (answer is string)
+            {
+                captions.Add(top.Text);
+                Control b = All(top).FirstOrDefault(c => c is Button && c.Text == (string)answer);
+                if (b != null) ((Button)b).PerformClick(); else top.Close();
+            }
+            else
+                ((Action<Form>)answer)(top);
+        };
+        timer.Start();
+        object x = Get<object>(form, button);
+        if (x is ToolStripItem) ((ToolStripItem)x).PerformClick(); else ((Button)x).PerformClick();
+        timer.Stop();
+        Application.DoEvents();
+        return captions;
+    }
+
+    public static IEnumerable<Control> All(Control c)
+    {
+        foreach (Control x in c.Controls)
+        {
+            yield return x;
+            foreach (Control y in All(x)) yield return y;
+        }
+    }
 }
