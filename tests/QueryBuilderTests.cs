@@ -113,8 +113,9 @@ public class QueryBuilderTests
                 {
                     mail = Ui.Windows(Ui.Find<Button>(f, "btnEmail").PerformClick, f, m =>
                     {
+                        if (!(m is DORSANEX.FastReports.FormGetEmail)) { m.Close(); return true; } // an error box
                         Ui.Find<TextBox>(m, "txtFirstEmail").Text = "";
-                        m.BeginInvoke((Action)(() => { Ui.Find<Button>(m, "btnOk").PerformClick(); m.Close(); }));
+                        m.BeginInvoke((Action)(() => { try { Ui.Find<Button>(m, "btnOk").PerformClick(); } finally { m.Close(); } }));
                         return true;
                     });
                     Ui.Windows(Ui.Find<Button>(f, "btnSendFax").PerformClick, f, m => { Ui.Find<TextBox>(m, "txtFaxNumber").Text = "02112345678"; Ui.Click(m, "btnOk"); return true; });
