@@ -175,7 +175,7 @@ public class BasicInfoTests
     public void Template_IsAdded_AndTemplateListReturnsTheReceiverAndSubjectIds()
     {
         string name = "T" + DateTime.Now.Ticks % 100000;
-        Guid admin = new Guid("7A5E0000-0000-4000-8000-000000000001"), leave = new Guid("33333333-3333-3333-3333-333333333333");
+        Guid admin = Ui.Admin, leave = new Guid("33333333-3333-3333-3333-333333333333");
         using (frmTemplateMain frm = Shown(new frmTemplateMain()))
             Ui.Drive(() => Ui.Find<Button>(frm, "btnAdd").PerformClick(), "frmTemplate", (Action<Form>)(f => { Type(f, "txtName", name); Ui.Find<Button>(f, "btnSearchReceiver").PerformClick(); }),
                 "frmStructureMain", (Action<Form>)(f => { Pick<StructuresModel>(f, s => s.GstID == Dabirkhane); Ui.Find<Button>(f, "btnOk").PerformClick(); }),

@@ -14,7 +14,7 @@ using Xunit;
 /// <summary>Custom forms made, filled, edited, deleted (audited), their workflow started and resumed; on Jalnovo_Config.</summary>
 public class CustomFormsTests
 {
-    static readonly Guid PersonList = new Guid("7A5E0000-0000-4000-8000-000000000071"), Manager = new Guid("7A5E0000-0000-4000-8000-000000000002");
+    static readonly Guid PersonList = new Guid("7A5E0000-0000-4000-8000-000000000071");
 
     static CustomFormsTests()
     {
@@ -83,7 +83,7 @@ public class CustomFormsTests
         using (FormCustomFormMainNew frm = Open(new FormCustomFormMainNew(FormMode.Insert, form, Guid.Empty)))
         {
             Ui.Find<TextBox>(frm, "txtDays").Text = "3";
-            Ui.Find<TextBox>(frm, "txtGDeputyID").Tag = Manager.ToString();
+            Ui.Find<TextBox>(frm, "txtGDeputyID").Tag = Ui.Manager.ToString();
             Ui.Find<TextBox>(frm, "txtempFamily8").Text = "عامل";
             Ui.Confirm(frm, "btnOk");
         }

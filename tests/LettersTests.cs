@@ -13,8 +13,6 @@ using Xunit;
 /// <summary>Letters and referrals through their forms (issue 8), against the SQL Server stand-in's Jalnovo_Config.</summary>
 public class LettersTests
 {
-    static readonly Guid Admin = new Guid("7A5E0000-0000-4000-8000-000000000001");
-    static readonly Guid Manager = new Guid("7A5E0000-0000-4000-8000-000000000002");
     static readonly Guid Clerk = new Guid("7A5E0000-0000-4000-8000-000000000003");
     static readonly Guid ClerkPosition = new Guid("7A5E0000-0000-4000-8000-000000000013");
     static readonly Guid Subject = new Guid("11111111-1111-1111-1111-111111111111");
@@ -37,7 +35,7 @@ public class LettersTests
         {
             frm.Show();
             Pick(Ui.Get<TextBox>(frm, "txtSubject"), "فیش حقوقی", Subject);
-            Pick(Ui.Get<TextBox>(frm, "txtReceiver"), "مدیر عامل", Manager);
+            Pick(Ui.Get<TextBox>(frm, "txtReceiver"), "مدیر عامل", Ui.Manager);
             Ui.Get<TextBox>(frm, "txtDocumentDesc").Text = desc;
             Ui.Press(frm, "btnOk");
             Assert.Equal(DialogResult.OK, frm.DialogResult);
@@ -59,7 +57,7 @@ public class LettersTests
 
         LettersModel letter = AddLetter("نامه اول");
         object before = Ui.Sql("SELECT MAX(LetterNo) FROM Letters WHERE LetterKind = 2 AND LetterYear = @year AND GLetterID <> @id", new { year = letter.LetterYear, id = letter.GLetterID });
-        Assert.Equal(Admin, letter.GSenderID);
+        Assert.Equal(Ui.Admin, letter.GSenderID);
         Assert.Equal(before is int ? (int)before + 1 : 1, letter.LetterNo);
         Assert.Equal(letter.LetterYear + "/" + letter.LetterNo, letter.CLetterNo);
         Assert.Equal(letter.CLetterNo, Ui.Sql("SELECT CLetterNo FROM Letters WHERE GLetterID = @id AND LetterStatus = @status", new { id = letter.GLetterID, status = "1" }));
@@ -105,14 +103,14 @@ public class LettersTests
             Ui.Press(main, "btnFinal", "OK", "OK");
         }
         Assert.Equal("2", Ui.Sql("SELECT LetterStatus FROM Letters WHERE GLetterID = @id", new { id = letter.GLetterID }));
-        Assert.Equal(1, Convert.ToInt32(Ui.Sql("SELECT COUNT(*) FROM Erjah WHERE GLetterID = @id AND OperKind = 182 AND GReceiverID = @receiver", new { id = letter.GLetterID, receiver = Manager })));
+        Assert.Equal(1, Convert.ToInt32(Ui.Sql("SELECT COUNT(*) FROM Erjah WHERE GLetterID = @id AND OperKind = 182 AND GReceiverID = @receiver", new { id = letter.GLetterID, receiver = Ui.Manager })));
     }
 
     [Fact]
     public void Erjah_RefersToAGroupsHolderAndAPerson_RefusingARowWithoutDescription()
     {
         LettersModel letter = AddLetter("برای ارجاع");
-        ErjahDAL.Insert(1, 182, letter.GLetterID, letter.LetterNo, letter.DocumentDesc, 0, 1, 0, DateTime.Now, Admin, Manager, Guid.Empty, Guid.Empty, Guid.Empty, Guid.Empty, Guid.Empty);
+        ErjahDAL.Insert(1, 182, letter.GLetterID, letter.LetterNo, letter.DocumentDesc, 0, 1, 0, DateTime.Now, Ui.Admin, Ui.Manager, Guid.Empty, Guid.Empty, Guid.Empty, Guid.Empty, Guid.Empty);
         Guid erjah = (Guid)Ui.Sql("SELECT GErjahID FROM Erjah WHERE GLetterID = @id", new { id = letter.GLetterID });
         Guid group = ErjahGroupDAL.Insert("گروه آزمایشی " + erjah);
         ErjahGroupDAL.InsertDetail(group, ClerkPosition, Clerk);
@@ -128,7 +126,7 @@ public class LettersTests
             GridEXRow[] rows = Ui.Get<GridEX>(frm, "grdErjeh").GetRows();
             GridEXRow clerk = rows.Single(r => ((ErjahModel)r.DataRow).GReceiverID == Clerk);
             Assert.Equal(RowCheckState.Checked, clerk.CheckState);
-            GridEXRow manager = rows.Single(r => ((ErjahModel)r.DataRow).GReceiverID == Manager);
+            GridEXRow manager = rows.Single(r => ((ErjahModel)r.DataRow).GReceiverID == Ui.Manager);
             manager.CheckState = RowCheckState.Checked;
             ((ErjahModel)manager.DataRow).Runevesht = true;
             ((ErjahModel)clerk.DataRow).ErjahDesc = "جهت اقدام";
@@ -140,7 +138,7 @@ public class LettersTests
             Ui.Press(frm, "btnSave", "OK");
         }
         Assert.Equal(1, Convert.ToInt32(Ui.Sql("SELECT COUNT(*) FROM Erjah WHERE GLetterID = @id AND OperKind = 181 AND ErjahKind = 1 AND GReceiverID = @receiver", new { id = letter.GLetterID, receiver = Clerk })));
-        Assert.Equal(1, Convert.ToInt32(Ui.Sql("SELECT COUNT(*) FROM Erjah WHERE GLetterID = @id AND OperKind = 181 AND ErjahKind = 2 AND GReceiverID = @receiver", new { id = letter.GLetterID, receiver = Manager })));
+        Assert.Equal(1, Convert.ToInt32(Ui.Sql("SELECT COUNT(*) FROM Erjah WHERE GLetterID = @id AND OperKind = 181 AND ErjahKind = 2 AND GReceiverID = @receiver", new { id = letter.GLetterID, receiver = Ui.Manager })));
         Assert.Equal(1, Convert.ToInt32(Ui.Sql("SELECT ErjahStatus FROM Erjah WHERE GErjahID = @id", new { id = erjah })));
     }
 

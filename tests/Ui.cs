@@ -74,13 +74,13 @@ static class Ui
         f.BeginInvoke((Action)Find<Button>(f, button).PerformClick);
     }
 
+    static int depth;
+
     /// <summary>
     /// Runs act while a timer answers each window that opens (but main): a message box with box (None: closed), any other
     /// through answer until it returns true (it closes the window; none given: closed). Returns each answered window's type and caption.
     /// Of nested calls only the innermost answers.
     /// </summary>
-    static int depth;
-
     public static List<string> Windows(Action act, Form main = null, Func<Form, bool> answer = null, DialogResult box = DialogResult.None)
     {
         List<string> seen = new List<string>();
@@ -237,7 +237,7 @@ static class Ui
         return captions;
     }
 
-    public static IEnumerable<Control> All(Control c)
+    static IEnumerable<Control> All(Control c)
     {
         foreach (Control x in c.Controls)
         {

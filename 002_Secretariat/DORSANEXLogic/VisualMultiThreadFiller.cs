@@ -31,7 +31,7 @@ namespace DORSANEXLogic
 
         private void VisualMultiThreadFiller_Shown(object sender, EventArgs e)
         {
-            Task.Run(() => Fill());
+            Task.Run((Action)Fill);
         }
 
         private void Fill()
@@ -52,8 +52,8 @@ namespace DORSANEXLogic
                 return;
             }
             if (_Canceled) return;
-            // A report's rows are read-only; set here, before the UI thread binds them, the handler's own setting changes nothing
-            // while the grid paints.
+            // A report's rows are read-only. Set here, before the grid is bound, so that the handler's same setting on this
+            // thread changes nothing while the grid paints.
             foreach (DataTable table in ds.Tables)
                 table.DefaultView.AllowDelete = table.DefaultView.AllowEdit = table.DefaultView.AllowNew = false;
             if (FillFinished != null) FillFinished(ds);

@@ -1,4 +1,3 @@
-using System.Collections;
 using SecretariatDAL;
 using SecretariatModel;
 
@@ -10,7 +9,7 @@ namespace Secretariat
     public class frmKelaseMain : frmBasicListMain
     {
         public frmKelaseMain(bool selectMode)
-            : base(selectMode, "کلاسه بايگاني", "Code", "کد کلاسه", "Name", "عنوان کلاسه")
+            : base(selectMode, BasicInfoTable.Kelase, "کلاسه بايگاني", "Code", "کد کلاسه", "Name", "عنوان کلاسه")
         {
         }
 
@@ -21,16 +20,6 @@ namespace Secretariat
         {
             BasicInfoModel item = (BasicInfoModel)row;
             kelaseModel = new KelaseModel { GkID = item.ID, kCode = item.Code, kName = item.Name };
-        }
-
-        protected override IList LoadRows()
-        {
-            return BasicListDAL.SelectAll(BasicInfoTable.Kelase);
-        }
-
-        protected override bool EditRow(FormMode mode, object row)
-        {
-            return EditBasicRow(BasicInfoTable.Kelase, mode, (BasicInfoModel)row);
         }
     }
 }
