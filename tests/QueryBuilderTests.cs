@@ -83,6 +83,20 @@ public class QueryBuilderTests
                 Ui.Menu(main, kind, f => { titles.Add(f.Text); f.Close(); return true; });
             Assert.Equal(new[] { "گزارش نمودار گرافیکی", "گزارش نمودار عقربه ای" }, titles);
 
+            // The gauge's needle stands at a COUNT query's value.
+            double needle = -1;
+            Ui.Menu(main, "mnuGaugeReport", f =>
+            {
+                Drop(f, "tblEmploy");
+                Ui.Get<DataSet>(f, "dsFilterTable").Tables["FilterTable"].Rows.Add("TBLEMPLOY.[GEMPID]", true, null, null, null, 2);
+                Ui.Find<TabControl>(f, "uiTab1").SelectedTab = Ui.Get<TabPage>(f, "TabPageTableView");
+                Ui.Find<TabControl>(f, "uiTab1").SelectedTab = Ui.Get<TabPage>(f, "TabPageGauge");
+                needle = Ui.Get<Dundas.Gauges.WinControl.GaugeContainer>(f, "gaugeContainer1").CircularGauges[0].Pointers[0].Value;
+                f.Close();
+                return true;
+            });
+            Assert.Equal(Ui.Count("SELECT COUNT(*) FROM tblEmploy"), needle);
+
             // Two related tables dropped on the canvas, a date condition, saved.
             Ui.Menu(main, "mnuPrintReport", f =>
             {

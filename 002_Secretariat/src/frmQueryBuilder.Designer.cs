@@ -934,7 +934,7 @@ namespace Secretariat
             this.TabPageChart.Controls.Add(this.chartControl1);
             this.TabPageChart.Location = new System.Drawing.Point(4, 25);
             this.TabPageChart.Name = "TabPageChart";
-            this.TabPageChart.Size = new System.Drawing.Size(1020, 487);
+            this.TabPageChart.Size = new System.Drawing.Size(1020, 690);
             this.TabPageChart.TabIndex = 3;
             this.TabPageChart.TabStop = true;
             this.TabPageChart.Text = "چارت گرافیکی";

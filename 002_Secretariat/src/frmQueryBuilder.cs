@@ -1017,6 +1017,11 @@ namespace Secretariat
     }
     private void PrepairingGauge()
     {
+        dsResult = ((DataTable)this.dataGrid1.DataSource).DataSet;
+        if (dsResult.Tables.Count > 0 && dsResult.Tables[0].Rows.Count > 0)
+            this.textBox1.Text = dsResult.Tables[0].Rows[0][0].ToString();
+        if (this.textBox1.Text != string.Empty)
+            gaugeContainer1.CircularGauges[0].Pointers[0].Value = double.Parse(this.textBox1.Text);
         if (this.txtMaxValue.Text != string.Empty)
             gaugeContainer1.CircularGauges[0].Scales[0].Maximum = int.Parse(this.txtMaxValue.Text);
         if (this.txtRToGauge.Text != string.Empty)

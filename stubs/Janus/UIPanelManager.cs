@@ -123,7 +123,7 @@ namespace Janus.Windows.UI.Dock
         {
             base.OnTextChanged(e);
             captionText.Text = Text;
-            if (Parent is TabPage page) page.Text = Text;
+            if (Group != null && Parent is TabPage page) page.Text = Text;
             if (floatForm != null) floatForm.Text = Text;
         }
 
