@@ -41,6 +41,7 @@ public class WebShopClientTests
         Assert.Equal(90000m, order.Products[0].Total);
         Assert.Equal(170000m, order.Total);
         Assert.Equal(2, order.Activities.Count);
+        Assert.Equal(165137.61m, new OrdersFactory(Token, Server).GetOrder(103).TotalProductsExcludeTax);
     }
 
     [Fact]

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Specialized;
 using System.IO;
+using System.Linq;
 using System.Net;
 using System.Text;
 
@@ -29,11 +30,14 @@ namespace NortaLor
 
         /// <summary>
         /// callParams is turned into the body with ToString(), so for any method but GET it must be
-        /// non-null and already form-encoded.
+        /// non-null and already form-encoded; a NameValueCollection goes into the query string, encoded.
         /// </summary>
         public object Call(HttpMethods method, string path, object callParams)
         {
             var url = _serverUrl + path;
+            var query = callParams as NameValueCollection;
+            if (query != null && query.Count > 0)
+                url += "?" + string.Join("&", query.AllKeys.Select(k => Uri.EscapeDataString(k) + "=" + Uri.EscapeDataString(query[k])));
             var restRequest = WebRequest.Create(url);
             restRequest.Method = method.ToString();
             if (!string.IsNullOrEmpty(_accessToken))
@@ -45,9 +49,8 @@ namespace NortaLor
                 // ContentLength is the UTF-8 byte count, not the character count; for example "a=é" is
                 // 3 characters but 4 bytes.
                 restRequest.ContentLength = postData.Length;
-                Stream requestWriter = restRequest.GetRequestStream();
-                requestWriter.Write(postData, 0, postData.Length);
-                requestWriter.Close();
+                using (Stream requestWriter = restRequest.GetRequestStream())
+                    requestWriter.Write(postData, 0, postData.Length);
             }
 
             // A non-success status code makes GetResponse throw a WebException, so the lines below

@@ -1,3 +1,4 @@
+using System;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using System.Collections.Generic;
@@ -40,12 +41,10 @@ namespace NortaLor.Factories
                 int i = 1;
                 foreach (string key in parameters.Keys)
                 {
-                    // Keys and values are joined as they are, without URL encoding, so '&' or '='
-                    // inside them would corrupt the body.
                     if (parameters.Keys.Count > i)
-                        inputValues += key + "=" + parameters[key] + "&";
+                        inputValues += Uri.EscapeDataString(key) + "=" + Uri.EscapeDataString(parameters[key]) + "&";
                     else
-                        inputValues += key + "=" + parameters[key];
+                        inputValues += Uri.EscapeDataString(key) + "=" + Uri.EscapeDataString(parameters[key]);
                     i++;
                 }
 

@@ -53,12 +53,8 @@ namespace NortaLor.Models
         [JsonProperty("total_products_include_tax")]
         public decimal TotalProductsIncludeTax { get; set; }
 
-        /// <summary>
-        /// Declared int, unlike the other totals, so a value with a fractional part will not
-        /// deserialize into it.
-        /// </summary>
         [JsonProperty("total_products_exclude_tax")]
-        public int TotalProductsExcludeTax { get; set; }
+        public decimal TotalProductsExcludeTax { get; set; }
 
         [JsonProperty("total")]
         public decimal Total { get; set; }
