@@ -39,7 +39,7 @@ namespace AutoBatiz
                 }
                 catch(Exception ex)
                 {
-                    if (ex.Message.ToLower().Contains("access to the path"))
+                    if (ex is UnauthorizedAccessException)
                     {
                         FMessageBox.Show("برنامه در حال اجرا میباشد، لطفا از فایل اجرایی در مسیر دیگری استفاده نمائید.", "خطای باز شدن برنامه", MessageBoxButtons.OK, MessageBoxIcon.Error);
                         return;
@@ -174,7 +174,7 @@ namespace AutoBatiz
                         zSqlCon = "user id=" + zUser + ";data source=" + zServer + ";persist security info=True;initial catalog=" + frmSelCom.DataBaseName + ";password=" + zPassWord;
 
 
-                    FileInfo di2 = new FileInfo(ConfigContent.ExeFileName + ".exe.config");
+                    FileInfo di2 = new FileInfo(Application.StartupPath + "\\" + ConfigContent.ExeFileName + ".exe.config");
                     StreamWriter sw = di2.CreateText();
                     sw.WriteLine(ConfigContent.StartFile);
                     sw.WriteLine(ConfigContent.ConfigSqlCon.Replace("@@CNN", Encript(UsedSqlCon)));
@@ -329,23 +329,23 @@ namespace AutoBatiz
 
         private static void CopyFileForUpdateVersion(DirectoryInfo SorcDir, FileInfo srcFile, DirectoryInfo DestDir)
         {
-            ExecuteShellCommand("Xcopy.exe", srcFile.FullName + " " + DestDir.FullName + "\\ /y", 10000);
+            ExecuteShellCommand("Xcopy.exe", "\"" + srcFile.FullName + "\" \"" + DestDir.FullName + "\\\" /y", 10000);
         }
 
 
         private static void CopyFileFromServerToMyComputer(string SourcePath, string DestPath, string FileName, string UserName, string Password)
         {
 
-            string command = "NET USE " + SourcePath + " /delete";
+            string command = "NET USE \"" + SourcePath + "\" /delete";
             ExecuteCommand(command, 5000);
 
-            command = "NET USE " + SourcePath + " /user:" + UserName + " " + Password;
+            command = "NET USE \"" + SourcePath + "\" /user:" + UserName + " " + Password;
             ExecuteCommand(command, 5000);
 
-            command = " copy " + SourcePath + FileName + " " + DestPath + FileName;
+            command = " copy \"" + SourcePath + FileName + "\" \"" + DestPath + FileName + "\"";
             ExecuteCommand(command, 5000);
 
-            command = "NET USE " + SourcePath + " /delete";
+            command = "NET USE \"" + SourcePath + "\" /delete";
             ExecuteCommand(command, 5000);
         }
 
@@ -358,8 +358,7 @@ namespace AutoBatiz
                 WorkingDirectory = @"C:\"
             };
             Process process = Process.Start(processInfo);
-            process.WaitForExit(timeout);
-            int exitCode = process.ExitCode;
+            int exitCode = process.WaitForExit(timeout) ? process.ExitCode : -1;
             process.Close();
             return exitCode;
         }
