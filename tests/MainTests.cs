@@ -130,4 +130,66 @@ public class MainTests
             Assert.Equal(0, rows());
         }
     }
+
+    [Fact]
+    public void FixTables_OnAnOldDatabase_CopiesEveryIntLinkIntoItsGuidColumn_AndMakesTheLayoutView()
+    {
+        // A scratch catalog in the old shape: int keys beside their GUIDs, one row or two each, and no SecCustomViews.
+        string con = Ui.Con.Replace("Jalnovo_Config", "Jalnovo_Old");
+        Func<string, object> sql = text =>
+        {
+            using (SqlConnection c = new SqlConnection(con))
+            using (SqlCommand cmd = new SqlCommand(text, c))
+            {
+                cmd.Parameters.AddWithValue("@file", new byte[] { 1, 2, 3 });
+                c.Open();
+                return cmd.ExecuteScalar();
+            }
+        };
+        Func<string, int> count = text => Convert.ToInt32(sql("SELECT COUNT(*) FROM " + text));
+        sql(@"DROP TABLE IF EXISTS Structures DROP TABLE IF EXISTS Persons DROP TABLE IF EXISTS Subject DROP TABLE IF EXISTS Kelase
+DROP TABLE IF EXISTS SendReceive DROP TABLE IF EXISTS [Document] DROP TABLE IF EXISTS MainPage DROP TABLE IF EXISTS Letters
+DROP TABLE IF EXISTS Erjah DROP TABLE IF EXISTS AttachedFiles DROP TABLE IF EXISTS Messages DROP TABLE IF EXISTS MessageAttachedFiles
+DROP TABLE IF EXISTS SecCustomViews DROP VIEW IF EXISTS View_SecCustomView
+CREATE TABLE Structures (stID int, GstID uniqueidentifier, stName nvarchar(100), stParentID int)
+INSERT INTO Structures VALUES (1, 'A0000000-0000-0000-0000-000000000001', N'مدیریت', NULL)
+INSERT INTO Structures VALUES (2, 'A0000000-0000-0000-0000-000000000002', N'دبیرخانه', 1)
+CREATE TABLE Persons (PersonID int, GPersonID uniqueidentifier, PersonName nvarchar(50), stID int)
+INSERT INTO Persons VALUES (1, 'B0000000-0000-0000-0000-000000000001', N'فرستنده', 1)
+INSERT INTO Persons VALUES (2, 'B0000000-0000-0000-0000-000000000002', N'گیرنده', 2)
+CREATE TABLE Subject (sID int, GsID uniqueidentifier, sCode nvarchar(30), sName nvarchar(100), GsParentID uniqueidentifier)
+INSERT INTO Subject VALUES (7, 'C0000000-0000-0000-0000-000000000007', '007', N'موضوع', NULL)
+CREATE TABLE Kelase (kID int, GkID uniqueidentifier, kCode nvarchar(50), kName nvarchar(50))
+INSERT INTO Kelase VALUES (8, 'D0000000-0000-0000-0000-000000000008', '008', N'کلاسه')
+CREATE TABLE SendReceive (srID int, GsrID uniqueidentifier, srName nvarchar(50))
+INSERT INTO SendReceive VALUES (3, 'E0000000-0000-0000-0000-000000000003', N'پست')
+CREATE TABLE [Document] (DocumentID int, GDocumentID uniqueidentifier, DocumentName nvarchar(50))
+INSERT INTO [Document] VALUES (4, 'F0000000-0000-0000-0000-000000000004', N'مدرک')
+CREATE TABLE MainPage (MainPageID int, GMainPageID uniqueidentifier, ParentID int, PersonID int, StructureID int, uCode int, MainPageTitle nvarchar(100))
+INSERT INTO MainPage VALUES (5, 'A5000000-0000-0000-0000-000000000005', NULL, 1, 1, NULL, N'صفحه')
+CREATE TABLE Letters (LetterID int, GLetterID uniqueidentifier, LetterNo int, SenderID int, SenderSematID int, ReceiverID int, ReceiverSematID int,
+    SendRecID int, Atf int, Peyro int, SubjectID int, KelaseID int, DocumentID int, Category nvarchar(1))
+INSERT INTO Letters VALUES (9, 'A9000000-0000-0000-0000-000000000009', 1, 1, 1, 2, 2, 3, NULL, NULL, 7, 8, 4, 'A')
+CREATE TABLE Erjah (ErjahID int, ErjahNo int, LetterID int, SenderID int, ReceiverID int, SenderSematID int, ReceiverSematID int, MainPageID int)
+INSERT INTO Erjah VALUES (1, 1, 9, 1, 2, 1, 2, 5)
+CREATE TABLE AttachedFiles (GAttachedFilesID uniqueidentifier, LetterID int, FormID int, GFormID uniqueidentifier, GLetterID uniqueidentifier,
+    AttacheFile image, FileName nvarchar(100), AttachedKind tinyint)
+INSERT INTO AttachedFiles VALUES ('AF000000-0000-0000-0000-000000000001', 9, NULL, NULL, 'A9000000-0000-0000-0000-000000000009', @file, N'نامه.pdf', 1)
+CREATE TABLE Messages (MessageID int, GMessageID uniqueidentifier, Sender int, MainPageID int, SubjectDesc nvarchar(100))
+INSERT INTO Messages VALUES (6, 'A6000000-0000-0000-0000-000000000006', 1, 5, N'پیام')
+CREATE TABLE MessageAttachedFiles (GAttachedFilesID uniqueidentifier, MessageID int, FileName nvarchar(100))
+INSERT INTO MessageAttachedFiles VALUES ('AF000000-0000-0000-0000-000000000002', 6, N'پیوست.pdf')");
+
+        new FixTables(con).SetNewDataChange();
+
+        Assert.Equal("A0000000-0000-0000-0000-000000000001", sql("SELECT GstParentID FROM Structures WHERE stID = 2")?.ToString().ToUpper());
+        Assert.Equal(1, count(@"Letters WHERE GSenderID = 'B0000000-0000-0000-0000-000000000001' AND GSenderSematID = 'A0000000-0000-0000-0000-000000000001'
+            AND GReceiverID = 'B0000000-0000-0000-0000-000000000002' AND GReceiverSematID = 'A0000000-0000-0000-0000-000000000002' AND GSendRecID = 'E0000000-0000-0000-0000-000000000003'
+            AND GSubjectID = 'C0000000-0000-0000-0000-000000000007' AND GKelaseID = 'D0000000-0000-0000-0000-000000000008' AND GDocumentID = 'F0000000-0000-0000-0000-000000000004'"));
+        Assert.Equal(1, count(@"Erjah WHERE GLetterID = 'A9000000-0000-0000-0000-000000000009' AND GSenderID = 'B0000000-0000-0000-0000-000000000001'
+            AND GReceiverID = 'B0000000-0000-0000-0000-000000000002' AND GMainPageID = 'A5000000-0000-0000-0000-000000000005'"));
+        Assert.Equal(1, count("AttachedFiles WHERE GOperID = 'A9000000-0000-0000-0000-000000000009' AND AttachedFilePath = N'نامه.pdf' AND FileData = @file"));
+        Assert.Equal("A6000000-0000-0000-0000-000000000006", sql("SELECT GMessageID FROM MessageAttachedFiles")?.ToString().ToUpper());
+        Assert.Equal(0, count("View_SecCustomView WHERE CtrlSize IS NOT NULL"));
+    }
 }

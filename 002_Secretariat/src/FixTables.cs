@@ -98,16 +98,24 @@ namespace Secretariat
         }
 
         /// <summary>
-        /// Moves the primary key from the old key onto GAttachedFilesID and adds GMessageID. The
-        /// old constraint has to be dropped before the new clustered key is added, because a table
-        /// can hold only one primary key.
+        /// Adds GMessageID and fills it from MessageID, then moves the primary key from the old key
+        /// onto GAttachedFilesID. The old constraint has to be dropped before the new clustered key
+        /// is added, because a table can hold only one primary key.
         /// </summary>
         void MessageAttachedFiles()
         {
+            // Added as NULL so existing rows need no value when the column appears.
+            string Command = "ALTER TABLE dbo.MessageAttachedFiles ADD GMessageID uniqueidentifier NULL";
+            ExecuteCommand(Command);
+
+            Command = @"UPDATE MessageAttachedFiles SET GMessageID = dbo.Messages.GMessageID
+FROM   MessageAttachedFiles INNER JOIN dbo.Messages ON dbo.MessageAttachedFiles.MessageID = dbo.Messages.MessageID";
+            ExecuteCommand(Command);
+
             // If this drop fails because the column is still part of PK_MessageAttachedFiles, the
             // constraint drop below still runs. A second run of the upgrade can then remove the
             // column.
-            string Command = @"ALTER TABLE dbo.MessageAttachedFiles DROP COLUMN MessageID";
+            Command = @"ALTER TABLE dbo.MessageAttachedFiles DROP COLUMN MessageID";
             ExecuteCommand(Command);
           
             Command = @"ALTER TABLE dbo.MessageAttachedFiles DROP CONSTRAINT PK_MessageAttachedFiles";
@@ -118,10 +126,6 @@ namespace Secretariat
 	(
 	GAttachedFilesID
 	) WITH( STATISTICS_NORECOMPUTE = OFF, IGNORE_DUP_KEY = OFF, ALLOW_ROW_LOCKS = ON, ALLOW_PAGE_LOCKS = ON) ON [PRIMARY]";
-            ExecuteCommand(Command);
-
-            // Added as NULL so existing rows need no value when the column appears.
-            Command = "ALTER TABLE dbo.MessageAttachedFiles ADD GMessageID uniqueidentifier NULL";
             ExecuteCommand(Command);
 
         }
@@ -536,7 +540,8 @@ FROM            dbo.Forms RIGHT OUTER JOIN
 
             // When no trigger exists, this creates it. When one exists (including the cursor-based
             // version from CreateTiggerForAlarm_Web, which runs earlier in the sequence), the
-            // ALTER below replaces it. Either way the single-receiver form is what remains.
+            // ALTER below replaces it. Either way the form that flags the receiver of each
+            // inserted row is what remains.
             Command = @"CREATE TRIGGER [dbo].[UpdateHasLetter]
                         ON  [dbo].[Erjah]
                         AFTER INSERT  AS 
@@ -554,12 +559,8 @@ FROM            dbo.Forms RIGHT OUTER JOIN
 ON  [dbo].[Erjah]
 AFTER INSERT  AS 
 BEGIN
-    DECLARE @GempID uniqueidentifier , @uid uniqueidentifier
-    SET @GempID = (select GReceiverID from inserted )
-                        	
-    SET @uid = (Select Top 1 GuCode From EmployToUser Where GempID = @GempID)
-                        	
-    Update TUA_User set HasLetter = 1 WHERE GuCode = @uid
+    Update TUA_User set HasLetter = 1 WHERE GuCode IN
+        (Select (Select Top 1 GuCode From EmployToUser Where GempID = inserted.GReceiverID) From inserted)
                         
 END";
             ExecuteCommand(Command);
@@ -633,9 +634,7 @@ FROM   dbo.SecCanSend INNER JOIN
    AFTER  INSERT 
 AS 
 BEGIN
-	declare @uid uniqueidentifier
-	set @uid = (select GUserID from inserted)
-	Update TUA_User set HasMessage = 1 WHERE GuCode = @uid
+	Update TUA_User set HasMessage = 1 WHERE GuCode IN (select GUserID from inserted)
 
 END";
             ExecuteCommand(Command);
@@ -741,8 +740,9 @@ WHERE	dbo.OtherSendRecLetter.GPersonID = '00000000-0000-0000-0000-000000000000'"
         }
 
         /// <summary>
-        /// Renames the letter link to the generic GOperID and moves file content out of the row.
-        /// The copy must run before GLetterID is dropped, otherwise the link is lost.
+        /// Renames the letter link to the generic GOperID and moves the file's name and content
+        /// into AttachedFilePath and FileData. The copy must run before GLetterID is dropped,
+        /// otherwise the link is lost.
         /// </summary>
         void Alter_AttachedFiles()
         {
@@ -755,16 +755,17 @@ WHERE	dbo.OtherSendRecLetter.GPersonID = '00000000-0000-0000-0000-000000000000'"
 	                Command = @"ALTER TABLE dbo.AttachedFiles ALTER COLUMN AttacheFile image NULL
                         ALTER TABLE dbo.AttachedFiles ALTER COLUMN AttachedKind tinyint NULL";
 	                ExecuteCommand(Command);
+	                // GOperID is already added by Alter_Tables.
 	                Command = @"ALTER TABLE dbo.AttachedFiles ADD 
-                            GOperID uniqueidentifier NULL,
-                            AttachedFilePath nvarchar(500) NULL";
+                            AttachedFilePath nvarchar(500) NULL,
+                            FileData varbinary(max) NULL";
 	                ExecuteCommand(Command);
-	                // Copies every row's GLetterID into GOperID. On a rerun GLetterID is already
-	                // gone, so this fails and nothing is overwritten.
-	                Command = @"UPDATE AttachedFiles SET GOperID = GLetterID";
+	                // Copies every row's GLetterID into GOperID, its file name and its content.
+	                // On a rerun GLetterID is already gone, so this fails and nothing is
+	                // overwritten.
+	                Command = @"UPDATE AttachedFiles SET GOperID = GLetterID, AttachedFilePath = FileName, FileData = AttacheFile";
 	                ExecuteCommand(Command);
-	                // Dropping AttacheFile and FileName removes the stored file contents. After
-	                // this only AttachedFilePath refers to the file.
+	                // After this AttachedFilePath and FileData hold the file.
 	                Command = @"ALTER TABLE dbo.AttachedFiles DROP COLUMN GLetterID, AttacheFile, FileName";
 	                ExecuteCommand(Command);
         }
@@ -1292,20 +1293,6 @@ FROM            dbo.Persons INNER JOIN
                     Command = "ALTER TABLE SecCustomFormsDetail Add IsEnabled bit null";
                     ExecuteCommand(Command);
 
-                    Command = "ALTER TABLE SecCustomViews Add CtrlSize nvarchar(50) null ";
-                    ExecuteCommand(Command);
-
-                     Command = "ALTER TABLE SecCustomViews Add CtrlLocation nvarchar(50) null ";
-                    ExecuteCommand(Command);
-
-                     Command = "ALTER TABLE SecCustomViews Add lblSize nvarchar(50) null ";
-                    ExecuteCommand(Command);
-
-                     Command = "ALTER TABLE SecCustomViews Add lblLocation nvarchar(50) null ";
-                    ExecuteCommand(Command);
-                     
-                    Command = "ALTER TABLE SecCustomViews Add frmSize nvarchar(50) null ";
-                    ExecuteCommand(Command);
                     
 
 
@@ -1560,8 +1547,8 @@ ALTER TABLE [dbo].[SecCustomFormToUser] ADD  CONSTRAINT [DF_SecCustomFormToUser_
                     ExecuteCommand(Command);
 
                     // SecCustomViews is created without the layout columns. The ALTER ADDs for
-                    // CtrlSize and the others run earlier in this method, so on a fresh database
-                    // they fail, and View_SecCustomView, which selects them, can then fail too.
+                    // CtrlSize and the others follow it, so a fresh table gets them as well as an
+                    // existing one, before View_SecCustomView selects them.
                     Command = @"CREATE TABLE [dbo].[SecCustomViews](
 	                            [SecCustomViewsID] [uniqueidentifier] NOT NULL,
 	                            [GFieldsID] [uniqueidentifier] NOT NULL,
@@ -1579,6 +1566,21 @@ ALTER TABLE [dbo].[SecCustomFormToUser] ADD  CONSTRAINT [DF_SecCustomFormToUser_
                     ExecuteCommand(Command);
 
                     Command = @"ALTER TABLE [dbo].[SecCustomViews] ADD  CONSTRAINT [DF_SecCustomViews_SecCustomViewsID]  DEFAULT (newid()) FOR [SecCustomViewsID]";
+                    ExecuteCommand(Command);
+
+                    Command = "ALTER TABLE SecCustomViews Add CtrlSize nvarchar(50) null ";
+                    ExecuteCommand(Command);
+
+                     Command = "ALTER TABLE SecCustomViews Add CtrlLocation nvarchar(50) null ";
+                    ExecuteCommand(Command);
+
+                     Command = "ALTER TABLE SecCustomViews Add lblSize nvarchar(50) null ";
+                    ExecuteCommand(Command);
+
+                     Command = "ALTER TABLE SecCustomViews Add lblLocation nvarchar(50) null ";
+                    ExecuteCommand(Command);
+                     
+                    Command = "ALTER TABLE SecCustomViews Add frmSize nvarchar(50) null ";
                     ExecuteCommand(Command);
 
                     // Stub so the ALTER below works on both new and existing databases.
@@ -1919,14 +1921,14 @@ FROM   StructureKartabl INNER JOIN
 ALTER TABLE dbo.StructureKartabl ALTER COLUMN StructureID int NULL";
 	                ExecuteCommand(Command);
 
+	                Command = @"ALTER TABLE dbo.Structures ADD CanArchive bit NULL
+ALTER TABLE dbo.Structures ADD GstParentID uniqueidentifier NULL
+ALTER TABLE dbo.Structures ADD CanErjahSameLevel bit NULL";
+	                ExecuteCommand(Command);
 	                // The subquery aliases Structures to itself, so a parent is found by matching
 	                // stParentID against another row's stID.
 	                Command = @"UPDATE Structures SET GstParentID = TTT.GstID
 FROM   Structures INNER JOIN (SELECT GstID, stID FROM dbo.Structures AS Structures_1) AS TTT ON dbo.Structures.stParentID = TTT.stID";
-	                ExecuteCommand(Command);
-	                Command = @"ALTER TABLE dbo.Structures ADD CanArchive bit NULL
-ALTER TABLE dbo.Structures ADD GstParentID uniqueidentifier NULL
-ALTER TABLE dbo.Structures ADD CanErjahSameLevel bit NULL";
 	                ExecuteCommand(Command);
 
 	                // The old int columns are made nullable in the same batch as the GUID columns
@@ -1966,6 +1968,21 @@ ALTER TABLE dbo.Structures ADD CanErjahSameLevel bit NULL";
 	                        GFormID uniqueidentifier NULL,
 	                        FormKindName nvarchar(50) NULL";
 	                ExecuteCommand(Command);
+	                // Copies the old int links into the new GUID columns before Alter_Erjah drops
+	                // the int columns. One UPDATE per command, so a missing old column blocks only
+	                // its own copy.
+	                Command = @"UPDATE Erjah SET GLetterID = dbo.Letters.GLetterID
+FROM   Erjah INNER JOIN dbo.Letters ON dbo.Erjah.LetterID = dbo.Letters.LetterID";
+	                ExecuteCommand(Command);
+	                Command = @"UPDATE Erjah SET GSenderID = dbo.Persons.GPersonID
+FROM   Erjah INNER JOIN dbo.Persons ON dbo.Erjah.SenderID = dbo.Persons.PersonID";
+	                ExecuteCommand(Command);
+	                Command = @"UPDATE Erjah SET GReceiverID = dbo.Persons.GPersonID
+FROM   Erjah INNER JOIN dbo.Persons ON dbo.Erjah.ReceiverID = dbo.Persons.PersonID";
+	                ExecuteCommand(Command);
+	                Command = @"UPDATE Erjah SET GMainPageID = dbo.MainPage.GMainPageID
+FROM   Erjah INNER JOIN dbo.MainPage ON dbo.Erjah.MainPageID = dbo.MainPage.MainPageID";
+	                ExecuteCommand(Command);
 
 	                Command = @"ALTER TABLE dbo.ErjahGroupDetail ADD
 	GErjahGroupID uniqueidentifier NULL,
@@ -1983,6 +2000,32 @@ ALTER TABLE dbo.Structures ADD CanErjahSameLevel bit NULL";
 	GKelaseID uniqueidentifier NULL,
 	GDocumentID uniqueidentifier NULL,
 	GCategoryID uniqueidentifier NULL";
+	                ExecuteCommand(Command);
+	                // Copies the old int links into the new GUID columns before Alter_Letters drops
+	                // the int columns, one UPDATE per command as for Erjah.
+	                Command = @"UPDATE Letters SET GSenderID = dbo.Persons.GPersonID
+FROM   Letters INNER JOIN dbo.Persons ON dbo.Letters.SenderID = dbo.Persons.PersonID";
+	                ExecuteCommand(Command);
+	                Command = @"UPDATE Letters SET GSenderSematID = dbo.Structures.GstID
+FROM   Letters INNER JOIN dbo.Structures ON dbo.Letters.SenderSematID = dbo.Structures.stID";
+	                ExecuteCommand(Command);
+	                Command = @"UPDATE Letters SET GReceiverID = dbo.Persons.GPersonID
+FROM   Letters INNER JOIN dbo.Persons ON dbo.Letters.ReceiverID = dbo.Persons.PersonID";
+	                ExecuteCommand(Command);
+	                Command = @"UPDATE Letters SET GReceiverSematID = dbo.Structures.GstID
+FROM   Letters INNER JOIN dbo.Structures ON dbo.Letters.ReceiverSematID = dbo.Structures.stID";
+	                ExecuteCommand(Command);
+	                Command = @"UPDATE Letters SET GSendRecID = dbo.SendReceive.GsrID
+FROM   Letters INNER JOIN dbo.SendReceive ON dbo.Letters.SendRecID = dbo.SendReceive.srID";
+	                ExecuteCommand(Command);
+	                Command = @"UPDATE Letters SET GSubjectID = dbo.Subject.GsID
+FROM   Letters INNER JOIN dbo.Subject ON dbo.Letters.SubjectID = dbo.Subject.sID";
+	                ExecuteCommand(Command);
+	                Command = @"UPDATE Letters SET GKelaseID = dbo.Kelase.GkID
+FROM   Letters INNER JOIN dbo.Kelase ON dbo.Letters.KelaseID = dbo.Kelase.kID";
+	                ExecuteCommand(Command);
+	                Command = @"UPDATE Letters SET GDocumentID = dbo.[Document].GDocumentID
+FROM   Letters INNER JOIN dbo.[Document] ON dbo.Letters.DocumentID = dbo.[Document].DocumentID";
 	                ExecuteCommand(Command);
 
 	                // The old int columns are made nullable before the fill, so
