@@ -108,6 +108,48 @@ public class CustomFormsTests
     }
 
     [Fact]
+    public void Record_IsSaved_ByAUserWithoutAKartabl()
+    {
+        SecCustomFormsModel form = NewForm(false);
+        CGlobalValue.Person = null;
+        try
+        {
+            using (FormCustomFormMainNew frm = new FormCustomFormMainNew(FormMode.Insert, form, Guid.Empty))
+            {
+                Ui.Windows(frm.Show, frm);
+                Ui.Find<TextBox>(frm, "txtDays").Text = "4";
+                Ui.Confirm(frm, "btnOk");
+            }
+        }
+        finally
+        {
+            Ui.Login();
+        }
+        Assert.Equal(4, Ui.Sql("SELECT Days FROM " + form.TableName));
+    }
+
+    /// <summary>The field dialog refuses a size or an order that is no whole number, and the dependent field's picker before a list is chosen.</summary>
+    [Fact]
+    public void FieldDialog_RefusesNonNumericSizeOrOrder_AndThePickerWithoutAList()
+    {
+        SecCustomFormsModel form = NewForm(false);
+        using (FormSecCustomField frm = new FormSecCustomField(FormMode.Insert, form, null))
+        {
+            frm.Show();
+            Ui.Find<TextBox>(frm, "txtFieldCaption").Text = Ui.Find<TextBox>(frm, "txtFieldName").Text = "Note";
+            foreach (string[] sizeAndOrder in new[] { new[] { "ab", "1" }, new[] { "3", "x" } })
+            {
+                Ui.Find<TextBox>(frm, "txtFieldSize1").Text = sizeAndOrder[0];
+                Ui.Find<TextBox>(frm, "txtFieldOrder").Text = sizeAndOrder[1];
+                Assert.Single(Ui.Windows(Ui.Find<Button>(frm, "btnOk").PerformClick, frm));
+                Assert.Equal(DialogResult.None, frm.DialogResult);
+            }
+            Assert.Single(Ui.Windows(Ui.Find<Button>(frm, "btnSelectDepend").PerformClick, frm));
+        }
+        Assert.Equal(3, SecCustomFormsDetailDAL.SelectAll(form.GFormID, Guid.Empty, null, null, "").Count);
+    }
+
+    [Fact]
     public void Workflow_TheReferralsFormSavedTwiceInTheKartabl_StartsThenResumesTheSameInstance()
     {
         SecCustomFormsModel form = NewForm(true);

@@ -5,7 +5,7 @@ using System.IO;
 namespace Secretariat
 {
     /// <summary>
-    /// Process-wide cache of workflow activities keyed by name; adds are serialized on Fact.
+    /// Process-wide cache of workflow activities keyed by name; adds and lookups are serialized on Fact.
     /// </summary>
     public static class CachedActivity
     {
@@ -47,8 +47,9 @@ namespace Secretariat
         {
             if (!Enabled) return null;
 
-            if (CachedActivityList.ContainsKey(name))
-                return CachedActivityList[name];
+            lock (Fact)
+                if (CachedActivityList.ContainsKey(name))
+                    return CachedActivityList[name];
             return null;
         }
     }

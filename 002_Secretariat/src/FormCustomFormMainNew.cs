@@ -631,8 +631,8 @@ namespace Secretariat
         private void btnOk_Click(object sender, EventArgs e)
         {
             // The manager is looked up before anything is saved, because it decides later whether
-            // the workflow runs.
-            EmployModel emp = SecretariatDAL.SecCanReciveDAL.ManagerOfEmploy(CGlobalValue.Person.GempID, null, null, "");
+            // the workflow runs. Without a current person there is no manager to look up.
+            EmployModel emp = CGlobalValue.Person == null ? null : SecretariatDAL.SecCanReciveDAL.ManagerOfEmploy(CGlobalValue.Person.GempID, null, null, "");
 
             List<SecCustomValueModel> lstValue = new List<SecCustomValueModel>();
 
@@ -1512,6 +1512,9 @@ namespace Secretariat
                         }
                         break;
                     case 6:
+                    case 10:
+                    case 11:
+                    case 12:
                         foreach (Control cnt in groupBoxTop1.Controls)
                         {
                             if (!(cnt is TextBox)) continue;
@@ -1590,6 +1593,25 @@ namespace Secretariat
                                 value.FieldValue = cnt.Text;
                                 value.GFormID = item.GFormID;
 
+                                lstValue.Add(value);
+                            }
+                        }
+                        break;
+                    case 9:
+                        foreach (Control cnt in groupBoxTop1.Controls)
+                        {
+                            if (!(cnt is CheckBox)) continue;
+                            if (cnt.Name == "chk" + item.FieldName)
+                            {
+                                SecCustomValueModel value = new SecCustomValueModel();
+                                value.FieldCaption = item.FieldCaption; ;
+                                value.FieldName = item.FieldName;
+                                value.GFieldsID = item.GFieldsID;
+                                value.FieldSize = item.FieldSize;
+                                value.FieldTypeCode = item.FieldTypeCode;
+                                value.FieldValue = ((CheckBox)cnt).Checked.ToString();
+                                value.GFormID = item.GFormID;
+                                if (cnt.Enabled) value.Status = 1;
                                 lstValue.Add(value);
                             }
                         }

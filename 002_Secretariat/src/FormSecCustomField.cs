@@ -103,8 +103,7 @@ namespace Secretariat
             if (rb1.Checked)
             {
                 CurrentSecCustomFormDetail.FieldTypeCode = 1;
-                // The size boxes are checked only for being empty, so text that is not a number
-                // throws here, before the try block below.
+                // IsInputItems has already checked that the size boxes hold whole numbers.
                 CurrentSecCustomFormDetail.FieldSize = int.Parse(txtFieldSize1.Text);
             }
             
@@ -175,8 +174,7 @@ namespace Secretariat
             // checked, the code keeps whatever value the model already had.
             CurrentSecCustomFormDetail.FieldTypeName = SecCustomFieldTypeDAL.Select(CurrentSecCustomFormDetail.FieldTypeCode).FieldTypeName;
             CurrentSecCustomFormDetail.GFormID = CurrentSecCustomForm.GFormID;
-            // int.Parse throws on non-numeric text; IsInputItems only checks that the order is not
-            // empty.
+            // IsInputItems has already checked that the order is a whole number.
             CurrentSecCustomFormDetail.FieldOrder = int.Parse(txtFieldOrder.Text);
             CurrentSecCustomFormDetail.IsVisible = chkVisible.Checked;
             CurrentSecCustomFormDetail.IsEnabled = chkEnabled.Checked;
@@ -212,11 +210,12 @@ namespace Secretariat
 
         /// <summary>
         /// Shows a message for the first missing input and returns false, checking in this order:
-        /// caption, name, size for the selected type, list selection, then order. Only emptiness is
-        /// checked, not whether the text is numeric.
+        /// caption, name, size for the selected type, list selection, then order. The sizes and
+        /// the order must be whole numbers.
         /// </summary>
         private bool IsInputItems()
         {
+            int number;
             if (txtFieldCaption.Text == string.Empty)
             {
                 FMessageBox.Show("نام فارسی فرم را وارد نمایید");
@@ -229,25 +228,25 @@ namespace Secretariat
                 FMessageBox.Show("نام انگلیسی فرم را وارد نمایید");
                 return false;
             }
-            if (rb1.Checked == true && txtFieldSize1.Text == string.Empty)
+            if (rb1.Checked == true && !int.TryParse(txtFieldSize1.Text, out number))
             {
                 FMessageBox.Show("اندازه فیلد را وارد نمایید");
                 txtFieldSize1.Focus();
                 return false;
             }
-            if (rb2.Checked == true && txtFieldSize2.Text == string.Empty)
+            if (rb2.Checked == true && !int.TryParse(txtFieldSize2.Text, out number))
             {
                 FMessageBox.Show("اندازه فیلد را وارد نمایید");
                 txtFieldSize2.Focus();
                 return false;
             }
-            if (rb3.Checked == true && txtFieldSize3.Text == string.Empty)
+            if (rb3.Checked == true && !int.TryParse(txtFieldSize3.Text, out number))
             {
                 FMessageBox.Show("اندازه فیلد را وارد نمایید");
                 txtFieldSize3.Focus();
                 return false;
             }
-            if (rb4.Checked == true && (txtFieldSize4.Text == string.Empty || txtFieldSizeDecimal.Text == string.Empty))
+            if (rb4.Checked == true && (!int.TryParse(txtFieldSize4.Text, out number) || !int.TryParse(txtFieldSizeDecimal.Text, out number)))
             {
                 FMessageBox.Show("اندازه فیلد و اعشار را وارد نمایید");
                 txtFieldSize4.Focus();
@@ -265,7 +264,7 @@ namespace Secretariat
                 cmbLovFieldValueDepend.Focus();
                 return false;
             }
-            if (txtFieldOrder.Text == string.Empty)
+            if (!int.TryParse(txtFieldOrder.Text, out number))
             {
                 FMessageBox.Show("ترتیب فیلد را مشخص نمایید");
                 return false;
@@ -380,8 +379,13 @@ namespace Secretariat
 
         private void btnSelectDepend_Click(object sender, EventArgs e)
         {
-            // The dependent-field picker needs a list to be chosen first; with no selection,
-            // SelectedValue is null and this line throws.
+            // The dependent-field picker needs a list to be chosen first.
+            if (cmbLovFieldValueDepend.SelectedValue == null)
+            {
+                FMessageBox.Show("لطفا ليست را انتخاب نماييد");
+                cmbLovFieldValueDepend.Focus();
+                return;
+            }
             FormSelectDependentField frm = new FormSelectDependentField(new Guid(cmbLovFieldValueDepend.SelectedValue.ToString()));
             if (frm.ShowDialog() == DialogResult.OK)
             {

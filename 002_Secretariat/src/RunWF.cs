@@ -72,9 +72,11 @@ namespace Secretariat
                 };
 
                 // Releasing the waiter here keeps an unhandled error from blocking the caller
-                // forever. The instance is then aborted rather than persisted.
+                // forever, and the error recorded in Exc is thrown to it. The instance is then
+                // aborted rather than persisted.
                 _wfApp.OnUnhandledException = ev =>
                 {
+                    Exc = ev.UnhandledException.Message;
                     waitHandle.Set();
                     return UnhandledExceptionAction.Abort;
                 };
@@ -100,6 +102,7 @@ namespace Secretariat
         }
         private static void ResumeWf(BaseArgument baseArg, SqlConnection con, string fileName)
         {
+            string Exc = string.Empty;
             try
             {
                 AutoResetEvent waitHandle = new AutoResetEvent(false);
@@ -117,10 +120,17 @@ namespace Secretariat
                 instanceStore.LoadID(baseArg.WfInstanceID);
 
 
-                // This handler does not signal the event. Only the instance store received the
-                // handle, so only it can release the wait below.
+                // This handler does not signal the event. The instance store releases the wait
+                // below after its save, the unhandled-exception handler after an error.
                 _wfInstance.Idle = ev =>
                 {
+                };
+
+                _wfInstance.OnUnhandledException = ev =>
+                {
+                    Exc = ev.UnhandledException.Message;
+                    waitHandle.Set();
+                    return UnhandledExceptionAction.Abort;
                 };
 
 
@@ -141,6 +151,8 @@ namespace Secretariat
                     throw new Exception("فرآیند با اشکال مواجه شد");
 
                 waitHandle.WaitOne();
+                if (Exc != string.Empty)
+                    throw new Exception("Error In WF");
             }
             catch (Exception ex)
             {
