@@ -23,7 +23,7 @@ namespace Secretariat
         {
             get
             {
-                return state;
+                return base.AsyncState;
             }
         }
 

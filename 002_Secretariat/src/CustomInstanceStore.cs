@@ -94,29 +94,35 @@ namespace Secretariat
             cmd.Parameters.AddWithValue("InstanceID", baseArg.WfInstanceID);
 
             conn.Open();
-            IDataReader reader = cmd.ExecuteReader();
-            if (reader.Read())
+            try
             {
-                byte[] buffer = new byte[0];
-
-                buffer = (byte[])reader["Instance"];
-
-                Stream mem = new MemoryStream(buffer, 0, buffer.Length);
-                mem.Position = 0;
-
-                BinaryFormatter deserializer = new BinaryFormatter();
-                // Must match the shape SaveInSqlServer writes: raw values keyed by the XName's
-                // expanded text.
-                IDictionary<XName, object> stored = ((Dictionary<string, object>)deserializer.Deserialize(mem)).ToDictionary(k => XName.Get(k.Key), k => k.Value);
-                mem.Dispose();
-
-                foreach (KeyValuePair<XName, object> item in stored)
+                IDataReader reader = cmd.ExecuteReader();
+                if (reader.Read())
                 {
-                    KeyValuePair<XName, InstanceValue> kvpItem = new KeyValuePair<XName, InstanceValue>(item.Key, new InstanceValue(item.Value));
-                    data.Add(kvpItem);
+                    byte[] buffer = new byte[0];
+
+                    buffer = (byte[])reader["Instance"];
+
+                    Stream mem = new MemoryStream(buffer, 0, buffer.Length);
+                    mem.Position = 0;
+
+                    BinaryFormatter deserializer = new BinaryFormatter();
+                    // Must match the shape SaveInSqlServer writes: raw values keyed by the XName's
+                    // expanded text.
+                    IDictionary<XName, object> stored = ((Dictionary<string, object>)deserializer.Deserialize(mem)).ToDictionary(k => XName.Get(k.Key), k => k.Value);
+                    mem.Dispose();
+
+                    foreach (KeyValuePair<XName, object> item in stored)
+                    {
+                        KeyValuePair<XName, InstanceValue> kvpItem = new KeyValuePair<XName, InstanceValue>(item.Key, new InstanceValue(item.Value));
+                        data.Add(kvpItem);
+                    }
                 }
             }
-            conn.Close();
+            finally
+            {
+                conn.Close();
+            }
             return data;
         }
 
@@ -171,10 +177,16 @@ namespace Secretariat
             cmdSInst.Parameters.AddWithValue("@PersonID", 0);
             cmdSInst.Parameters.AddWithValue("@GErjahID", baseArg.Erjah.GErjahID);
             sqlCon.Open();
-            cmdSInst.ExecuteNonQuery();
-            sqlCon.Close();
-            // Reached only when the write succeeds; if it throws, the waiting thread is not
-            // released.
+            try
+            {
+                cmdSInst.ExecuteNonQuery();
+            }
+            finally
+            {
+                sqlCon.Close();
+            }
+            // Reached only when the write succeeds; if it throws, only the workflow's
+            // unhandled-exception handler in RunWF releases the waiting thread.
             state = status;
             if (waitHandle != null)
                 waitHandle.Set();
