@@ -142,6 +142,72 @@ public class LettersTests
         Assert.Equal(1, Convert.ToInt32(Ui.Sql("SELECT ErjahStatus FROM Erjah WHERE GErjahID = @id", new { id = erjah })));
     }
 
+    /// <summary>A letter with one incoming referral from the manager to the admin; returns the referral's ID.</summary>
+    static Guid Incoming(string desc)
+    {
+        LettersModel letter = AddLetter(desc);
+        ErjahDAL.Insert(1, 182, letter.GLetterID, letter.LetterNo, letter.DocumentDesc, 0, 1, 0, DateTime.Now, Ui.Admin, Ui.Manager, Guid.Empty, Guid.Empty, Guid.Empty, Guid.Empty, Guid.Empty);
+        return (Guid)Ui.Sql("SELECT GErjahID FROM Erjah WHERE GLetterID = @id", new { id = letter.GLetterID });
+    }
+
+    [Fact]
+    public void Erjah_FromAListOfReferrals_RefersTheirLetterAndMarksTheFirstHandled()
+    {
+        Guid erjah = Incoming("ارجاع از فهرست");
+        ErjahModel incoming = ErjahDAL.Select(erjah);
+        using (FormErjah frm = new FormErjah(new List<ErjahModel> { incoming }))
+        {
+            frm.Show();
+            GridEXRow row = Ui.Get<GridEX>(frm, "grdErjeh").GetRows()[0];
+            row.CheckState = RowCheckState.Checked;
+            ((ErjahModel)row.DataRow).ErjahDesc = "جهت اقدام";
+            Ui.Press(frm, "btnSave", "OK");
+        }
+        Assert.Equal(1, Ui.Count("SELECT COUNT(*) FROM Erjah WHERE GLetterID = @id AND OperKind = 181", new { id = incoming.GLetterID }));
+        Assert.Equal(1, Convert.ToInt32(Ui.Sql("SELECT ErjahStatus FROM Erjah WHERE GErjahID = @id", new { id = erjah })));
+    }
+
+    /// <summary>Ends a custom edit of the current row's expiry cell, typed as text; returns the message boxes it showed.</summary>
+    static List<string> TypeExpiry(GridEX grid, TextBox box, string text)
+    {
+        grid.CurrentColumn = grid.RootTable.Columns["ErjahDesc"];
+        grid.CurrentColumn = grid.RootTable.Columns["ShamsiExpireDate"];
+        if (box.Parent != grid)
+            grid.BeginEdit(false);
+        Assert.Same(grid, box.Parent);
+        box.Text = text;
+        return Ui.Windows(() => typeof(Control).GetMethod("OnLeave", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(box, new object[] { EventArgs.Empty }));
+    }
+
+    [Fact]
+    public void Erjah_RefusesAnInvalidExpiryDate_AndF2CopiesFromARowWithoutValues()
+    {
+        using (FormErjah frm = new FormErjah(Incoming("مهلت انجام")))
+        {
+            frm.Show();
+            Application.DoEvents();
+            GridEX grid = Ui.Get<GridEX>(frm, "grdErjeh");
+            TextBox box = Ui.Get<TextBox>(frm, "txtExpireDate");
+            ErjahModel first = (ErjahModel)grid.CurrentRow.DataRow;
+            Assert.Equal(new[] { "MessageBoxForm:" }, TypeExpiry(grid, box, "1403/1"));
+            Assert.Equal(new[] { "MessageBoxForm:" }, TypeExpiry(grid, box, "1403/13/40"));
+            Assert.Null(first.ShamsiExpireDate);
+            Assert.Empty(TypeExpiry(grid, box, "1403/05/10"));
+            Assert.Equal("1403/05/10", first.ShamsiExpireDate);
+            Assert.Equal(DPA.CommonLibrary.AHelper.ToMiladi("1403/05/10"), first.ExpireDate);
+
+            // F2 copies the next row's date and description, which a new row does not have yet.
+            first.ErjahDesc = "جهت اقدام";
+            foreach (string column in new[] { "ShamsiExpireDate", "ErjahDesc" })
+            {
+                grid.CurrentColumn = grid.RootTable.Columns[column];
+                typeof(Control).GetMethod("OnKeyDown", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(grid, new object[] { new KeyEventArgs(Keys.F2) });
+            }
+            Assert.Null(first.ShamsiExpireDate);
+            Assert.Null(first.ErjahDesc);
+        }
+    }
+
     [Fact]
     public void OtherReceiversAndCopies_AreKeptApart()
     {

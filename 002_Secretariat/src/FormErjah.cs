@@ -40,13 +40,15 @@ namespace Secretariat
 
 
         /// <summary>
-        /// Takes ready-made referral models. Only the first item is read, and only for its
-        /// IndicatorNo when saving.
+        /// Takes ready-made referral models. Only the first item is read: it is the referral
+        /// being passed on, whose letter and IndicatorNo the new referrals take when saving.
         /// </summary>
         public FormErjah(List<ErjahModel> lst)
         {
             InitializeComponent();
             lstErjahModel = lst;
+            m_ErjahID = lst[0].GErjahID;
+            m_LetterID = lst[0].GLetterID;
         }
         #endregion Startup Operations
 
@@ -73,8 +75,7 @@ namespace Secretariat
                 if (row.CheckState == RowCheckState.Checked)
                 {
                     // An empty or null Shamsi date is left as an empty string and ExpireDate is
-                    // not touched. A text that ToMiladi cannot convert is ignored the same way,
-                    // leaving ExpireDate unchanged.
+                    // not touched. A text that ToMiladi cannot convert stops the save with a warning.
                     if (((ErjahModel)row.DataRow).ShamsiExpireDate == null
                         || ((ErjahModel)row.DataRow).ShamsiExpireDate == "")
                         ((ErjahModel)row.DataRow).ShamsiExpireDate = "";
@@ -84,7 +85,11 @@ namespace Secretariat
                         {
                             ((ErjahModel)row.DataRow).ExpireDate = AHelper.ToMiladi(((ErjahModel)row.DataRow).ShamsiExpireDate);
                         }
-                        catch { }
+                        catch
+                        {
+                            FMessageBox.Show("تاریخ واد شده نامعتبر است", "توجه", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                            return;
+                        }
                     }
 
                     ((ErjahModel)row.DataRow).ErjahDate = DateTime.Now;
@@ -212,8 +217,8 @@ namespace Secretariat
 
         #region تاریخ انقضا
         /// <summary>
-        /// Copies the text box into the grid cell even when it is shorter than ten characters. The
-        /// warning does not stop the edit, and any non-blank text is still passed to ToMiladi.
+        /// Copies the text box into the grid cell. A text shorter than ten characters, or one that
+        /// ToMiladi cannot convert, is refused with a warning and the cell keeps its value.
         /// </summary>
         private void grdErjeh_EndCustomEdit(object sender, EndCustomEditEventArgs e)
         {
@@ -224,10 +229,22 @@ namespace Secretariat
                 if (txtExpireDate.Text.Length > 0 && txtExpireDate.Text.Length < 10)
                 {
                     FMessageBox.Show("تاریخ واد شده نامعتبر است");
+                    e.DataChanged = false;
+                    return;
                 }
                 if (txtExpireDate.Text.Trim() != string.Empty)
                 {
-                    DateTime dt = AHelper.ToMiladi(txtExpireDate.Text);
+                    DateTime dt;
+                    try
+                    {
+                        dt = AHelper.ToMiladi(txtExpireDate.Text);
+                    }
+                    catch
+                    {
+                        FMessageBox.Show("تاریخ واد شده نامعتبر است");
+                        e.DataChanged = false;
+                        return;
+                    }
                     e.Row.Cells["ExpireDate"].Value = dt;
                 }
             }
@@ -305,7 +322,7 @@ namespace Secretariat
                         ((ErjahModel)ErjahBS.Current).ExpireDate = ((ErjahModel)ErjahBS[ErjahBS.Position + 1]).ExpireDate;
 
                          _dueDate = ((ErjahModel)ErjahBS[ErjahBS.Position + 1]).ShamsiExpireDate;
-                        txtExpireDate.Text = _dueDate.ToString();
+                        txtExpireDate.Text = _dueDate;
                         ((ErjahModel)ErjahBS.Current).ShamsiExpireDate = _dueDate;
                         #endregion هنگام ویرایش
                     }
@@ -315,7 +332,7 @@ namespace Secretariat
                         #region هنگام اضافه کردن
                         if (grdErjeh.CurrentRow.Position == -1)
                         {
-                            _Desc = ((ErjahModel)ErjahBS[grdErjeh.RowCount - 1]).ErjahDesc.ToString();
+                            _Desc = ((ErjahModel)ErjahBS[grdErjeh.RowCount - 1]).ErjahDesc;
                             grdErjeh.SetValue("ErjahDesc", _Desc);
 
                             grdErjeh.Refresh();
@@ -328,7 +345,7 @@ namespace Secretariat
                         #region هنگام ویرایش
                         // The model is changed directly, so Refetch is needed for the grid to show
                         // the new description.
-                        string _nextDesc = ((ErjahModel)ErjahBS[ErjahBS.Position + 1]).ErjahDesc.ToString();
+                        string _nextDesc = ((ErjahModel)ErjahBS[ErjahBS.Position + 1]).ErjahDesc;
                         ((ErjahModel)ErjahBS.Current).ErjahDesc = _nextDesc;
                         grdErjeh.Refetch();
                         #endregion هنگام ویرایش

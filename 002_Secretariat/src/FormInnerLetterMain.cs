@@ -240,7 +240,8 @@ namespace Secretariat
 
         private void grdIncomeLetter_DragEnter(object sender, DragEventArgs e)
         {
-            DragHelper.ImageList_DragEnter(grdIncomeLetter.Handle, e.X - grdIncomeLetter.Left, e.Y - grdIncomeLetter.Top);
+            System.Drawing.Point p = grdIncomeLetter.PointToClient(new System.Drawing.Point(e.X, e.Y));
+            DragHelper.ImageList_DragEnter(grdIncomeLetter.Handle, p.X, p.Y);
         }
 
         private void grdIncomeLetter_DragLeave(object sender, EventArgs e)
@@ -307,10 +308,13 @@ namespace Secretariat
 
             //Draw the text over the picture
 
-            g.DrawString("سطر انتخاب شده", this.Font, new SolidBrush(this.ForeColor), 0.0f, 1.0f);
+            SolidBrush brush = new SolidBrush(this.ForeColor);
+            g.DrawString("سطر انتخاب شده", this.Font, brush, 0.0f, 1.0f);
+            brush.Dispose();
+            g.Dispose();
 
-            // Each drag adds one more image to imageListDrag. BeginDrag below still uses index 0,
-            // so the merged bitmaps pile up without ever being shown.
+            // Each drag adds the merged image to imageListDrag for its length; BeginDrag below
+            // still uses index 0. The image and the bitmap are let go once the drag is over.
             imageListDrag.Images.Add(bitmap);
             System.Drawing.Point p = grdIncomeLetter.PointToClient(Control.MousePosition);
 
@@ -328,6 +332,8 @@ namespace Secretariat
 
 
             }
+            imageListDrag.Images.RemoveAt(imageListDrag.Images.Count - 1);
+            bitmap.Dispose();
 
         }
 
