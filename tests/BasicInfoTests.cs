@@ -164,10 +164,33 @@ public class BasicInfoTests
             Guid id = (Guid)Ui.Sql("SELECT GSettingsID FROM Settings WHERE DabirCode = @code AND Ghaleb = @format AND GDefaultReceiverSematID = @Dabirkhane", new { code, format = "^Year-^Serial", Dabirkhane });
             Assert.Equal(2, Convert.ToInt32(Ui.Sql("SELECT COUNT(*) FROM GenerateLetterNo WHERE GSettingsID = @id", new { id })));
 
+            // Another separator keeps the field-name format, not the sample number.
+            Pick<SettingsModel>(frm, s => s.GSettingsID == id);
+            Ui.Drive(() => Ui.Find<Button>(frm, "btnEdit").PerformClick(), "frmSetting", (Action<Form>)(f =>
+            {
+                Ui.Find<ComboBox>(f, "cmbSeperate").SelectedIndex = 0;
+                Ui.Find<Button>(f, "btnOk").PerformClick();
+            }));
+            Assert.Equal("^Year/^Serial", Ui.Sql("SELECT Ghaleb FROM Settings WHERE GSettingsID = @id", new { id }));
+
             Pick<SettingsModel>(frm, s => s.GSettingsID == id);
             Ui.Drive(() => Ui.Find<Button>(frm, "btnDelete").PerformClick(), "frmSetting", (Action<Form>)(f => Ui.Find<Button>(f, "btnOk").PerformClick()));
             Assert.Null(Ui.Sql("SELECT DabirCode FROM Settings WHERE GSettingsID = @id", new { id }));
         }
+    }
+
+    /// <summary>A secretariat saved before it had a number format is deleted all the same.</summary>
+    [Fact]
+    public void Setting_WithNoNumberFormat_IsDeleted()
+    {
+        Guid id = Guid.NewGuid();
+        Ui.Sql("INSERT INTO Settings (GSettingsID, DabirName, DabirCode, FirstInLetterNo, FirstOutLetterNo, GDefaultReceiverSematID, NextLetterNo, Seperate, AccYear) VALUES (@id, N'دبیرخانه بی فرمت', 'N1', 1, 1, @Dabirkhane, '0', '-', 1405)", new { id, Dabirkhane });
+        using (FormSettingMain frm = Shown(new FormSettingMain(false)))
+        {
+            Pick<SettingsModel>(frm, s => s.GSettingsID == id);
+            Assert.Empty(Ui.Drive(() => Ui.Find<Button>(frm, "btnDelete").PerformClick(), "frmSetting", (Action<Form>)(f => { Ui.Find<Button>(f, "btnOk").PerformClick(); Ui.Find<Button>(f, "btnCancel").PerformClick(); })));
+        }
+        Assert.Null(Ui.Sql("SELECT DabirCode FROM Settings WHERE GSettingsID = @id", new { id }));
     }
 
     /// <summary>A template names its receivers and subject; frmTemplateList gives back their ids (Guids) with a subject chosen in its own picker.</summary>
@@ -194,6 +217,19 @@ public class BasicInfoTests
             Assert.Equal(admin, list.GReceiverID);
             Assert.Equal(leave, list.GSubjectID);
         }
-        Ui.Sql("DELETE FROM Template WHERE TemplateName = @name", new { name });
+
+        // A subject picked for one row gives way to the next row's own subject.
+        Guid other = Guid.NewGuid(), decree = new Guid("22222222-2222-2222-2222-222222222222");
+        Ui.Sql("INSERT INTO Template (GTemplateID, TemplateName, Girande2, Subject) VALUES (@other, @name2, N'مدیر سیستم', N'احکام')", new { other, name2 = name + "b" });
+        using (frmTemplateList list = Shown(new frmTemplateList(1)))
+        {
+            BindingSource bs = (BindingSource)Ui.Find<Janus.Windows.GridEX.GridEX>(list, "grdTemplate").DataSource;
+            bs.Position = bs.List.Cast<TemplateModel>().ToList().FindIndex(t => t.TemplateName == name);
+            Ui.Drive(() => Ui.Find<Button>(list, "btnSearchSubject").PerformClick(), "frmSubjectMain", (Action<Form>)(f => { PickNode(f, s => s.GsID == leave); Ui.Find<Button>(f, "btnOk").PerformClick(); }));
+            bs.Position = bs.List.Cast<TemplateModel>().ToList().FindIndex(t => t.GTemplateID == other);
+            Ui.Find<Button>(list, "btnOk").PerformClick();
+            Assert.Equal(decree, list.GSubjectID);
+        }
+        Ui.Sql("DELETE FROM Template WHERE TemplateName = @name OR GTemplateID = @other", new { name, other });
     }
 }

@@ -130,4 +130,21 @@ public class MainTests
             Assert.Equal(0, rows());
         }
     }
+
+    /// <summary>A UI-thread error while the log file cannot be opened (here a folder stands in its place): the error's own message is shown.</summary>
+    [Fact]
+    public void UiThreadError_IsShownWhenTheLogFileCannotBeWritten()
+    {
+        string log = Path.Combine(Application.StartupPath, "Secretariat.Log");
+        Directory.CreateDirectory(log);
+        try
+        {
+            MethodInfo handler = typeof(CGlobalValue).Assembly.GetType("Secretariat.Program").GetMethod("Application_ThreadException", BindingFlags.Static | BindingFlags.NonPublic);
+            Assert.Equal(new[] { "MessageBoxForm:کمبود زمان" }, Ui.Windows(() => handler.Invoke(null, new object[] { null, new ThreadExceptionEventArgs(new TimeoutException()) })));
+        }
+        finally
+        {
+            Directory.Delete(log);
+        }
+    }
 }

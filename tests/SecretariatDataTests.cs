@@ -39,6 +39,18 @@ public class SecretariatDataTests
         Assert.Single(AuditHelper.GetAuditLogs(null, null, null, "UPDATE", table).Rows);
         DataRow row = AuditHelper.GetAuditDetail(Convert.ToInt32(logs.Select("ActionType = 'UPDATE'")[0]["AuditID"]));
         Assert.Equal("{\"A\":2}", row["NewData"]);
+
+        // A record keyed by a Guid, as the custom forms log theirs: its newest audit row.
+        Guid record = Guid.NewGuid();
+        using (SqlConnection con = new SqlConnection(Ui.Con))
+        {
+            con.Open();
+            SqlTransaction tran = con.BeginTransaction();
+            AuditHelper.Log("INSERT", table, record.ToString(), null, new { A = 3 }, "", "admin", con, tran, "");
+            AuditHelper.Log("UPDATE", table, record.ToString(), null, new { A = 4 }, "", "admin", con, tran, "");
+            tran.Commit();
+        }
+        Assert.Equal("{\"A\":4}", AuditHelper.GetAuditDetail(record)["NewData"]);
         Assert.True(AuditHelper.CleanupOldLogs(0) >= 2);
         Assert.Empty(AuditHelper.GetAuditLogs(tableName: table).Rows);
     }

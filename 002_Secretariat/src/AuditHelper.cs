@@ -116,12 +116,17 @@ WHERE AuditID = @AuditID";
             sqlcmd.Parameters.AddWithValue("@AuditID", auditId);
             
             DataTable dt = new DataTable();
-            using (SqlDataAdapter da = new SqlDataAdapter(sqlcmd))
+            try
             {
-                da.Fill(dt);
+                using (SqlDataAdapter da = new SqlDataAdapter(sqlcmd))
+                {
+                    da.Fill(dt);
+                }
             }
-            
-            DorsanexConnectionManager.CloseConnection(sqlcmd.Connection);
+            finally
+            {
+                DorsanexConnectionManager.CloseConnection(sqlcmd.Connection);
+            }
             // Returns null when no row matches the id.
             return dt.Rows.Count > 0 ? dt.Rows[0] : null;
         }
@@ -129,7 +134,7 @@ WHERE AuditID = @AuditID";
         /// <summary>
         /// دریافت جزئیات یک رکورد Audit با استفاده از GUID (current)
         /// </summary>
-        /// <param name="auditGuid">شناسه GUID Audit</param>
+        /// <param name="auditGuid">شناسه GUID رکورد تغییر یافته (RecordID)؛ آخرین Audit آن برگردانده می‌شود</param>
         /// <returns>DataRow شامل تمام اطلاعات Audit</returns>
         public static DataRow GetAuditDetail(Guid auditGuid)
         {
@@ -151,19 +156,26 @@ SELECT TOP 1
     MachineName,
     WindowsUser
 FROM SecCustomFormsAudit 
-WHERE AuditID = @AuditID";
+WHERE RecordID = @RecordID
+ORDER BY AuditID DESC";
 
             sqlcmd.CommandText = sqlad;
-            // Same query and column as the int overload; only the parameter value differs.
-            sqlcmd.Parameters.AddWithValue("@AuditID", auditGuid);
+            // AuditID is an INT identity, so a Guid names the audited record: Log stores its
+            // Guid's text in RecordID. The newest audit row of that record is returned.
+            sqlcmd.Parameters.AddWithValue("@RecordID", auditGuid.ToString());
             
             DataTable dt = new DataTable();
-            using (SqlDataAdapter da = new SqlDataAdapter(sqlcmd))
+            try
             {
-                da.Fill(dt);
+                using (SqlDataAdapter da = new SqlDataAdapter(sqlcmd))
+                {
+                    da.Fill(dt);
+                }
             }
-            
-            DorsanexConnectionManager.CloseConnection(sqlcmd.Connection);
+            finally
+            {
+                DorsanexConnectionManager.CloseConnection(sqlcmd.Connection);
+            }
             // Returns null when no row matches.
             return dt.Rows.Count > 0 ? dt.Rows[0] : null;
         }
@@ -495,12 +507,17 @@ WHERE 1=1";
             sqlcmd.CommandText = sqlad;
 
             System.Data.DataTable dt = new System.Data.DataTable();
-            using (SqlDataAdapter da = new SqlDataAdapter(sqlcmd))
+            try
             {
-                da.Fill(dt);
+                using (SqlDataAdapter da = new SqlDataAdapter(sqlcmd))
+                {
+                    da.Fill(dt);
+                }
             }
-
-            DorsanexConnectionManager.CloseConnection(sqlcmd.Connection);
+            finally
+            {
+                DorsanexConnectionManager.CloseConnection(sqlcmd.Connection);
+            }
 
             return dt;
         }
@@ -524,9 +541,15 @@ WHERE AuditDate < DATEADD(DAY, -@DaysToKeep, GETDATE())";
             sqlcmd.Parameters.AddWithValue("@DaysToKeep", daysToKeep);
 
             // Returns the number of deleted rows.
-            int deletedCount = sqlcmd.ExecuteNonQuery();
-
-            DorsanexConnectionManager.CloseConnection(sqlcmd.Connection);
+            int deletedCount;
+            try
+            {
+                deletedCount = sqlcmd.ExecuteNonQuery();
+            }
+            finally
+            {
+                DorsanexConnectionManager.CloseConnection(sqlcmd.Connection);
+            }
 
             return deletedCount;
         }
@@ -608,9 +631,14 @@ BEGIN
 END";
 
                 sqlcmd.CommandText = createQuery;
-                sqlcmd.ExecuteNonQuery();
-
-                DorsanexConnectionManager.CloseConnection(sqlcmd.Connection);
+                try
+                {
+                    sqlcmd.ExecuteNonQuery();
+                }
+                finally
+                {
+                    DorsanexConnectionManager.CloseConnection(sqlcmd.Connection);
+                }
                 
                 WriteToFileLog("Audit table check completed successfully.");
             }

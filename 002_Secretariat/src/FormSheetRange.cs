@@ -104,6 +104,7 @@ namespace Secretariat
                 if (!l_Ind)
                     SecCustomFormToUserBS.Add(newRow);
             }
+            newForm.Dispose();
         }
 
         private void btnDeleteForm_Click(object sender, EventArgs e)

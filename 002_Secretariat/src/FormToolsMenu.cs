@@ -32,16 +32,16 @@ namespace Secretariat
         {
             // The catalog Program set: DORSANEXBackupRestore's CGolobalValue shares CGlobalValue's
             // values.
-            DORSANEXBackupRestore.FormBackUp frm = new DORSANEXBackupRestore.FormBackUp(DORSANEXBackupRestore.CGolobalValue.sqlcatalog);
-            frm.ShowDialog();
+            using (DORSANEXBackupRestore.FormBackUp frm = new DORSANEXBackupRestore.FormBackUp(DORSANEXBackupRestore.CGolobalValue.sqlcatalog))
+                frm.ShowDialog();
 
         }
 
         private void btnRestor_Click(object sender, System.EventArgs e)
         {
 
-            DORSANEXBackupRestore.FormRestore frm = new DORSANEXBackupRestore.FormRestore();
-            frm.ShowDialog();
+            using (DORSANEXBackupRestore.FormRestore frm = new DORSANEXBackupRestore.FormRestore())
+                frm.ShowDialog();
 
         }
 

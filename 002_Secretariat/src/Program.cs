@@ -23,10 +23,16 @@ namespace Secretariat
         {
             // The exception is logged first, so every UI-thread exception reaches the file,
             // including ones that are never shown. It is then rethrown so the typed catch clauses
-            // below choose the message.
+            // below choose the message; a log file that cannot be written does not replace it.
             try
             {
-                logExceptionInFile(e.Exception);
+                try
+                {
+                    logExceptionInFile(e.Exception);
+                }
+                catch (Exception)
+                {
+                }
                 throw (e.Exception);
             }
             catch (System.TimeoutException)

@@ -24,60 +24,69 @@ namespace Secretariat
         public static void Insert(RepGenReportsToUserModel RepGenReportsToUser)
         {
 
-            SqlConnection Conn = new SqlConnection(ArgessAccWin.CGolobalValue.sqlconectionString);
-            Conn.Open();
-            // insert area 
-            SqlCommand cmd = Conn.CreateCommand();
+            using (SqlConnection Conn = new SqlConnection(ArgessAccWin.CGolobalValue.sqlconectionString))
+            {
+                Conn.Open();
+                // insert area 
+                SqlCommand cmd = Conn.CreateCommand();
 
-            cmd.CommandText = @"IF NOT EXISTS (SELECT TOP 1 1 FROM RepGenReportsToUser WHERE GRepGenReportsId = @GRepGenReportsId AND GuCode = @GuCode) 
+                cmd.CommandText = @"IF NOT EXISTS (SELECT TOP 1 1 FROM RepGenReportsToUser WHERE GRepGenReportsId = @GRepGenReportsId AND GuCode = @GuCode) 
 BEGIN
     INSERT INTO RepGenReportsToUser (GRepGenReportsId, GuCode) VALUES (@GRepGenReportsId, @GuCode)
 END";
-            cmd.Parameters.AddWithValue("@GRepGenReportsId", RepGenReportsToUser.GRepGenReportsId);
-            cmd.Parameters.AddWithValue("@GuCode", RepGenReportsToUser.GuCode);
-            cmd.ExecuteNonQuery();
-            Conn.Close();
+                cmd.Parameters.AddWithValue("@GRepGenReportsId", RepGenReportsToUser.GRepGenReportsId);
+                cmd.Parameters.AddWithValue("@GuCode", RepGenReportsToUser.GuCode);
+                cmd.ExecuteNonQuery();
+                Conn.Close();
+            }
         }
 
         public static void Delete(RepGenReportsToUserModel RepGenReportsToUser)
         {
-            SqlConnection Conn = new SqlConnection(ArgessAccWin.CGolobalValue.sqlconectionString);
-            Conn.Open();
-            SqlCommand cmd = Conn.CreateCommand();
+            using (SqlConnection Conn = new SqlConnection(ArgessAccWin.CGolobalValue.sqlconectionString))
+            {
+                Conn.Open();
+                SqlCommand cmd = Conn.CreateCommand();
 
-            cmd.CommandText = @"DELETE FROM RepGenReportsToUser WHERE GRepGenReportsId = @GRepGenReportsId AND GuCode = @GuCode";
-            cmd.Parameters.AddWithValue("@GRepGenReportsId", RepGenReportsToUser.GRepGenReportsId);
-            cmd.Parameters.AddWithValue("@GuCode", RepGenReportsToUser.GuCode);
-            cmd.ExecuteNonQuery();
-            Conn.Close();
+                cmd.CommandText = @"DELETE FROM RepGenReportsToUser WHERE GRepGenReportsId = @GRepGenReportsId AND GuCode = @GuCode";
+                cmd.Parameters.AddWithValue("@GRepGenReportsId", RepGenReportsToUser.GRepGenReportsId);
+                cmd.Parameters.AddWithValue("@GuCode", RepGenReportsToUser.GuCode);
+                cmd.ExecuteNonQuery();
+                Conn.Close();
+            }
         }
 
         public static List<RepGenReportsToUserModel> SelectByRepGenReportsID(Guid GRepGenReportsID)
         {
-            SqlConnection Conn = new SqlConnection(ArgessAccWin.CGolobalValue.sqlconectionString);
-            Conn.Open();
-            SqlCommand cmd = Conn.CreateCommand();
+            using (SqlConnection Conn = new SqlConnection(ArgessAccWin.CGolobalValue.sqlconectionString))
+            {
+                Conn.Open();
+                SqlCommand cmd = Conn.CreateCommand();
 
-            cmd.CommandText = @"SELECT  dbo.RepGenReportsToUser.RepGenReportsToUserID, dbo.RepGenReportsToUser.GRepGenReportsId, dbo.RepGenReportsToUser.GuCode, dbo.TUA_User.uName, dbo.TUA_User.uTitle
+                cmd.CommandText = @"SELECT  dbo.RepGenReportsToUser.RepGenReportsToUserID, dbo.RepGenReportsToUser.GRepGenReportsId, dbo.RepGenReportsToUser.GuCode, dbo.TUA_User.uName, dbo.TUA_User.uTitle
 FROM   dbo.RepGenReportsToUser INNER JOIN dbo.TUA_User ON dbo.RepGenReportsToUser.GuCode = dbo.TUA_User.GuCode
 WHERE  (dbo.RepGenReportsToUser.GRepGenReportsId = @GRepGenReportsId)";
-            cmd.Parameters.AddWithValue("@GRepGenReportsId", GRepGenReportsID);
+                cmd.Parameters.AddWithValue("@GRepGenReportsId", GRepGenReportsID);
 
-            IDataReader r = cmd.ExecuteReader();
-            List<RepGenReportsToUserModel> ModelList = new List<RepGenReportsToUserModel>();
-            while (r.Read())
-            {
-                RepGenReportsToUserModel Model = new RepGenReportsToUserModel();
-                Model.GRepGenReportsId = new Guid(r["GRepGenReportsId"].ToString());
-                Model.GuCode = new Guid(r["GuCode"].ToString());
-                Model.uName = r["uName"].ToString();
-                Model.uTitle = r["uTitle"].ToString();
-                ModelList.Add(Model);
+                List<RepGenReportsToUserModel> ModelList = new List<RepGenReportsToUserModel>();
+                using (IDataReader r = cmd.ExecuteReader())
+                {
+                    while (r.Read())
+                    {
+                        RepGenReportsToUserModel Model = new RepGenReportsToUserModel();
+                        Model.RepGenReportsToUserID = new Guid(r["RepGenReportsToUserID"].ToString());
+                        Model.GRepGenReportsId = new Guid(r["GRepGenReportsId"].ToString());
+                        Model.GuCode = new Guid(r["GuCode"].ToString());
+                        Model.uName = r["uName"].ToString();
+                        Model.uTitle = r["uTitle"].ToString();
+                        ModelList.Add(Model);
+                    }
+                    r.Close();
+                }
+                Conn.Close();
+
+                return ModelList;
             }
-            r.Close();
-            Conn.Close();
-
-            return ModelList;
         }
 
 

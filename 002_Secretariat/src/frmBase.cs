@@ -662,9 +662,8 @@ namespace Secretariat
                 return;
             foreach (Control item in Grids(this))
             {
-                // Unlike the save, this loop does not check RootTable for null, so a grid with
-                // no layout throws here.
-                if (item is Janus.Windows.GridEX.GridEX)
+                // Grids with no RootTable are skipped, as in the save.
+                if (item is Janus.Windows.GridEX.GridEX && ((Janus.Windows.GridEX.GridEX)item).RootTable != null)
                 {
                     for (int i = 0; i < ((Janus.Windows.GridEX.GridEX)item).RootTable.Columns.Count; i++)
                     {
@@ -714,7 +713,7 @@ namespace Secretariat
             List<FormGridExPropertiesModel> lstGridExModel = new List<FormGridExPropertiesModel>();
             foreach (Control item in Grids(this))
             {
-                if (item is Janus.Windows.GridEX.GridEX)
+                if (item is Janus.Windows.GridEX.GridEX && ((Janus.Windows.GridEX.GridEX)item).RootTable != null)
                 {
                     for (int i = 0; i < ((Janus.Windows.GridEX.GridEX)item).RootTable.Columns.Count; i++)
                     {
@@ -822,13 +821,14 @@ namespace Secretariat
         /// </summary>
         protected void btnCloseSetting_Click(object sender, EventArgs e)
         {
-            // Removes the panels built by the last MakePanelSetting call. Resetting index
-            // afterwards makes a second close do nothing.
+            // Removes and disposes the panels built by the last MakePanelSetting call. Resetting
+            // index afterwards makes a second close do nothing.
             for (int i = 1; i <= index; i++)
             {
                 try
                 {
                     fldChooser1[i].GridEX.Parent.Controls.Remove(pnlSettingGrid[i]);
+                    pnlSettingGrid[i].Dispose();
                 }
                 catch
                 { }

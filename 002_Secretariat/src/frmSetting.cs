@@ -32,6 +32,7 @@ namespace Secretariat
                 txtDefualtReceiverSematID.Tag = Model.GDefaultReceiverSematID;
                 txtDefualtReceiverSematID.Text = Model.ReceiverStName;
                 txtLetterNo.Text = Model.Ghaleb;
+                txtLetterNo.Tag = Model.Ghaleb;
                 // Only a stored method is applied; a null value leaves the combo unselected, so
                 // CanSave will ask for one.
                 if (Model.NextLetterNo != null)
@@ -62,8 +63,9 @@ namespace Secretariat
         {
 
             // The Tag holds the format string, not the sample number shown as Text; it is filled
-            // by GenerateGhaleb, by the format dialog or by the separator change.
-            if (txtLetterNo.Tag == null || txtLetterNo.Tag.ToString() == String.Empty)
+            // by GenerateGhaleb, by the format dialog or by the separator change. A delete saves
+            // no format, so it needs none.
+            if (mode != FormMode.Delete && (txtLetterNo.Tag == null || txtLetterNo.Tag.ToString() == String.Empty))
             {
                 FMessageBox.Show("فرمت شماره نامه را انتخاب نماييد", "توجه", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 return;
@@ -210,12 +212,12 @@ namespace Secretariat
             txtLetterNo.Text = txtLetterNo.Text.Replace("\\", cmbSeperate.Text);
             txtLetterNo.Text = txtLetterNo.Text.Replace(":", cmbSeperate.Text);
 
-            txtLetterNo.Tag = txtLetterNo.Text.Replace("/", cmbSeperate.Text.ToString());
-            txtLetterNo.Tag = txtLetterNo.Text.Replace("-", cmbSeperate.Text.ToString());
-            txtLetterNo.Tag = txtLetterNo.Text.Replace("_", cmbSeperate.Text.ToString());
-            txtLetterNo.Tag = txtLetterNo.Text.Replace("|", cmbSeperate.Text.ToString());
-            txtLetterNo.Tag = txtLetterNo.Text.Replace("\\", cmbSeperate.Text.ToString());
-            txtLetterNo.Tag = txtLetterNo.Text.Replace(":", cmbSeperate.Text.ToString());
+            txtLetterNo.Tag = Convert.ToString(txtLetterNo.Tag).Replace("/", cmbSeperate.Text.ToString());
+            txtLetterNo.Tag = Convert.ToString(txtLetterNo.Tag).Replace("-", cmbSeperate.Text.ToString());
+            txtLetterNo.Tag = Convert.ToString(txtLetterNo.Tag).Replace("_", cmbSeperate.Text.ToString());
+            txtLetterNo.Tag = Convert.ToString(txtLetterNo.Tag).Replace("|", cmbSeperate.Text.ToString());
+            txtLetterNo.Tag = Convert.ToString(txtLetterNo.Tag).Replace("\\", cmbSeperate.Text.ToString());
+            txtLetterNo.Tag = Convert.ToString(txtLetterNo.Tag).Replace(":", cmbSeperate.Text.ToString());
 
 
         }

@@ -108,6 +108,7 @@ namespace Secretariat
                     ViewInitForm();
                     break;
             }
+            SplitSubject(m_ParentSubject);
             // Layout is recomputed after the mode-specific setup, because the title label and
             // field contents are only known by then; each control is placed below the previous one
             // and the form height follows the last group box.

@@ -134,7 +134,8 @@ namespace Secretariat
 
         /// <summary>
         /// Copies the template's stored receiver and subject into the boxes, so picking a row
-        /// overwrites any receiver or subject chosen earlier.
+        /// overwrites any receiver or subject chosen earlier; their Tags are cleared for FillID
+        /// to look the new names up.
         /// </summary>
         private void grdTemplate_SelectionChanged(object sender, EventArgs e)
         {
@@ -142,6 +143,7 @@ namespace Secretariat
             txtReceiver.Text = m_Template.Girande1;
             txtReceiverPers.Text = m_Template.Girande2;
             txtSubject.Text = m_Template.Subject;
+            txtReceiver.Tag = txtReceiverPers.Tag = txtSubject.Tag = null;
         }
 
         private void frmTemplateList_Load(object sender, EventArgs e)
