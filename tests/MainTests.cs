@@ -192,4 +192,21 @@ INSERT INTO MessageAttachedFiles VALUES ('AF000000-0000-0000-0000-000000000002',
         Assert.Equal("A6000000-0000-0000-0000-000000000006", sql("SELECT GMessageID FROM MessageAttachedFiles")?.ToString().ToUpper());
         Assert.Equal(0, count("View_SecCustomView WHERE CtrlSize IS NOT NULL"));
     }
+
+    /// <summary>A UI-thread error while the log file cannot be opened (here a folder stands in its place): the error's own message is shown.</summary>
+    [Fact]
+    public void UiThreadError_IsShownWhenTheLogFileCannotBeWritten()
+    {
+        string log = Path.Combine(Application.StartupPath, "Secretariat.Log");
+        Directory.CreateDirectory(log);
+        try
+        {
+            MethodInfo handler = typeof(CGlobalValue).Assembly.GetType("Secretariat.Program").GetMethod("Application_ThreadException", BindingFlags.Static | BindingFlags.NonPublic);
+            Assert.Equal(new[] { "MessageBoxForm:کمبود زمان" }, Ui.Windows(() => handler.Invoke(null, new object[] { null, new ThreadExceptionEventArgs(new TimeoutException()) })));
+        }
+        finally
+        {
+            Directory.Delete(log);
+        }
+    }
 }
