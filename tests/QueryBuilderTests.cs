@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Data.SqlClient;
+using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -60,11 +61,20 @@ public class QueryBuilderTests
         }
     }
 
-    /// <summary>The user's drop of a table from the base-table tree onto the canvas.</summary>
-    static void Drop(Form f, string table)
+    /// <summary>The user's drop of a table from the base-table tree onto the canvas at (x, y) of the canvas; the event gives the screen point.</summary>
+    static void Drop(Form f, string table, int x = 20, int y = 20)
     {
+        Point at = Ui.Find<Panel>(f, "pnlDesignArea").PointToScreen(new Point(x, y));
         typeof(frmQueryBuilder).GetMethod("pnlDesignArea_DragDrop", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(f, new object[] { null,
-            new DragEventArgs(new DataObject(DataFormats.Text, table + "-" + table), 0, 300, 300, DragDropEffects.Copy, DragDropEffects.Copy) });
+            new DragEventArgs(new DataObject(DataFormats.Text, table + "-" + table), 0, at.X, at.Y, DragDropEffects.Copy, DragDropEffects.Copy) });
+    }
+
+    /// <summary>The user goes back to the design page and then to the grid page; the column's values as the grid shows them.</summary>
+    static List<string> Shown(Form f, string column)
+    {
+        Ui.Find<TabControl>(f, "uiTab1").SelectedTab = Ui.Get<TabPage>(f, "TabPageQuery");
+        Ui.Find<TabControl>(f, "uiTab1").SelectedTab = Ui.Get<TabPage>(f, "TabPageTableView");
+        return ((DataTable)Ui.Get<DataGrid>(f, "dataGrid1").DataSource).Rows.Cast<DataRow>().Select(r => r[column].ToString()).ToList();
     }
 
     [Fact]
@@ -140,5 +150,121 @@ public class QueryBuilderTests
             Assert.Equal(new[] { "FormGetEmail", "MessageBoxForm:توجه" }, mail.Select(w => w.StartsWith("FormGetEmail") ? "FormGetEmail" : w));
         }
         Assert.Single(Directory.GetFiles(outbox, "*.pdf"));
+    }
+
+    /// <summary>The user double-clicks the saved query in «موارد ذخيره شده».</summary>
+    static void Load(Form f, object id)
+    {
+        TreeView saved = Ui.Find<TreeView>(f, "trvSavedItem");
+        saved.SelectedNode = saved.Nodes.Cast<TreeNode>().Single(n => n.Tag.ToString() == id.ToString());
+        typeof(Control).GetMethod("OnDoubleClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(saved, new object[] { EventArgs.Empty });
+    }
+
+    /// <summary>Runs use on the open report generator once its opening is done, so that the boxes it shows get answered; then closes it.</summary>
+    static List<string> Use(frmMain main, Action<Form> use, ref Exception error)
+    {
+        Exception failed = null;
+        List<string> seen = Ui.Menu(main, "mnuPrintReport", f =>
+        {
+            if (f.GetType() != typeof(frmQueryBuilder)) return false;
+            f.BeginInvoke((Action)(() =>
+            {
+                try { use(f); }
+                catch (Exception ex) { failed = ex; }
+                finally { f.Close(); }
+            }));
+            return true;
+        });
+        error = error ?? failed;
+        return seen.Select(w => w.StartsWith("frmQueryBuilder") ? "frmQueryBuilder" : w).ToList();
+    }
+
+    [Fact]
+    public void ReportGenerator_FromTheMenu_FiltersWithQuotesAndInLists_SortedQuerySavedAndLoadedBack_FailedQueryReturnsToDesign()
+    {
+        string key = Guid.NewGuid().ToString("N").Substring(0, 8), name = "O'Neil " + key, title = "گزارش " + key;
+        Exception error = null;
+        Point placed = Point.Empty;
+        List<string> one = null, two = null, families = null;
+        string after = null;
+        string[] filters = null;
+        Ui.Sql("INSERT INTO tblEmploy (GempID, empCode, empName, empFamily, empFather) VALUES (NEWID(), @key, @name, @key, @key)", new { key, name });
+        try
+        {
+            using (frmMain main = Ui.Main())
+            {
+                List<string> seen = Use(main, f =>
+                {
+                    // The table lands where it is dropped.
+                    Drop(f, "tblEmploy", 40, 30);
+                    placed = Ui.Find<Panel>(f, "pnlDesignArea").Controls.OfType<HRTableView>().Single().Location;
+                    // A row typed into the grid has no aggregate function; its filter holds a quote.
+                    DataTable rows = Ui.Get<DataSet>(f, "dsFilterTable").Tables["FilterTable"];
+                    rows.Rows.Add("TBLEMPLOY.[EMPNAME]", true, null, null, null, null, name);
+                    one = Shown(f, "empName");
+                    // IN with a value in each of two filter columns.
+                    rows.Rows[0]["AggregateFunction"] = 5;
+                    rows.Rows[0]["Filter1"] = "کارشناس";
+                    two = Shown(f, "empName");
+                    // The user's own query that the server refuses: its error is shown and the design page comes back.
+                    Ui.Get<TextBox>(f, "txtQuery").Text = "SELECT * FROM NoSuchTable" + key;
+                    Ui.Get<CheckBox>(f, "checkBox1").Checked = true;
+                    Ui.Find<TabControl>(f, "uiTab1").SelectedTab = Ui.Get<TabPage>(f, "TabPageQuery");
+                    Ui.Find<TabControl>(f, "uiTab1").SelectedTab = Ui.Get<TabPage>(f, "TabPageTableView");
+                    after = Ui.Find<TabControl>(f, "uiTab1").SelectedTab.Name;
+                }, ref error);
+                Assert.Null(error);
+                Assert.Equal(new Point(40, 30), placed);
+                Assert.Equal(new[] { name }, one);
+                Assert.Equal(new[] { "کارشناس", name }.OrderBy(n => n), two.OrderBy(n => n));
+                Assert.Equal("TabPageQuery", after);
+                Assert.Equal(new[] { "frmQueryBuilder", "MessageBoxForm:خطا" }, seen);
+
+                // Two names, sorted by family descending, saved; loaded back, the filters and the order come back with them.
+                Use(main, f =>
+                {
+                    Drop(f, "tblEmploy");
+                    DataTable rows = Ui.Get<DataSet>(f, "dsFilterTable").Tables["FilterTable"];
+                    rows.Rows.Add("TBLEMPLOY.[EMPNAME]", true, null, null, null, 0, name, "مدیر");
+                    rows.Rows.Add("TBLEMPLOY.[EMPFAMILY]", true, null, 0, 1, 0);
+                    f.Text = title;
+                    Ui.Get<ToolStripButton>(f, "btnSave").PerformClick();
+                }, ref error);
+                object id = Ui.Sql("SELECT MAX(ID) FROM p20_saveView WHERE Title LIKE @title", new { title = title + "%" });
+                seen = Use(main, f =>
+                {
+                    Load(f, id);
+                    filters = Ui.Get<DataSet>(f, "dsFilterTable").Tables["FilterTable"].Rows.Cast<DataRow>()
+                        .Select(r => r["TableName"] + " " + r["Filter"] + " " + r["Filter1"] + " " + r["SortType"]).ToArray();
+                    families = Shown(f, "empFamily");
+                }, ref error);
+                Assert.Null(error);
+                Assert.Equal(new[] { "frmQueryBuilder" }, seen);
+                Assert.Equal(new[] { "TBLEMPLOY.[EMPNAME] = " + name.ToUpper() + " = مدیر ", "TBLEMPLOY.[EMPFAMILY]   0" }, filters);
+                Assert.Equal(new[] { "عامل", "سیستم", key }, families);
+
+                // An IN query, which the designer cannot show, still runs as it was saved.
+                Use(main, f =>
+                {
+                    Drop(f, "tblEmploy");
+                    Ui.Get<DataSet>(f, "dsFilterTable").Tables["FilterTable"].Rows.Add("TBLEMPLOY.[EMPNAME]", true, null, null, null, 5, "کارشناس");
+                    f.Text = title + " IN";
+                    Ui.Get<ToolStripButton>(f, "btnSave").PerformClick();
+                }, ref error);
+                id = Ui.Sql("SELECT MAX(ID) FROM p20_saveView WHERE Title LIKE @title", new { title = title + " IN%" });
+                seen = Use(main, f =>
+                {
+                    Load(f, id);
+                    one = Shown(f, "empName");
+                }, ref error);
+                Assert.Null(error);
+                Assert.Equal(new[] { "frmQueryBuilder", "MessageBoxForm:" }, seen);
+                Assert.Equal(new[] { "کارشناس" }, one);
+            }
+        }
+        finally
+        {
+            Ui.Sql("DELETE FROM tblEmploy WHERE empCode = @key", new { key });
+        }
     }
 }

@@ -165,8 +165,8 @@ namespace Secretariat
             return (CRFilter);
         }
         /// <summary>
-        /// Maps a filter operator name to a formula clause. Only fType "String" wraps the value in
-        /// quotes; other types are inserted bare. An operator not listed returns an empty string.
+        /// Maps a filter operator name to a formula clause. BeginsWith and Contains quote the value; the
+        /// comparisons quote it only for fType "String", other types bare. An operator not listed returns an empty string.
         /// </summary>
         private string GetCROperation(string dtTable, string fName, string feOperation, object fValue, string fType)
         {
@@ -175,8 +175,8 @@ namespace Secretariat
             {
                 case "BeginsWith":
                     // Compares the leftmost N characters, where N is the value's length. For the
-                    // value "abc" this gives Left({T.F},3).
-                    retVal = "Left({" + dtTable + "." + fName + "}," + fValue.ToString().Length.ToString() + ") = " + fValue;
+                    // value "abc" this gives Left({T.F},3) = 'abc'.
+                    retVal = "Left({" + dtTable + "." + fName + "}," + fValue.ToString().Length.ToString() + ") = '" + fValue + "'";
                     break;
                 case "Contains":
                     retVal = "{" + dtTable + "." + fName + "} Like '*" + fValue + "*'";

@@ -180,12 +180,14 @@ namespace Secretariat
 		{
 			if(tableName.IndexOf("dbo.FN_p20_P1_AllInformation(".ToUpper())==0)
 				tableName="dbo.FN_p20_P1_AllInformation(@DATE)";
-			SqlCommand cmd=new SqlCommand();
-			cmd.Connection=new System.Data.SqlClient.SqlConnection(ArgessAccWin.CGolobalValue.sqlconectionString);
-			cmd.Connection.Open();
-			cmd.CommandText="Select Title   from  P20_BaseView    where Name =@Name";
-			cmd.Parameters.AddWithValue("@Name",tableName);
-			return cmd.ExecuteScalar().ToString(); 
+			using(SqlCommand cmd=new SqlCommand())
+			using(cmd.Connection=new System.Data.SqlClient.SqlConnection(ArgessAccWin.CGolobalValue.sqlconectionString))
+			{
+				cmd.Connection.Open();
+				cmd.CommandText="Select Title   from  P20_BaseView    where Name =@Name";
+				cmd.Parameters.AddWithValue("@Name",tableName);
+				return cmd.ExecuteScalar().ToString();
+			}
 		}
 
 		public void AddTable(string TableName,string TableTitle)
@@ -420,16 +422,20 @@ namespace Secretariat
 				string s="";
 				for(int j=0;j<8;j++)
 				{
-					if(dt.Rows[i]["FILTER"+(j==0?"":j.ToString())]!=System.DBNull.Value && Convert.ToInt32(dt.Rows[i]["AggregateFunction"])!=5 )
+					if(dt.Rows[i]["FILTER"+(j==0?"":j.ToString())]!=System.DBNull.Value && dt.Rows[i]["AggregateFunction"].ToString()!="5" )
 					{
 						string tmpstr=dt.Rows[i]["FILTER"+(j==0?"":j.ToString())].ToString().Trim();
+						if(getCommaString(dt.Rows[i]["TableName"].ToString())=="'")
+							tmpstr=tmpstr.Replace("'","''");
 						string_GetComma(dt, i, ref tmpstr);
 						s=s+" OR "+dt.Rows[i]["TableName"].ToString()+tmpstr;
 					}
-					if(dt.Rows[i]["FILTER"+(j==0?"":j.ToString())]!=System.DBNull.Value && Convert.ToInt32(dt.Rows[i]["AggregateFunction"])==5)
+					if(dt.Rows[i]["FILTER"+(j==0?"":j.ToString())]!=System.DBNull.Value && dt.Rows[i]["AggregateFunction"].ToString()=="5")
 					{
 						string tmp=dt.Rows[i]["FILTER"+(j==0?"":j.ToString())].ToString().Trim();
 						string tmp1=getCommaString(dt.Rows[i]["TableName"].ToString());
+						if(tmp1=="'")
+							tmp=tmp.Replace("'","''");
 						System.Text.StringBuilder ss=new System.Text.StringBuilder();
 						string[] temAr=tmp.Split(",".ToCharArray());
 						for(int k=0;k<temAr.Length;k++)
@@ -438,12 +444,12 @@ namespace Secretariat
 						int strPoint=dt.Rows[i]["TableName"].ToString().IndexOf(".");
 						string TableName=dt.Rows[i]["TableName"].ToString().Substring(0,strPoint);
 						string FieldName=dt.Rows[i]["TableName"].ToString().Substring(strPoint+1);
-						s=dt.Rows[i]["TableName"].ToString()+"IN("+tmp+")";
+						s=(s==string.Empty?"":s+" OR ")+dt.Rows[i]["TableName"].ToString()+"IN("+tmp+")";
 					}
 				}
 				if(s!=string.Empty)
 				{
-					if(Convert.ToInt32(dt.Rows[i]["AggregateFunction"])!=5)
+					if(dt.Rows[i]["AggregateFunction"].ToString()!="5")
 						s=s.Substring(3);
 					Where=Where+" AND ("+s+") ";
 				}
@@ -454,7 +460,6 @@ namespace Secretariat
 				HRLine tmpLine=(HRLine)Lines[i];
 				Where=Where+" AND "+tmpLine.TableView1.TableNameWithAlias+".["+tmpLine.Field1.FieldName+"] "+ (tmpLine.RelatyonType==JoinType.EquelVal?" = ":" <> ")+" "+tmpLine.TableView2.TableNameWithAlias+".["+tmpLine.Field2.FieldName+"]";
 			}
-			Where=Where.Replace("''","'");
 			query=" SELECT \r\n";
 			query+=SelectItems.Length==0?"":SelectItems.Substring(1);
 			query+=" \r\n  FROM \r\n";

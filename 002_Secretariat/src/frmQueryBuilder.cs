@@ -354,7 +354,8 @@ namespace Secretariat
 
 		string[] items=item.Split("-".ToCharArray());
 		
-		this._Manager.AddTable(items[0], items[1], e.X-this.pnlDesignArea.Left,e.Y-100);
+		Point dropPoint=this.pnlDesignArea.PointToClient(new Point(e.X, e.Y));
+		this._Manager.AddTable(items[0], items[1], dropPoint.X, dropPoint.Y);
 		LoadTables();
 	}
 	private void trvBaseTable_DragDrop(object sender, System.Windows.Forms.DragEventArgs e)
@@ -515,7 +516,7 @@ namespace Secretariat
         this.TabPageTableView.ImageIndex = 0;
         Application.DoEvents();
         Cursor = Cursors.WaitCursor;
-        if (NeedRequery)
+        if (NeedRequery || dsResult == null)
         {
             dsResult = new DataSet();
             dsResult.Tables.Add("Table1");
@@ -575,13 +576,15 @@ namespace Secretariat
         {
             if (QueryString == "")
             {
-                SqlCommand cmd = new SqlCommand();
-                cmd.Connection = new SqlConnection(CGolobalValue.sqlconectionString);
-                cmd.Connection.Open();
+                using (SqlCommand cmd = new SqlCommand())
+                using (cmd.Connection = new SqlConnection(CGolobalValue.sqlconectionString))
+                {
+                    cmd.Connection.Open();
                  
-                cmd.CommandText = "Select Query from  p20_saveView   where ID = @ID";
-                cmd.Parameters.AddWithValue("@ID", Id);
-                Query = cmd.ExecuteScalar().ToString().ToUpper();
+                    cmd.CommandText = "Select Query from  p20_saveView   where ID = @ID";
+                    cmd.Parameters.AddWithValue("@ID", Id);
+                    Query = cmd.ExecuteScalar().ToString().ToUpper();
+                }
             }
             else
                 Query = QueryString;
@@ -678,7 +681,7 @@ namespace Secretariat
                     
                 }
 
-                string WhereStr = Query.Substring(t3 + 7, t5 - t3 - 7);
+                string WhereStr = Query.Substring(t3 + 7, Math.Min(t4, t5) - t3 - 7);
 
                 string[] WheresStr = new string[50];
 
@@ -720,7 +723,7 @@ namespace Secretariat
                 s7 = "متاسفانه امکان نمايش جزئيات نمي باشد";
 
                 MessageBox.Show(s7);
-                txtQuery.Text = QueryString;
+                txtQuery.Text = QueryString == "" ? Query : QueryString;
                 checkBox1.Checked = true;
 
 
@@ -893,7 +896,7 @@ namespace Secretariat
 	{
 		bool fo = false;
 		leftItem =leftItem.Trim();
-		rightItem =rightItem.Replace("'", "");
+		rightItem =System.Text.RegularExpressions.Regex.Replace(rightItem, "'((?:[^']|'')*)'", m => m.Groups[1].Value.Replace("''", "'"));
 		for (int i = 0; i < this.dsFilterTable.Tables["FilterTable"].Rows.Count; i++)
 		{
 			if(this.dsFilterTable.Tables["FilterTable"].Rows[i]["TableName"].ToString().ToUpper()==leftItem.ToUpper())
@@ -1075,7 +1078,7 @@ namespace Secretariat
             filler.FillFinished += new MultiThreadFiller.FillFinishedEventHandler(filler_FillFinished);
             filler.FillCanceled += new MultiThreadFiller.FillCanceledEventHandler(filler_FillCanceled);
             filler.ShowDialog();
-            dsResult = ((DataTable)this.dataGrid1.DataSource).DataSet;
+            dsResult = (this.dataGrid1.DataSource as DataTable)?.DataSet;
 
             NeedRequery = false;
         }
@@ -1162,7 +1165,7 @@ namespace Secretariat
     private void checkBox1_CheckedChanged(object sender, System.EventArgs e)
     {
         if (checkBox1.Checked)
-            if (this.txtQuery.Text.Trim().ToUpper().Substring(0, 6) != "SELECT")
+            if (!this.txtQuery.Text.Trim().ToUpper().StartsWith("SELECT"))
             {
                 MessageBox.Show("پرس و جو معتبر نمي باشد");
             }
@@ -1356,23 +1359,27 @@ namespace Secretariat
         try
         {
 
-            System.Net.Mail.MailMessage msg = new System.Net.Mail.MailMessage();
-            msg.To.Add(to);
-            if (!string.IsNullOrEmpty(Bcc)) msg.Bcc.Add(Bcc);
+            using (System.Net.Mail.MailMessage msg = new System.Net.Mail.MailMessage())
+            {
+                msg.To.Add(to);
+                if (!string.IsNullOrEmpty(Bcc)) msg.Bcc.Add(Bcc);
 
-            msg.Subject = subject;
-            System.Net.Mail.Attachment attachment = new System.Net.Mail.Attachment(AttachmentAddress);
-            msg.Attachments.Add(attachment);
-            msg.Body = body;
-            msg.IsBodyHtml = false;
-            System.Net.Mail.MailAddress sender = new System.Net.Mail.MailAddress(SenderEmailAddress);
+                msg.Subject = subject;
+                System.Net.Mail.Attachment attachment = new System.Net.Mail.Attachment(AttachmentAddress);
+                msg.Attachments.Add(attachment);
+                msg.Body = body;
+                msg.IsBodyHtml = false;
+                System.Net.Mail.MailAddress sender = new System.Net.Mail.MailAddress(SenderEmailAddress);
 
-            msg.From = sender;
-            System.Net.Mail.SmtpClient smptp = new System.Net.Mail.SmtpClient();
-            System.Net.Configuration.SmtpSection smtpSection = ConfigurationManager.GetSection("system.net/mailSettings/smtp") as System.Net.Configuration.SmtpSection;
-            if (smtpSection != null && smtpSection.DeliveryMethod == System.Net.Mail.SmtpDeliveryMethod.SpecifiedPickupDirectory) { smptp.DeliveryMethod = smtpSection.DeliveryMethod; smptp.PickupDirectoryLocation = smtpSection.SpecifiedPickupDirectory.PickupDirectoryLocation; }
-            if (!string.IsNullOrEmpty(smptp.PickupDirectoryLocation)) Directory.CreateDirectory(smptp.PickupDirectoryLocation);
-            smptp.Send(msg);
+                msg.From = sender;
+                using (System.Net.Mail.SmtpClient smptp = new System.Net.Mail.SmtpClient())
+                {
+                    System.Net.Configuration.SmtpSection smtpSection = ConfigurationManager.GetSection("system.net/mailSettings/smtp") as System.Net.Configuration.SmtpSection;
+                    if (smtpSection != null && smtpSection.DeliveryMethod == System.Net.Mail.SmtpDeliveryMethod.SpecifiedPickupDirectory) { smptp.DeliveryMethod = smtpSection.DeliveryMethod; smptp.PickupDirectoryLocation = smtpSection.SpecifiedPickupDirectory.PickupDirectoryLocation; }
+                    if (!string.IsNullOrEmpty(smptp.PickupDirectoryLocation)) Directory.CreateDirectory(smptp.PickupDirectoryLocation);
+                    smptp.Send(msg);
+                }
+            }
             DORSANEX.FastReports.Logger.SaveReportLog(SendType.Email, to, subject, ExecutiveResult.Success, DateTime.Now, "ایمیل ارسال شد.");
         }
         catch (Exception ex)
