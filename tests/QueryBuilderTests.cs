@@ -212,6 +212,8 @@ public class QueryBuilderTests
                     Ui.Find<TabControl>(f, "uiTab1").SelectedTab = Ui.Get<TabPage>(f, "TabPageQuery");
                     Ui.Find<TabControl>(f, "uiTab1").SelectedTab = Ui.Get<TabPage>(f, "TabPageTableView");
                     after = Ui.Find<TabControl>(f, "uiTab1").SelectedTab.Name;
+                    // With no rows to show, the report page still opens.
+                    Ui.Find<TabControl>(f, "uiTab1").SelectedTab = Ui.Get<TabPage>(f, "TabPageFastReport");
                 }, ref error);
                 Assert.Null(error);
                 Assert.Equal(new Point(40, 30), placed);
@@ -265,6 +267,7 @@ public class QueryBuilderTests
         finally
         {
             Ui.Sql("DELETE FROM tblEmploy WHERE empCode = @key", new { key });
+            Ui.Sql("DELETE FROM p20_saveView WHERE Title LIKE @title", new { title = title + "%" });
         }
     }
 }

@@ -994,7 +994,7 @@ namespace Secretariat
     }
     private void PreparingViewer()
     {
-        dsResult = ((DataTable)this.dataGrid1.DataSource).DataSet;
+        dsResult = (this.dataGrid1.DataSource as DataTable)?.DataSet ?? new DataSet();
         m_MasterDataSet = dsResult;
         this.InitFastReport();
         this.PreviewReport();
@@ -1002,7 +1002,7 @@ namespace Secretariat
     private void PrepairingChart()
     {
 
-        dsResult = ((DataTable)this.dataGrid1.DataSource).DataSet;
+        dsResult = (this.dataGrid1.DataSource as DataTable)?.DataSet ?? new DataSet();
         if (dsResult.Tables.Count == 0)
             return;
         List<DORSANEXParameter> fields = new List<DORSANEXParameter>();
@@ -1020,7 +1020,7 @@ namespace Secretariat
     }
     private void PrepairingGauge()
     {
-        dsResult = ((DataTable)this.dataGrid1.DataSource).DataSet;
+        dsResult = (this.dataGrid1.DataSource as DataTable)?.DataSet ?? new DataSet();
         if (dsResult.Tables.Count > 0 && dsResult.Tables[0].Rows.Count > 0)
             this.textBox1.Text = dsResult.Tables[0].Rows[0][0].ToString();
         if (this.textBox1.Text != string.Empty)
@@ -1360,12 +1360,12 @@ namespace Secretariat
         {
 
             using (System.Net.Mail.MailMessage msg = new System.Net.Mail.MailMessage())
+            using (System.Net.Mail.Attachment attachment = new System.Net.Mail.Attachment(AttachmentAddress))
             {
                 msg.To.Add(to);
                 if (!string.IsNullOrEmpty(Bcc)) msg.Bcc.Add(Bcc);
 
                 msg.Subject = subject;
-                System.Net.Mail.Attachment attachment = new System.Net.Mail.Attachment(AttachmentAddress);
                 msg.Attachments.Add(attachment);
                 msg.Body = body;
                 msg.IsBodyHtml = false;
