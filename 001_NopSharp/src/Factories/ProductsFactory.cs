@@ -8,7 +8,7 @@ namespace NopSharp.Factories
 {
     public class ProductsFactory
     {
-        const string jsonUrl = "/api/products";
+        const string productsUrl = "/api/products";
 
         private readonly string _accessToken;
         private readonly string _serverUrl;
@@ -22,29 +22,28 @@ namespace NopSharp.Factories
         public List<ProductModel> GetProducts()
         {
             // Each call builds a new client from the stored token and server address.
-            ApiClient Client = new ApiClient(_accessToken, _serverUrl);
-            var rr = Client.Get(jsonUrl);
+            ApiClient client = new ApiClient(_accessToken, _serverUrl);
+            var response = client.Get(productsUrl);
             // The body is expected to be an object wrapping a products list.
-            var productsRootObject = JsonConvert.DeserializeObject<ProductsRootObject>(rr.ToString());
+            var productsRootObject = JsonConvert.DeserializeObject<ProductsRootObject>(response.ToString());
             return productsRootObject.Products;
         }
 
         public ProductModel GetProduct(long id)
         {
-            ApiClient Client = new ApiClient(_accessToken, _serverUrl);
-            var rr = Client.Get($"/api/products/{id}");
-            var productsRootObject = JsonConvert.DeserializeObject<ProductsRootObject>(rr.ToString());
+            ApiClient client = new ApiClient(_accessToken, _serverUrl);
+            var response = client.Get($"/api/products/{id}");
+            var productsRootObject = JsonConvert.DeserializeObject<ProductsRootObject>(response.ToString());
             // Only the first product of the wrapper is returned; an empty list makes this throw.
             return productsRootObject.Products[0];
         }
 
         public int GetProductsCount()
         {
-            ApiClient Client = new ApiClient(_accessToken, _serverUrl);
-            var rr = Client.Get($"/api/products/count");
+            ApiClient client = new ApiClient(_accessToken, _serverUrl);
+            var response = client.Get($"/api/products/count");
             // The count endpoint's body is read as a bare number, not a wrapper object.
-            var count = JsonConvert.DeserializeObject<int>(rr.ToString());
-            return count;
+            return JsonConvert.DeserializeObject<int>(response.ToString());
         }
 
     }
