@@ -49,8 +49,8 @@ namespace NortaLor
                 // ContentLength is the UTF-8 byte count, not the character count; for example "a=é" is
                 // 3 characters but 4 bytes.
                 restRequest.ContentLength = postData.Length;
-                using (Stream requestWriter = restRequest.GetRequestStream())
-                    requestWriter.Write(postData, 0, postData.Length);
+                using (Stream requestStream = restRequest.GetRequestStream())
+                    requestStream.Write(postData, 0, postData.Length);
             }
 
             // A non-success status code makes GetResponse throw a WebException, so the lines below
@@ -64,7 +64,7 @@ namespace NortaLor
             using (Stream webStream = webResponse.GetResponseStream())
             {
                 var responseReader = new StreamReader(webStream);
-            result = responseReader.ReadToEnd();
+                result = responseReader.ReadToEnd();
             }
 
             webResponse.Close();

@@ -1,6 +1,5 @@
 using System;
 using Newtonsoft.Json;
-using Newtonsoft.Json.Linq;
 using System.Collections.Generic;
 using NortaLor.Models;
 
@@ -57,9 +56,9 @@ namespace NortaLor.Factories
             else
                 return null;
             // Returns null when the response has no "orders" key.
-            var status = JsonConvert.DeserializeObject<OrdersRootObject>(result.ToString());
+            var ordersRootObject = JsonConvert.DeserializeObject<OrdersRootObject>(result.ToString());
 
-            return status.Orders;
+            return ordersRootObject.Orders;
         }
 
         /// <summary>
@@ -73,12 +72,9 @@ namespace NortaLor.Factories
             inputValues += "&token=" + _accessToken;
 
             var result = apiClient.Post(urlById, inputValues);
-            OrderModel status = null;
             // The response is expected to be a single order object at the top level, not wrapped
             // in another object.
-            status = JsonConvert.DeserializeObject<OrderModel>(result.ToString());
-
-            return status;
+            return JsonConvert.DeserializeObject<OrderModel>(result.ToString());
 
         }
     }
