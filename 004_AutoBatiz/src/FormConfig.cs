@@ -1,5 +1,4 @@
 using System;
-using System.Collections.Generic;
 using System.ComponentModel;
 using System.Diagnostics;
 using System.Drawing;
@@ -27,49 +26,49 @@ namespace AutoBatiz
 			}
 			FileInfo fileInfo = new FileInfo(this.m_FileName);
 			StreamWriter streamWriter = fileInfo.CreateText();
-			int num = (this.CmbConnectionType.SelectedIndex + 1) * 10 + (this.CmbConnectionType.SelectedIndex + 1);
-			string text = this.txtServerName.Text.Trim();
-			string text2 = this.txtUserName.Text.Trim();
-			string text3 = this.txtPassword.Text.Trim();
-			string text4 = this.txtDBName.Text.Trim();
-			string str = this.txtUpdatePath.Text.Trim();
-			string text5 = this.txtUpdateUser.Text.Trim();
-			string text6 = this.txtUpdatePass.Text.Trim();
-			string str2 = this.txtTransferAddress.Text.Trim();
-			string str3 = this.txtAttachmentAddress.Text.Trim();
-			string str4 = this.txtTransferPort.Text.Trim();
-			string str5 = this.txtAttachmentPort.Text.Trim();
+			int sqlMode = (this.CmbConnectionType.SelectedIndex + 1) * 10 + (this.CmbConnectionType.SelectedIndex + 1);
+			string serverName = this.txtServerName.Text.Trim();
+			string userName = this.txtUserName.Text.Trim();
+			string password = this.txtPassword.Text.Trim();
+			string dbName = this.txtDBName.Text.Trim();
+			string updatePath = this.txtUpdatePath.Text.Trim();
+			string updateUser = this.txtUpdateUser.Text.Trim();
+			string updatePass = this.txtUpdatePass.Text.Trim();
+			string transferAddress = this.txtTransferAddress.Text.Trim();
+			string attachmentAddress = this.txtAttachmentAddress.Text.Trim();
+			string transferPort = this.txtTransferPort.Text.Trim();
+			string attachmentPort = this.txtAttachmentPort.Text.Trim();
 			if (this.rdEncode.Checked)
 			{
-				num = (this.CmbConnectionType.SelectedIndex + 3) * 10 + (this.CmbConnectionType.SelectedIndex + 3);
-				text = this.Encript(text);
-				text2 = this.Encript(text2);
-				text3 = this.Encript(text3);
-				text4 = this.Encript(text4);
-				str = this.Encript(str);
-				text5 = this.Encript(text5);
-				text6 = this.Encript(text6);
-				str2 = this.Encript(str2);
-				str3 = this.Encript(str3);
-				str4 = this.Encript(this.txtTransferPort.Text.Trim());
-				str5 = this.Encript(this.txtAttachmentPort.Text.Trim());
+				sqlMode = (this.CmbConnectionType.SelectedIndex + 3) * 10 + (this.CmbConnectionType.SelectedIndex + 3);
+				serverName = this.Encript(serverName);
+				userName = this.Encript(userName);
+				password = this.Encript(password);
+				dbName = this.Encript(dbName);
+				updatePath = this.Encript(updatePath);
+				updateUser = this.Encript(updateUser);
+				updatePass = this.Encript(updatePass);
+				transferAddress = this.Encript(transferAddress);
+				attachmentAddress = this.Encript(attachmentAddress);
+				transferPort = this.Encript(transferPort);
+				attachmentPort = this.Encript(attachmentPort);
 			}
 			streamWriter.Write(string.Format("{0}\r\n{1}\r\n{2}\r\n{3}\r\n{4}\r\n{5}\r\n{6}\r\n{7}\r\n{8}\r\n{9}\r\n{10}\r\n{11}\r\n{12}\r\n{13}", new object[]
 			{
-				num,
-				text,
-				text2,
-				text3,
-				text4,
+				sqlMode,
+				serverName,
+				userName,
+				password,
+				dbName,
 				this.txtUpdatePath.Text.Trim(),
-				text6,
-				str2,
-				str4,
-				str3,
-				str5,
-				str,
-				text5,
-				text6
+				updatePass,
+				transferAddress,
+				transferPort,
+				attachmentAddress,
+				attachmentPort,
+				updatePath,
+				updateUser,
+				updatePass
 			}));
 			streamWriter.Close();
 			FMessageBox.Show("اطلاعات با موفقیت ذخیره شد.", "توجه", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
@@ -79,30 +78,28 @@ namespace AutoBatiz
 		
 		private string Encript(string Pass)
 		{
-			string text = "";
-			int num = 1;
-			string text2 = Pass;
-			for (int i = 0; i < text2.Length; i++)
+			string result = "";
+			int multiplier = 1;
+			for (int i = 0; i < Pass.Length; i++)
 			{
-				char c = text2[i];
-				text += ((char)((int)c * num + 12)).ToString();
-				num++;
+				char c = Pass[i];
+				result += (char)(c * multiplier + 12);
+				multiplier++;
 			}
-			return text;
+			return result;
 		}
 		
 		private string Decript(string Pass)
 		{
-			string text = "";
-			int num = 1;
-			string text2 = Pass;
-			for (int i = 0; i < text2.Length; i++)
+			string result = "";
+			int multiplier = 1;
+			for (int i = 0; i < Pass.Length; i++)
 			{
-				char c = text2[i];
-				text += ((char)((int)(c - '\f') / num)).ToString();
-				num++;
+				char c = Pass[i];
+				result += (char)((c - 12) / multiplier);
+				multiplier++;
 			}
-			return text;
+			return result;
 		}
 		
 		private bool CanSave()
@@ -133,7 +130,7 @@ namespace AutoBatiz
 			return true;
 		}
 		
-		private void bntCancel_Click(object sender, EventArgs e)
+		private void btnCancel_Click(object sender, EventArgs e)
 		{
 			base.Close();
 		}
@@ -148,7 +145,7 @@ namespace AutoBatiz
 			}
 		}
 		
-		private void btn_Click(object sender, EventArgs e)
+		private void btnUpdatePath_Click(object sender, EventArgs e)
 		{
 			if (this.FBrowser.ShowDialog() == DialogResult.OK)
 			{
@@ -194,7 +191,7 @@ namespace AutoBatiz
 			this.label3 = new Label();
 			this.txtUserName = new TextBox();
 			this.label4 = new Label();
-			this.bntCancel = new Button();
+			this.btnCancel = new Button();
 			this.process1 = new Process();
 			this.CmbConnectionType = new ComboBox();
 			this.label6 = new Label();
@@ -294,17 +291,17 @@ namespace AutoBatiz
 			this.label4.Size = new Size(120, 16);
 			this.label4.TabIndex = 21;
 			this.label4.Text = "نام کاربر SQL Server";
-			this.bntCancel.Anchor = (AnchorStyles.Top | AnchorStyles.Right);
-			this.bntCancel.Image = Resources.Cancel;
-			this.bntCancel.ImageAlign = ContentAlignment.MiddleLeft;
-			this.bntCancel.Location = new Point(462, 23);
-			this.bntCancel.Margin = new Padding(3, 4, 3, 4);
-			this.bntCancel.Name = "bntCancel";
-			this.bntCancel.Size = new Size(87, 31);
-			this.bntCancel.TabIndex = 9;
-			this.bntCancel.Text = "انصراف";
-			this.bntCancel.UseVisualStyleBackColor = true;
-			this.bntCancel.Click += new EventHandler(this.bntCancel_Click);
+			this.btnCancel.Anchor = (AnchorStyles.Top | AnchorStyles.Right);
+			this.btnCancel.Image = Resources.Cancel;
+			this.btnCancel.ImageAlign = ContentAlignment.MiddleLeft;
+			this.btnCancel.Location = new Point(462, 23);
+			this.btnCancel.Margin = new Padding(3, 4, 3, 4);
+			this.btnCancel.Name = "btnCancel";
+			this.btnCancel.Size = new Size(87, 31);
+			this.btnCancel.TabIndex = 9;
+			this.btnCancel.Text = "انصراف";
+			this.btnCancel.UseVisualStyleBackColor = true;
+			this.btnCancel.Click += new EventHandler(this.btnCancel_Click);
 			this.process1.StartInfo.Domain = "";
 			this.process1.StartInfo.LoadUserProfile = false;
 			this.process1.StartInfo.Password = null;
@@ -346,7 +343,7 @@ namespace AutoBatiz
 			this.btnUpdatePath.TabIndex = 7;
 			this.btnUpdatePath.Text = "...";
 			this.btnUpdatePath.UseVisualStyleBackColor = true;
-			this.btnUpdatePath.Click += new EventHandler(this.btn_Click);
+			this.btnUpdatePath.Click += new EventHandler(this.btnUpdatePath_Click);
 			this.FBrowser.ShowNewFolderButton = false;
 			this.txtUpdatePath.Anchor = (AnchorStyles.Top | AnchorStyles.Right);
 			this.txtUpdatePath.Font = new Font("Times New Roman", 11.25f, FontStyle.Regular, GraphicsUnit.Point, 178);
@@ -515,7 +512,7 @@ namespace AutoBatiz
 			this.label5.Visible = false;
 			this.groupBox2.Anchor = (AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right);
 			this.groupBox2.Controls.Add(this.btnSave);
-			this.groupBox2.Controls.Add(this.bntCancel);
+			this.groupBox2.Controls.Add(this.btnCancel);
 			this.groupBox2.Location = new Point(8, 430);
 			this.groupBox2.Name = "groupBox2";
 			this.groupBox2.Size = new Size(691, 67);
@@ -550,7 +547,7 @@ namespace AutoBatiz
 		private Label label3;
 		private TextBox txtUserName;
 		private Label label4;
-		private Button bntCancel;
+		private Button btnCancel;
 		private Process process1;
 		private ComboBox CmbConnectionType;
 		private Label label6;

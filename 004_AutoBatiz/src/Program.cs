@@ -2,8 +2,6 @@ using System;
 using System.Windows.Forms;
 using UserAccess;
 using System.IO;
-using System.Collections.Generic;
-using System.Security.Principal;
 using DORSANEX.CommonLibrary;
 using System.Diagnostics;
 
@@ -48,10 +46,8 @@ namespace AutoBatiz
 
             string UsedSqlCon = "";
             string zSqlCon = "";
-            List<string> lst = new List<string>();
-            string curDir = Application.StartupPath;
-            FileInfo di = new FileInfo(curDir + "\\Config.txt");
-            StreamReader sr = di.OpenText();
+            FileInfo configFile = new FileInfo(Application.StartupPath + "\\Config.txt");
+            StreamReader sr = configFile.OpenText();
             string zSqlMode = "";
             string zServer = "";
             string zUser = "";
@@ -145,15 +141,15 @@ namespace AutoBatiz
             else
                 UsedSqlCon = "user id=" + zUser + ";data source=" + zServer + ";persist security info=True;initial catalog=" + zDataBase + ";password=" + zPassWord;
 
-            FormLogin frm2 = new FormLogin(UsedSqlCon, false, "Batiz");
-            DialogResult frmRes = frm2.ShowDialog();
+            FormLogin frmLogin = new FormLogin(UsedSqlCon, false, "Batiz");
+            DialogResult frmRes = frmLogin.ShowDialog();
             if (frmRes == DialogResult.Abort)
             {
                 if (FMessageBox.Show("کاربر گرامی!\r\nبنا به تغییرات عمده در سطح دسترسی کاربران و همچنین نحوه ورود به\r\nنرم افزار لازم است برای اولین بار، نام شرکت و سال مالی را انتخاب نمائید.\r\nو پس از اعمال تغییرات، مجددا با نام کاربری و رمز عبور همان شرکت وارد سیستم شوید.\r\nبا تشکر - شرکت نمونه سازان", "توجه", MessageBoxButtons.OK, MessageBoxIcon.Information) ==
                           DialogResult.OK)
                 {
-                    SalMali.FormSelcetCompany frmA = new SalMali.FormSelcetCompany("0","0",UsedSqlCon,"0","Batiz");
-                    if (frmA.ShowDialog() == DialogResult.OK)
+                    SalMali.FormSelcetCompany frmSelectCompany = new SalMali.FormSelcetCompany("0","0",UsedSqlCon,"0","Batiz");
+                    if (frmSelectCompany.ShowDialog() == DialogResult.OK)
                     {
                         FMessageBox.Show("کاربر گرامی!\r\nمراحل به روز رسانی به پایان رسید، پس از تائید، از برنامه خارج خواهید شد.\r\n                لطفا مجددا برنامه را باز نمائید.\r\nبا تشکر - شرکت نمونه سازان", "توجه", MessageBoxButtons.OK, MessageBoxIcon.Information);
                     }
@@ -162,9 +158,9 @@ namespace AutoBatiz
             }
             if (frmRes == DialogResult.OK)
             {
-                FileInfo aa = new FileInfo(Application.StartupPath + "\\" + ConfigContent.ExeFileName + ".exe");
-                string fModifDate = AHelper.ToShamsi(aa.LastWriteTime) + " " + aa.LastWriteTime.Hour.ToString().PadLeft(2, '0') + ":" + aa.LastWriteTime.Minute.ToString().PadLeft(2, '0');
-                SalMali.FormSelcetCompany frmSelCom = new SalMali.FormSelcetCompany("0",frm2.uID,UsedSqlCon, int.Parse(Application.ProductVersion.Replace(".","")), fModifDate, "Batiz");
+                FileInfo exeFile = new FileInfo(Application.StartupPath + "\\" + ConfigContent.ExeFileName + ".exe");
+                string fModifDate = AHelper.ToShamsi(exeFile.LastWriteTime) + " " + exeFile.LastWriteTime.Hour.ToString().PadLeft(2, '0') + ":" + exeFile.LastWriteTime.Minute.ToString().PadLeft(2, '0');
+                SalMali.FormSelcetCompany frmSelCom = new SalMali.FormSelcetCompany("0",frmLogin.uID,UsedSqlCon, int.Parse(Application.ProductVersion.Replace(".","")), fModifDate, "Batiz");
                 if (frmSelCom.ShowDialog() == DialogResult.OK)
                 {
 
@@ -174,8 +170,8 @@ namespace AutoBatiz
                         zSqlCon = "user id=" + zUser + ";data source=" + zServer + ";persist security info=True;initial catalog=" + frmSelCom.DataBaseName + ";password=" + zPassWord;
 
 
-                    FileInfo di2 = new FileInfo(Application.StartupPath + "\\" + ConfigContent.ExeFileName + ".exe.config");
-                    StreamWriter sw = di2.CreateText();
+                    FileInfo exeConfigFile = new FileInfo(Application.StartupPath + "\\" + ConfigContent.ExeFileName + ".exe.config");
+                    StreamWriter sw = exeConfigFile.CreateText();
                     sw.WriteLine(ConfigContent.StartFile);
                     sw.WriteLine(ConfigContent.ConfigSqlCon.Replace("@@CNN", Encript(UsedSqlCon)));
                     sw.WriteLine(ConfigContent.SqlCon.Replace("@@CNN", Encript(zSqlCon)));
@@ -191,7 +187,7 @@ namespace AutoBatiz
                     myProc.StartInfo.Arguments += "\"" + frmSelCom.CompTel + "\" \"" + frmSelCom.CompFax + "\" \"" + frmSelCom.CompanyID + "\" ";
                     myProc.StartInfo.Arguments += "\"" + frmSelCom.CompanyName + "\" \"" + frmSelCom.CompStaf + "\" \"" + frmSelCom.CompAdress + "\" ";
                     myProc.StartInfo.Arguments += "\"" + frmSelCom.yyear + "\" \"" + frmSelCom.FromDate + "\" \"" + frmSelCom.ToDate + "\" ";
-                    myProc.StartInfo.Arguments += "\"" + frmSelCom.GCompanyID.ToString() + "\" \"" + frmSelCom.SystemType + "\" \"" + frm2.uID + "\" \"" + frm2.LanguageID + "\" ";
+                    myProc.StartInfo.Arguments += "\"" + frmSelCom.GCompanyID.ToString() + "\" \"" + frmSelCom.SystemType + "\" \"" + frmLogin.uID + "\" \"" + frmLogin.LanguageID + "\" ";
                     myProc.StartInfo.Arguments += "\"" + UsedSqlCon + "\" ";
                     myProc.StartInfo.Arguments += "\"" + DestDir + "\" \"" + myComp + "\" \"" + Lang + "\" \"" + frmSelCom.UpdateVersion.ToString() + "\"";
 
@@ -203,16 +199,16 @@ namespace AutoBatiz
 
         }
 
-        private static bool IsOldest(string m_FileName)
+        private static bool IsOldest(string fileName)
         {
             bool retVal = false;
             
-            FileInfo di = new FileInfo(m_FileName);
-            StreamReader sr = di.OpenText();
+            FileInfo file = new FileInfo(fileName);
+            StreamReader sr = file.OpenText();
             try
             {
-                string mValue = sr.ReadLine();
-                if (mValue.Trim().Length < 2 )
+                string firstLine = sr.ReadLine();
+                if (firstLine.Trim().Length < 2 )
                     retVal = true;
                 
             }
@@ -255,18 +251,18 @@ namespace AutoBatiz
             {
                 ExecuteShellCommand("net.exe", "use \\\\" + IPAddress + "\\IPC$ /DELETE", 10000);
                 ExecuteShellCommand("net.exe", "use \\\\" + IPAddress + "\\IPC$ /user:" + UserName + " " + Password, 10000);
-                DirectoryInfo diSorc = new DirectoryInfo(SourcePath);
+                DirectoryInfo sourceDir = new DirectoryInfo(SourcePath);
 
-                DirectoryInfo[] diSource = diSorc.GetDirectories();
+                DirectoryInfo[] diSource = sourceDir.GetDirectories();
                 DirectoryInfo diDest;
                 FileInfo[] fiSource;
                 FileInfo[] fiDest;
                 foreach (DirectoryInfo d in diSource)
                 {
-                    diSorc = new DirectoryInfo(d.FullName);
+                    sourceDir = new DirectoryInfo(d.FullName);
                     diDest = new DirectoryInfo(DestPath + "\\" + d.Name);
 
-                    fiSource = diSorc.GetFiles();
+                    fiSource = sourceDir.GetFiles();
                     fiDest = diDest.GetFiles();
                     foreach (System.IO.FileInfo srcFile in fiSource)
                     {
@@ -285,16 +281,16 @@ namespace AutoBatiz
                         if (!Found)
                             NewVersionFound = true;
                         if (NewVersionFound)
-                            CopyFileForUpdateVersion(diSorc, srcFile, diDest);
+                            CopyFileForUpdateVersion(sourceDir, srcFile, diDest);
                     }
 
                 }
 
                 //for main folder
-                diSorc = new DirectoryInfo(SourcePath);
+                sourceDir = new DirectoryInfo(SourcePath);
                 diDest = new DirectoryInfo(DestPath);
 
-                fiSource = diSorc.GetFiles();
+                fiSource = sourceDir.GetFiles();
                 fiDest = diDest.GetFiles();
                 foreach (System.IO.FileInfo srcFile in fiSource)
                 {
@@ -313,7 +309,7 @@ namespace AutoBatiz
                     if (!Found)
                         NewVersionFound = true;
                     if (NewVersionFound)
-                        CopyFileForUpdateVersion(diSorc, srcFile, diDest);
+                        CopyFileForUpdateVersion(sourceDir, srcFile, diDest);
                 }
 
             }
@@ -327,7 +323,7 @@ namespace AutoBatiz
 
         }
 
-        private static void CopyFileForUpdateVersion(DirectoryInfo SorcDir, FileInfo srcFile, DirectoryInfo DestDir)
+        private static void CopyFileForUpdateVersion(DirectoryInfo SourceDir, FileInfo srcFile, DirectoryInfo DestDir)
         {
             ExecuteShellCommand("Xcopy.exe", "\"" + srcFile.FullName + "\" \"" + DestDir.FullName + "\\\" /y", 10000);
         }
@@ -372,7 +368,7 @@ namespace AutoBatiz
             processInfo.WindowStyle = ProcessWindowStyle.Hidden;
             Process proc = new Process();
             proc.StartInfo = processInfo;
-            bool i = proc.Start();
+            proc.Start();
             proc.WaitForExit(timeout);
         }
     }
