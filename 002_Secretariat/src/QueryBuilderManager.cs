@@ -458,7 +458,7 @@ namespace Secretariat
 			for(int i=0;i<Lines.Count;i++)
 			{
 				HRLine tmpLine=(HRLine)Lines[i];
-				Where=Where+" AND "+tmpLine.TableView1.TableNameWithAlias+".["+tmpLine.Field1.FieldName+"] "+ (tmpLine.RelatyonType==JoinType.EquelVal?" = ":" <> ")+" "+tmpLine.TableView2.TableNameWithAlias+".["+tmpLine.Field2.FieldName+"]";
+				Where=Where+" AND "+tmpLine.TableView1.TableNameWithAlias+".["+tmpLine.Field1.FieldName+"] "+ (tmpLine.RelatyonType==RelationTypes.Equal?" = ":" <> ")+" "+tmpLine.TableView2.TableNameWithAlias+".["+tmpLine.Field2.FieldName+"]";
 			}
 			query=" SELECT \r\n";
 			query+=SelectItems.Length==0?"":SelectItems.Substring(1);
