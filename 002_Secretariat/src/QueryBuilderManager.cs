@@ -34,7 +34,7 @@ namespace Secretariat
 			get{ return this._Container; }
 			set{
 				this._Container=value;
-				value.Paint+=new System.Windows.Forms.PaintEventHandler(this.value_Paint);}
+				value.Paint+=new System.Windows.Forms.PaintEventHandler(this.Container_Paint);}
 		}
 		private int ExprMaxValue=0;
 		private int TableMaxValue=0;
@@ -97,9 +97,9 @@ namespace Secretariat
 			Tables.Add(tb1.TableNameWithAlias,tb1);
 			this._Container.Controls.Add(tb1);
 			tb1.KeyPress+=new KeyPressEventHandler(this.tb1_KeyPress);
-			this.AddRealation(tb1);
+			this.AddRelation(tb1);
 		} 
-		private void AddRealation(HRTableView tb1)
+		private void AddRelation(HRTableView tb1)
 		{		
 			DataTable dt=new DataTable();
 			DataSet ds=new DataSet();
@@ -109,29 +109,29 @@ namespace Secretariat
 			dt=ds.Tables[0];
 			for(int i=0;i<dt.Rows.Count;i++)
 			{
-				string stbl1Name="";
-				string stbl1FName="";
-				string stbl1SName="";
+				string otherTableName="";
+				string columnName="";
+				string otherColumnName="";
 				if(dt.Rows[i]["BaseTable"].ToString().ToUpper()==tb1.TableName.ToUpper())
 				{
-					stbl1Name=dt.Rows[i]["RefTable"].ToString();
-					stbl1FName=dt.Rows[i]["BaseColumn"].ToString();
-					stbl1SName=dt.Rows[i]["RefColumn"].ToString();
+					otherTableName=dt.Rows[i]["RefTable"].ToString();
+					columnName=dt.Rows[i]["BaseColumn"].ToString();
+					otherColumnName=dt.Rows[i]["RefColumn"].ToString();
 				}
 				else
 				{
-					stbl1Name=dt.Rows[i]["BaseTable"].ToString();
-					stbl1SName=dt.Rows[i]["BaseColumn"].ToString();
-					stbl1FName=dt.Rows[i]["RefColumn"].ToString();
+					otherTableName=dt.Rows[i]["BaseTable"].ToString();
+					otherColumnName=dt.Rows[i]["BaseColumn"].ToString();
+					columnName=dt.Rows[i]["RefColumn"].ToString();
 				}
-				System.Collections.ArrayList Al= findTablesByName(stbl1Name);
-				if(Al.Count==0)
+				System.Collections.ArrayList otherTables= findTablesByName(otherTableName);
+				if(otherTables.Count==0)
 					continue;
-				Field f1=tb1.findFiledByName(stbl1FName);
-				for(int j=0;j<Al.Count;j++)
+				Field f1=tb1.findFiledByName(columnName);
+				for(int j=0;j<otherTables.Count;j++)
 				{
-					HRTableView tb2=(HRTableView)Al[j];
-					Field f2=tb2.findFiledByName(stbl1SName);
+					HRTableView tb2=(HRTableView)otherTables[j];
+					Field f2=tb2.findFiledByName(otherColumnName);
 					HRLine l1=new HRLine(tb1,tb2,f1,f2,_Container);
 					Lines.Add(l1);
 				}
@@ -254,7 +254,7 @@ namespace Secretariat
 					tmpLine.Refresh();
 			}
 		}
-		private void value_Paint(object sender, System.Windows.Forms.PaintEventArgs e)
+		private void Container_Paint(object sender, System.Windows.Forms.PaintEventArgs e)
 		{RefreshLines();}
 		#endregion
 		#region Events
@@ -262,8 +262,8 @@ namespace Secretariat
 		{
 			int start= Table_FieldName.IndexOf(".");
 			string  tableName=Table_FieldName.Substring(0,start);
-			string filedName=Table_FieldName.Substring(start+1);
-			findTableByNameAndAlias(tableName).setFieldCheckStatus(filedName,NewStatus);
+			string fieldName=Table_FieldName.Substring(start+1);
+			findTableByNameAndAlias(tableName).setFieldCheckStatus(fieldName,NewStatus);
 		}
 		public void ViewItemCheckChange(HRTableView tableView, Field field,bool newValue)
 		{
@@ -342,29 +342,29 @@ namespace Secretariat
 					if(dt.Rows[i]["AggregateFunction"]!=System.DBNull.Value && dt.Rows[i]["AggregateFunction"].ToString()!="0")
 					{
 						CreateGroup=true;
-						string temAlias="";
+						string aggregate="";
 						switch (dt.Rows[i]["AggregateFunction"].ToString())
 						{
 							case "1":
-								temAlias=" SUM ";
+								aggregate=" SUM ";
 								break;
 							case "2":
-								temAlias=" COUNT ";
+								aggregate=" COUNT ";
 								break;
 							case "3":
-								temAlias=" MAX ";
+								aggregate=" MAX ";
 								break;
 							case "4":
-								temAlias=" MIN ";
+								aggregate=" MIN ";
 								break;
 							case "5":
-								temAlias="IN";
+								aggregate="IN";
 								break;
 						}
-						if(temAlias=="IN")
+						if(aggregate=="IN")
 							SelectItems=SelectItems+","+dt.Rows[i]["TableName"].ToString();
 						else
-							SelectItems=SelectItems+", "+temAlias+"("+dt.Rows[i]["TableName"].ToString()+")";
+							SelectItems=SelectItems+", "+aggregate+"("+dt.Rows[i]["TableName"].ToString()+")";
 						
 						
 					}
@@ -404,7 +404,6 @@ namespace Secretariat
 				enm=Tables.GetEnumerator();
 				while(enm.MoveNext())
 				{
-					string str=(enm.Value as HRTableView).TableName==(enm.Value as HRTableView).TableNameWithAlias?(enm.Value as HRTableView).TableName:(enm.Value as HRTableView).TableName+"  "+(enm.Value as HRTableView).TableNameWithAlias;
 					if((enm.Value as HRTableView).IsSelectedAllSelected())
 					{
 
@@ -425,25 +424,22 @@ namespace Secretariat
 					if(dt.Rows[i]["FILTER"+(j==0?"":j.ToString())]!=System.DBNull.Value && dt.Rows[i]["AggregateFunction"].ToString()!="5" )
 					{
 						string tmpstr=dt.Rows[i]["FILTER"+(j==0?"":j.ToString())].ToString().Trim();
-						if(getCommaString(dt.Rows[i]["TableName"].ToString())=="'")
+						if(getQuoteString(dt.Rows[i]["TableName"].ToString())=="'")
 							tmpstr=tmpstr.Replace("'","''");
-						string_GetComma(dt, i, ref tmpstr);
+						AddOperatorAndQuotes(dt, i, ref tmpstr);
 						s=s+" OR "+dt.Rows[i]["TableName"].ToString()+tmpstr;
 					}
 					if(dt.Rows[i]["FILTER"+(j==0?"":j.ToString())]!=System.DBNull.Value && dt.Rows[i]["AggregateFunction"].ToString()=="5")
 					{
 						string tmp=dt.Rows[i]["FILTER"+(j==0?"":j.ToString())].ToString().Trim();
-						string tmp1=getCommaString(dt.Rows[i]["TableName"].ToString());
-						if(tmp1=="'")
+						string quote=getQuoteString(dt.Rows[i]["TableName"].ToString());
+						if(quote=="'")
 							tmp=tmp.Replace("'","''");
 						System.Text.StringBuilder ss=new System.Text.StringBuilder();
-						string[] temAr=tmp.Split(",".ToCharArray());
-						for(int k=0;k<temAr.Length;k++)
-							ss.Append(tmp1+temAr[k]+tmp1+(k==temAr.Length-1?"":","));
+						string[] values=tmp.Split(",".ToCharArray());
+						for(int k=0;k<values.Length;k++)
+							ss.Append(quote+values[k]+quote+(k==values.Length-1?"":","));
 						tmp=ss.ToString();
-						int strPoint=dt.Rows[i]["TableName"].ToString().IndexOf(".");
-						string TableName=dt.Rows[i]["TableName"].ToString().Substring(0,strPoint);
-						string FieldName=dt.Rows[i]["TableName"].ToString().Substring(strPoint+1);
 						s=(s==string.Empty?"":s+" OR ")+dt.Rows[i]["TableName"].ToString()+"IN("+tmp+")";
 					}
 				}
@@ -485,30 +481,29 @@ namespace Secretariat
 
 		}
 
-	    private void string_GetComma(System.Data.DataTable dt, int i, ref string tmpstr)
+	    private void AddOperatorAndQuotes(System.Data.DataTable dt, int i, ref string tmpstr)
 	    {
 	        if(!(tmpstr.Trim().Substring(0,1)=="=" || tmpstr.Trim().Substring(0,1)=="<" ||tmpstr.Trim().Substring(0,1)==">"))
-				tmpstr=" = "+ getCommaString(dt.Rows[i]["TableName"].ToString()) +tmpstr+ getCommaString(dt.Rows[i]["TableName"].ToString());	
+				tmpstr=" = "+ getQuoteString(dt.Rows[i]["TableName"].ToString()) +tmpstr+ getQuoteString(dt.Rows[i]["TableName"].ToString());	
 			else
 			{
 				if(tmpstr.Trim().Substring(0,2)=="<=" || tmpstr.Trim().Substring(0,2)==">=" || tmpstr.Trim().Substring(0,2)=="<>")
 				{
-					tmpstr=tmpstr.Trim().Substring(0,2)+getCommaString(dt.Rows[i]["TableName"].ToString()) +tmpstr.Trim().Substring(2).Trim()+ getCommaString(dt.Rows[i]["TableName"].ToString());	
+					tmpstr=tmpstr.Trim().Substring(0,2)+getQuoteString(dt.Rows[i]["TableName"].ToString()) +tmpstr.Trim().Substring(2).Trim()+ getQuoteString(dt.Rows[i]["TableName"].ToString());	
 				}
 				else
 				{
-					tmpstr=tmpstr.Trim().Substring(0,1)+getCommaString(dt.Rows[i]["TableName"].ToString()) +tmpstr.Trim().Substring(1).Trim()+ getCommaString(dt.Rows[i]["TableName"].ToString());	
+					tmpstr=tmpstr.Trim().Substring(0,1)+getQuoteString(dt.Rows[i]["TableName"].ToString()) +tmpstr.Trim().Substring(1).Trim()+ getQuoteString(dt.Rows[i]["TableName"].ToString());	
 				}
 
 			}
 	    }
 
-	    private string getCommaString(string s)  
+	    private string getQuoteString(string s)  
 		{
-			string strTemp = s;
-			int strPoint=strTemp.IndexOf(".");
-			string tableName=strTemp.Substring(0,strPoint);
-			string fieldName=strTemp.Substring(strPoint+1);
+			int strPoint=s.IndexOf(".");
+			string tableName=s.Substring(0,strPoint);
+			string fieldName=s.Substring(strPoint+1);
 			HRTableView tempView=findTableByNameAndAlias(tableName);
 			Field tempField=tempView.findFiledByName(fieldName);
 			if(tempField.DataType.ToUpper().EndsWith("CHAR"))
