@@ -162,7 +162,7 @@ namespace Secretariat
                 dtblnew.Columns.Add(dclmnew);
             }  
           
-            gridEX1.SetDataBinding((object)dsFilterTable.Tables["FilterTable"], "");
+            gridEX1.SetDataBinding(dsFilterTable.Tables["FilterTable"], "");
             this._Manager.Container =this.pnlDesignArea;
             gridEX1.RootTable.Columns["SortType"].HasValueList=true;
             GridEXValueListItemCollection cl=gridEX1.RootTable.Columns["SortType"].ValueList;
@@ -272,7 +272,7 @@ namespace Secretariat
         dp.DisplayMember = this.tableds1.FiledsList.SelectedFullNameColumn.ColumnName;
         dp.ValueMember = this.tableds1.FiledsList.SelectedFullValueColumn.ColumnName;
         gridEX1.RootTable.Columns["TableName"].DropDown = dp;
-        ((GridEX)gridEX1.DropDowns["Tables"]).SetDataBinding((object)this.tableds1.FiledsList,"");
+        gridEX1.DropDowns["Tables"].SetDataBinding(this.tableds1.FiledsList,"");
 	}
 	private void LoadTables()
 	{
@@ -444,7 +444,7 @@ namespace Secretariat
 	{
 		if(key!="" && key.IndexOf(".*")<0)
 		{
-			bool fo =false;
+			bool found =false;
 			for(int i=0; i< this.dsFilterTable.Tables["FilterTable"].Rows.Count ; i++)
 			{
 				if(this.dsFilterTable.Tables["FilterTable"].Rows[i].RowState!=DataRowState.Deleted 
@@ -456,10 +456,10 @@ namespace Secretariat
 					{
 						this.dsFilterTable.Tables["FilterTable"].Rows[i]["outPut"]=newValue;
 					} 
-					fo=true;
+					found=true;
 				}
 			}
-			if(!fo)
+			if(!found)
 			{
 				this.dsFilterTable.Tables["FilterTable"].Rows.Add(
 					new object[]{key,newValue,null, null, null,0, null});
@@ -472,10 +472,10 @@ namespace Secretariat
 		int n=dsFilterTable.Tables["FilterTable"].Rows.Count;
 		for(int i=0; i< n ; )
 		{
-			string index = dsFilterTable.Tables["FilterTable"].Rows[i]["TableName"].ToString();
-			int l =index.IndexOf(".");
-			index = index.Substring(0,l);
-			if( index== DeletedTableName)
+			string tableName = dsFilterTable.Tables["FilterTable"].Rows[i]["TableName"].ToString();
+			int dot =tableName.IndexOf(".");
+			tableName = tableName.Substring(0,dot);
+			if( tableName== DeletedTableName)
 			{
 				dsFilterTable.Tables["FilterTable"].Rows[i].Delete();
 				this.dsFilterTable.Tables["FilterTable"].AcceptChanges();
@@ -520,8 +520,8 @@ namespace Secretariat
         {
             dsResult = new DataSet();
             dsResult.Tables.Add("Table1");
-            string Query = CreateQuery();
-            SqlHelper.FillData(Query, out dsResult);
+            string query = CreateQuery();
+            SqlHelper.FillData(query, out dsResult);
             NeedRequery = false;
         }
         DataView rowView = dsResult.Tables[0].DefaultView;
@@ -685,14 +685,14 @@ namespace Secretariat
 
                 string[] WheresStr = new string[50];
 
-                int j = 1, i = 0, k1o = 0;
+                int j = 1, i = 0, whereCount = 0;
                 while (j < WhereStr.Length && j > 0)
                 {
                     j = WhereStr.IndexOf(" AND ", i);
                     if (j >= 0)
-                        WheresStr[k1o++] = WhereStr.Substring(i + 1, j - i);
+                        WheresStr[whereCount++] = WhereStr.Substring(i + 1, j - i);
                     else
-                        WheresStr[k1o++] = WhereStr.Substring(i == 0 ? 0 : i + 1);
+                        WheresStr[whereCount++] = WhereStr.Substring(i == 0 ? 0 : i + 1);
                     i = j + 3;
                 }
                 for (int x2 = 0; x2 < WheresStr.Length; x2++)
@@ -719,10 +719,10 @@ namespace Secretariat
             }
             catch
             {
-                string s7 = " . ايا مايل به آماده سازي اين گزارش جهت چاپ مي باشيد؟";
-                s7 = "متاسفانه امکان نمايش جزئيات نمي باشد";
+                string message = " . ايا مايل به آماده سازي اين گزارش جهت چاپ مي باشيد؟";
+                message = "متاسفانه امکان نمايش جزئيات نمي باشد";
 
-                MessageBox.Show(s7);
+                MessageBox.Show(message);
                 txtQuery.Text = QueryString == "" ? Query : QueryString;
                 checkBox1.Checked = true;
 
@@ -736,7 +736,7 @@ namespace Secretariat
     {
         if (key != "" && key.IndexOf(".*") < 0)
         {
-            bool fo = false;
+            bool found = false;
             for (int i = 0; i < this.dsFilterTable.Tables["FilterTable"].Rows.Count; i++)
             {
                 if (this.dsFilterTable.Tables["FilterTable"].Rows[i].RowState != DataRowState.Deleted
@@ -745,10 +745,10 @@ namespace Secretariat
                      {
                         this.dsFilterTable.Tables["FilterTable"].Rows[i]["Alias"] = value;
                     }
-                    fo = true;
+                    found = true;
                 }
             }
-            if (!fo)
+            if (!found)
             {
                 this.dsFilterTable.Tables["FilterTable"].Rows.Add(
                     new object[] { key, false, value, null, null, 0, null });
@@ -760,7 +760,7 @@ namespace Secretariat
     {
         if (key != "" && key.IndexOf(".*") < 0)
         {
-            bool fo = false;
+            bool found = false;
             for (int i = 0; i < this.dsFilterTable.Tables["FilterTable"].Rows.Count; i++)
             {
                 if (this.dsFilterTable.Tables["FilterTable"].Rows[i].RowState != DataRowState.Deleted
@@ -769,10 +769,10 @@ namespace Secretariat
                      {
                         this.dsFilterTable.Tables["FilterTable"].Rows[i]["AggregateFunction"] = AggregateCode;
                     }
-                    fo = true;
+                    found = true;
                 }
 			}
-			if(!fo)
+			if(!found)
 			{
 				this.dsFilterTable.Tables["FilterTable"].Rows.Add(
 					new object[]{key, false,null, null, null,AggregateCode, null});
@@ -795,17 +795,17 @@ namespace Secretariat
 		else
 			OrderType = s.Substring(t).Trim();
 
-		bool fo = false;
+		bool found = false;
 		for (int i = 0; i < this.dsFilterTable.Tables["FilterTable"].Rows.Count; i++)
 		{
 			if(this.dsFilterTable.Tables["FilterTable"].Rows[i]["TableName"].ToString().ToUpper()==colName.ToUpper())
 			{
 				this.dsFilterTable.Tables["FilterTable"].Rows[i]["SortType"] = (OrderType=="ASC"?1:0)  ;
 				this.dsFilterTable.Tables["FilterTable"].Rows[i]["SortOrder"] = k  ;
-				fo=true;
+				found=true;
 			}
 		}
-		if(!fo )
+		if(!found )
 		{
 			this.dsFilterTable.Tables["FilterTable"].Rows.Add(
 				new object[]{colName,false,null, (OrderType=="ASC"?1:0), k, 0, null});
@@ -840,9 +840,9 @@ namespace Secretariat
 				int t = s.IndexOf("<>");
 				string item1 = s.Substring(0, t).Trim();
 				string item2 = s.Substring(t + 2).Trim();
-				HRLine tb = this._Manager.findLine(item1, item2);
-				if (tb != null)
-					tb.RelatyonType = RelationTypes.NotEqual;
+				HRLine line = this._Manager.findLine(item1, item2);
+				if (line != null)
+					line.RelatyonType = RelationTypes.NotEqual;
 				else
 					AddLine(item1, item2, RelationTypes.NotEqual);
 			}
@@ -851,8 +851,8 @@ namespace Secretariat
 				int t = s.IndexOf("=");
 				string item1 = s.Substring(0, t).Trim();
 				string item2 = s.Substring(t + 2).Trim();
-				HRLine tb = this._Manager.findLine(item1, item2);
-				if (tb == null)
+				HRLine line = this._Manager.findLine(item1, item2);
+				if (line == null)
 				{
 					AddLine(item1, item2, RelationTypes.Equal);
 				}
@@ -894,7 +894,7 @@ namespace Secretariat
 	}
 	private void SetWhereItem(string leftItem, string rightItem, int k)
 	{
-		bool fo = false;
+		bool found = false;
 		leftItem =leftItem.Trim();
 		rightItem =System.Text.RegularExpressions.Regex.Replace(rightItem, "'((?:[^']|'')*)'", m => m.Groups[1].Value.Replace("''", "'"));
 		for (int i = 0; i < this.dsFilterTable.Tables["FilterTable"].Rows.Count; i++)
@@ -902,10 +902,10 @@ namespace Secretariat
 			if(this.dsFilterTable.Tables["FilterTable"].Rows[i]["TableName"].ToString().ToUpper()==leftItem.ToUpper())
 			{
 				this.dsFilterTable.Tables["FilterTable"].Rows[i]["FILTER" + (k==0?"":k.ToString())] = rightItem  ;
-				fo=true;
+				found=true;
 			}
 		}
-		if(!fo)
+		if(!found)
 		{
 			this.dsFilterTable.Tables["FilterTable"].Rows.Add(
 				new object[]{leftItem, false, null, null, null, 0, rightItem});
@@ -960,8 +960,8 @@ namespace Secretariat
 
     private void uiTab1_SelectedTabChanged(object sender, System.EventArgs e)
     {
-        TabControl ss = (TabControl)sender;
-        int tab = ss.SelectedTab == TabPageQuery ? 0 : ss.SelectedTab == TabPageTableView ? 1 : ss.SelectedTab == TabPageFastReport ? 2 : ss.SelectedTab == TabPageChart ? 3 : 4;
+        TabControl tabControl = (TabControl)sender;
+        int tab = tabControl.SelectedTab == TabPageQuery ? 0 : tabControl.SelectedTab == TabPageTableView ? 1 : tabControl.SelectedTab == TabPageFastReport ? 2 : tabControl.SelectedTab == TabPageChart ? 3 : 4;
         if ((tab - 1) == 0)
         {
             //Primary or Report Query View
@@ -1006,12 +1006,12 @@ namespace Secretariat
         if (dsResult.Tables.Count == 0)
             return;
         List<DORSANEXParameter> fields = new List<DORSANEXParameter>();
-        foreach (DataColumn dt in dsResult.Tables[0].Columns)
+        foreach (DataColumn column in dsResult.Tables[0].Columns)
         {
-            DORSANEXParameter dorsanexFl = new DORSANEXParameter();
-            dorsanexFl.ParameterName = dt.ColumnName;
-            dorsanexFl.ParameterValue = dt.DataType.ToString();
-            fields.Add(dorsanexFl);
+            DORSANEXParameter field = new DORSANEXParameter();
+            field.ParameterName = column.ColumnName;
+            field.ParameterValue = column.DataType.ToString();
+            fields.Add(field);
             
         }
 
@@ -1046,9 +1046,9 @@ namespace Secretariat
     {
         if (!File.Exists(FilePath))
         {
-            Report FReport = new Report();
-            FReport.Save(FilePath);
-            FReport.Dispose();
+            Report emptyReport = new Report();
+            emptyReport.Save(FilePath);
+            emptyReport.Dispose();
         }
     }
     private void InitFastReport()
@@ -1345,14 +1345,14 @@ namespace Secretariat
 
         Random rnd = new Random();
 
-        string Newstr = Path.Combine(dir.FullName, "tmpMail" + rnd.Next(10000).ToString().PadLeft(4, '0') + ".pdf");
+        string pdfFileName = Path.Combine(dir.FullName, "tmpMail" + rnd.Next(10000).ToString().PadLeft(4, '0') + ".pdf");
 
-        System.IO.FileInfo fl = new System.IO.FileInfo(Newstr);
-        Stream x = fl.Create();
-        FastReport.Export.Pdf.PDFExport od = new FastReport.Export.Pdf.PDFExport();
-        od.Export(previewControl1.Report, x);
-        x.Close();
-        return Newstr;
+        System.IO.FileInfo file = new System.IO.FileInfo(pdfFileName);
+        Stream stream = file.Create();
+        FastReport.Export.Pdf.PDFExport pdfExport = new FastReport.Export.Pdf.PDFExport();
+        pdfExport.Export(previewControl1.Report, stream);
+        stream.Close();
+        return pdfFileName;
     }
     public static void SendEmail(string to, string Bcc, string subject, string body, string AttachmentAddress, string SenderEmailAddress)
     {
@@ -1372,12 +1372,12 @@ namespace Secretariat
                 System.Net.Mail.MailAddress sender = new System.Net.Mail.MailAddress(SenderEmailAddress);
 
                 msg.From = sender;
-                using (System.Net.Mail.SmtpClient smptp = new System.Net.Mail.SmtpClient())
+                using (System.Net.Mail.SmtpClient smtp = new System.Net.Mail.SmtpClient())
                 {
                     System.Net.Configuration.SmtpSection smtpSection = ConfigurationManager.GetSection("system.net/mailSettings/smtp") as System.Net.Configuration.SmtpSection;
-                    if (smtpSection != null && smtpSection.DeliveryMethod == System.Net.Mail.SmtpDeliveryMethod.SpecifiedPickupDirectory) { smptp.DeliveryMethod = smtpSection.DeliveryMethod; smptp.PickupDirectoryLocation = smtpSection.SpecifiedPickupDirectory.PickupDirectoryLocation; }
-                    if (!string.IsNullOrEmpty(smptp.PickupDirectoryLocation)) Directory.CreateDirectory(smptp.PickupDirectoryLocation);
-                    smptp.Send(msg);
+                    if (smtpSection != null && smtpSection.DeliveryMethod == System.Net.Mail.SmtpDeliveryMethod.SpecifiedPickupDirectory) { smtp.DeliveryMethod = smtpSection.DeliveryMethod; smtp.PickupDirectoryLocation = smtpSection.SpecifiedPickupDirectory.PickupDirectoryLocation; }
+                    if (!string.IsNullOrEmpty(smtp.PickupDirectoryLocation)) Directory.CreateDirectory(smtp.PickupDirectoryLocation);
+                    smtp.Send(msg);
                 }
             }
             DORSANEX.FastReports.Logger.SaveReportLog(SendType.Email, to, subject, ExecutiveResult.Success, DateTime.Now, "ایمیل ارسال شد.");
