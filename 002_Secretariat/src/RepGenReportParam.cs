@@ -50,10 +50,8 @@ namespace Secretariat
 
         public static string SelectByReportQuery()
         {
-            string qu = @" SELECT [RepGenReportParamId],[GRepGenReportParamId],[GRepGenReportsId],[ParamName]
+            return @" SELECT [RepGenReportParamId],[GRepGenReportParamId],[GRepGenReportsId],[ParamName]
                                     ,[ParamType],[OperatorType] FROM [dbo].[RepGenReportParam]";
-
-            return qu;
         }
     }
 }

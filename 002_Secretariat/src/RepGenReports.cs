@@ -38,17 +38,16 @@ namespace Secretariat
 
         public static string SelectAllQuery()
         {
-            string qu = @" SELECT dbo.RepGenGroup.RepGenGroupName , dbo.RepGenGroup.GRepGenGroupID , 
+            return @" SELECT dbo.RepGenGroup.RepGenGroupName , dbo.RepGenGroup.GRepGenGroupID , 
                                 dbo.RepGenReports.*
                                 FROM         dbo.RepGenGroup INNER JOIN
                                     dbo.RepGenReports ON dbo.RepGenGroup.GRepGenGroupID = dbo.RepGenReports.GRepGenGroupID
 						            ORDER BY RepGenGroupName";
-            return qu;
         }
 
         public static string  SelectAllQuery(Guid GuCode, int RepGenGroupID, int ReportKindCode)
         {
-            string qu = @"SELECT  dbo.RepGenGroup.RepGenGroupName, dbo.RepGenReports.RepGenReportsId, dbo.RepGenReports.GRepGenReportsId, dbo.RepGenReports.ReportName, 
+            return @"SELECT  dbo.RepGenGroup.RepGenGroupName, dbo.RepGenReports.RepGenReportsId, dbo.RepGenReports.GRepGenReportsId, dbo.RepGenReports.ReportName, 
         dbo.RepGenReports.ReportDesc, dbo.RepGenReports.ReportKindCode, dbo.RepGenReports.ReportQuery, dbo.RepGenReports.ChartName, 
         dbo.RepGenReports.ChartDesc, dbo.RepGenReports.GaugeName, dbo.RepGenReports.GaugeDesc, dbo.RepGenReports.GRepGenGroupID, 
         dbo.RepGenReports.CreatedBy, dbo.RepGenReports.CreatedDate, dbo.RepGenReports.ReportFileDoc
@@ -59,19 +58,14 @@ WHERE (dbo.RepGenReportsToUser.GuCode = '" + GuCode.ToString() + @"' OR '" + GuC
 	AND (dbo.RepGenGroup.RepGenGroupID = " + RepGenGroupID.ToString() + @" OR " + RepGenGroupID.ToString() + @" = 0) 
 	AND (dbo.RepGenReports.ReportKindCode = " + ReportKindCode.ToString() + @" OR " + ReportKindCode.ToString() + @" = 0)
 ORDER BY RepGenGroupName";
-
-            return qu;
-
         }
 
-        public static string SelectAllTables(Guid GRepGenGroupID)
+        public static string SelectAllTables(Guid GRepGenReportsId)
         {
-            string qu = @"SELECT DISTINCT [ReportGeneratorViewsName], [ReportGeneratorViewsTitle]
+            return @"SELECT DISTINCT [ReportGeneratorViewsName], [ReportGeneratorViewsTitle]
 FROM [RepGenReports] INNER JOIN RepGenGroup ON [RepGenReports].GRepGenGroupID = RepGenGroup.[GRepGenGroupID] INNER JOIN 
    [ReportGeneratorViews] ON RepGenGroup.RepGenGroupID = [ReportGeneratorViews].RepGenGroupID
-WHERE ReportQuery LIKE '%' + [ReportGeneratorViewsName] + '%' AND GRepGenReportsId = '" + GRepGenGroupID.ToString()  + "'";
-
-            return qu;
+WHERE ReportQuery LIKE '%' + [ReportGeneratorViewsName] + '%' AND GRepGenReportsId = '" + GRepGenReportsId.ToString()  + "'";
         }
     }
 }
