@@ -1,8 +1,6 @@
 using System;
-using System.Linq;
 using System.Data.SqlClient;
 using System.Data;
-using System.Windows.Forms;
 
 namespace Secretariat
 {
@@ -57,7 +55,7 @@ namespace Secretariat
             Alter_Session();
             ALTER_View_OtherSendRecLetter();
             Template();
-            CreateTiggerForAlarm_Web();
+            CreateTriggerForAlarm_Web();
             CreateTableEmployToUser();
             AlterTable_SecCanSendRecive();
             AlterView_SecCanSendRecive();
@@ -539,7 +537,7 @@ FROM            dbo.Forms RIGHT OUTER JOIN
             ExecuteCommand(Command);
 
             // When no trigger exists, this creates it. When one exists (including the cursor-based
-            // version from CreateTiggerForAlarm_Web, which runs earlier in the sequence), the
+            // version from CreateTriggerForAlarm_Web, which runs earlier in the sequence), the
             // ALTER below replaces it. Either way the form that flags the receiver of each
             // inserted row is what remains.
             Command = @"CREATE TRIGGER [dbo].[UpdateHasLetter]
@@ -627,7 +625,7 @@ FROM   dbo.SecCanSend INNER JOIN
         /// Creates the triggers that raise the HasMessage and HasLetter flags on TUA_User. A client
         /// can poll those flags instead of querying the messages and referrals themselves.
         /// </summary>
-        void CreateTiggerForAlarm_Web()
+        void CreateTriggerForAlarm_Web()
         {
             string Command = @"CREATE TRIGGER UpdateHasMessage
    ON  MessageRecs
