@@ -59,13 +59,13 @@ namespace Secretariat
             // pos always equals the index of the node just added. The tree was cleared first, and
             // only this loop adds nodes under the root.
             int pos = 0;
-            foreach (MainPageModel drR in m_MainPageList)
+            foreach (MainPageModel page in m_MainPageList)
             {
-                if (drR.GParentID == System.Guid.Empty)
+                if (page.GParentID == System.Guid.Empty)
                 {
-                    rootNode.Nodes.Add(new TreeNode(drR.MainPageCode.ToString() + " * " + drR.MainPageTitle.Trim(), 0, 1));
-                    rootNode.Nodes[pos].Tag = drR.MainPageCode.ToString() + ",1,0";
-                    DrawNode(rootNode.Nodes[pos], (System.Guid)drR.GMainPageID, true);
+                    rootNode.Nodes.Add(new TreeNode(page.MainPageCode.ToString() + " * " + page.MainPageTitle.Trim(), 0, 1));
+                    rootNode.Nodes[pos].Tag = page.MainPageCode.ToString() + ",1,0";
+                    DrawNode(rootNode.Nodes[pos], page.GMainPageID, true);
                     pos++;
                 }
             }
@@ -78,15 +78,15 @@ namespace Secretariat
         {
             tvMain.Cursor = Cursors.WaitCursor;
 
-            foreach (MainPageModel drs in m_MainPageList)
+            foreach (MainPageModel page in m_MainPageList)
             {
-                if (drs.GParentID == Id)
+                if (page.GParentID == Id)
                 {
-                    TreeNode NewNode = new TreeNode(drs.MainPageCode.ToString() + " * " + drs.MainPageTitle.Trim(),
+                    TreeNode NewNode = new TreeNode(page.MainPageCode.ToString() + " * " + page.MainPageTitle.Trim(),
                                                     0, 1);
-                    NewNode.Tag = drs.MainPageCode.ToString() + ",2,0";
+                    NewNode.Tag = page.MainPageCode.ToString() + ",2,0";
                     RootNode.Nodes.Add(NewNode);
-                    DrawNode(NewNode, (System.Guid)drs.GMainPageID, true);
+                    DrawNode(NewNode, page.GMainPageID, true);
                 }
             }
             tvMain.Cursor = Cursors.Default;
@@ -114,7 +114,7 @@ namespace Secretariat
         {
             if (m_SearchComplete)
                 return true;
-            if (node.Text.ToString().IndexOf(searchText) >= 0)
+            if (node.Text.IndexOf(searchText) >= 0)
             {
                 tvMain.SelectedNode = node;
                 m_SearchComplete = true;
@@ -123,7 +123,7 @@ namespace Secretariat
             else {
                 foreach (TreeNode myNode in node.Nodes)
                 {
-                    if (myNode.Text.ToString().IndexOf(searchText) >= 0)
+                    if (myNode.Text.IndexOf(searchText) >= 0)
                     {
                         tvMain.SelectedNode = myNode;
                         m_SearchComplete = true;
@@ -149,11 +149,11 @@ namespace Secretariat
                 }
                 else
                 {
-                    foreach (MainPageModel drP in m_MainPageList)
+                    foreach (MainPageModel page in m_MainPageList)
                     {
-                        if (drP.MainPageCode == nd.Tag.ToString().Substring(0, pos).Trim())
+                        if (page.MainPageCode == nd.Tag.ToString().Substring(0, pos).Trim())
                         {
-                            m_CurrentMainPage = drP;
+                            m_CurrentMainPage = page;
                             break;
                         }
                     }
