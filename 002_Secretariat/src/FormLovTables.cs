@@ -22,13 +22,13 @@ namespace Secretariat
             InitializeComponent();
 
             // The full list is always fetched; the "UDT" filter runs in memory.
-            List<SecCustomTablesModel> dt = SecCustomTablesDAL.SelectAll();
+            List<SecCustomTablesModel> tables = SecCustomTablesDAL.SelectAll();
             if (myform)
-                this.bsTables.DataSource = from p in dt
+                this.bsTables.DataSource = from p in tables
                                            where p.TableName.StartsWith("UDT")
                                            select p;
             else
-                this.bsTables.DataSource = dt;
+                this.bsTables.DataSource = tables;
         }
 
         private void btnOk_Click(object sender, EventArgs e)

@@ -92,16 +92,16 @@ namespace Secretariat
                 newRow.LastUpdatedDate = newRow.CreatedDate;
                 // A form already assigned (same GFormID) is skipped silently, so the list never
                 // holds duplicates. Added rows exist only in the binding source until Save.
-                bool l_Ind = false;
+                bool alreadyAdded = false;
                 foreach (SecCustomFormToUserModel item in SecCustomFormToUserBS)
                 {
                     if (item.GFormID == newForm.SecCustomForms.GFormID)
                     {
-                        l_Ind = true;
+                        alreadyAdded = true;
                         break;
                     }
                 }
-                if (!l_Ind)
+                if (!alreadyAdded)
                     SecCustomFormToUserBS.Add(newRow);
             }
             newForm.Dispose();
