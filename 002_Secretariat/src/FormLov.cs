@@ -1,10 +1,8 @@
 using DPA.CommonLibrary;
-using Janus.Windows.GridEX;
 using SecretariatDAL;
 using SecretariatModel;
 using System;
 using System.Windows.Forms;
-using Secretariat;
 
 namespace Secretariat
 {

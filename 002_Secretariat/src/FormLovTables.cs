@@ -1,12 +1,10 @@
 using DPA.CommonLibrary;
-using Janus.Windows.GridEX;
 using SecretariatModel;
 using SecretariatDAL;
 using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
-using Secretariat;
 
 namespace Secretariat
 {
