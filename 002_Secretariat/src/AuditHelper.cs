@@ -94,7 +94,7 @@ namespace Secretariat
             // command's connection. It is closed explicitly after Fill below.
             SqlCommand sqlcmd = DorsanexConnectionManager.ConfigureCommand(null, null, "");
             sqlcmd.CommandType = CommandType.Text;
-            string sqlad = @"
+            string query = @"
 SELECT TOP 1
     AuditID,
     AuditDate,
@@ -112,7 +112,7 @@ SELECT TOP 1
 FROM SecCustomFormsAudit 
 WHERE AuditID = @AuditID";
 
-            sqlcmd.CommandText = sqlad;
+            sqlcmd.CommandText = query;
             sqlcmd.Parameters.AddWithValue("@AuditID", auditId);
             
             DataTable dt = new DataTable();
@@ -140,7 +140,7 @@ WHERE AuditID = @AuditID";
         {
             SqlCommand sqlcmd = DorsanexConnectionManager.ConfigureCommand(null, null, "");
             sqlcmd.CommandType = CommandType.Text;
-            string sqlad = @"
+            string query = @"
 SELECT TOP 1
     AuditID,
     AuditDate,
@@ -159,7 +159,7 @@ FROM SecCustomFormsAudit
 WHERE RecordID = @RecordID
 ORDER BY AuditID DESC";
 
-            sqlcmd.CommandText = sqlad;
+            sqlcmd.CommandText = query;
             // AuditID is an INT identity, so a Guid names the audited record: Log stores its
             // Guid's text in RecordID. The newest audit row of that record is returned.
             sqlcmd.Parameters.AddWithValue("@RecordID", auditGuid.ToString());
@@ -270,8 +270,7 @@ VALUES
         {
             // Runs on a background thread, so it uses its own connection and disposes it. It never
             // shares the caller's connection.
-            string constr = CGlobalValue.sqlconectionString;
-            using (SqlConnection sqlcon = new SqlConnection(constr))
+            using (SqlConnection sqlcon = new SqlConnection(CGlobalValue.sqlconectionString))
             {
                 string query = @"
 INSERT INTO SecCustomFormsAudit 
@@ -442,7 +441,7 @@ VALUES
             SqlCommand sqlcmd = DorsanexConnectionManager.ConfigureCommand(null, null, "");
             sqlcmd.CommandType = CommandType.Text;
 
-            string sqlad = @"
+            string query = @"
 SELECT 
     AuditID,
     AuditDate,
@@ -463,14 +462,14 @@ WHERE 1=1";
             // fromDate is cut to midnight, so the whole start day is included.
             if (fromDate.HasValue)
             {
-                sqlad += " AND AuditDate >= @FromDate";
+                query += " AND AuditDate >= @FromDate";
                 sqlcmd.Parameters.Add("@FromDate", SqlDbType.DateTime).Value = fromDate.Value.Date;
             }
 
             if (toDate.HasValue)
             {
                 // تبدیل به بازه تا پایان روز
-                sqlad += " AND AuditDate < @ToDateEnd";
+                query += " AND AuditDate < @ToDateEnd";
                 // The end bound is exclusive midnight of the following day. A toDate of any time
                 // on a day therefore covers that entire day up to 23:59:59.
                 sqlcmd.Parameters.Add("@ToDateEnd", SqlDbType.DateTime).Value = toDate.Value.Date.AddDays(1);
@@ -480,31 +479,31 @@ WHERE 1=1";
             // whole table, newest first.
             if (!string.IsNullOrEmpty(userId))
             {
-                sqlad += " AND UserID = @UserID";
+                query += " AND UserID = @UserID";
                 sqlcmd.Parameters.AddWithValue("@UserID", userId);
             }
 
             if (!string.IsNullOrEmpty(actionType))
             {
-                sqlad += " AND ActionType = @ActionType";
+                query += " AND ActionType = @ActionType";
                 sqlcmd.Parameters.AddWithValue("@ActionType", actionType);
             }
 
             if (!string.IsNullOrEmpty(tableName))
             {
-                sqlad += " AND TableName = @TableName";
+                query += " AND TableName = @TableName";
                 sqlcmd.Parameters.AddWithValue("@TableName", tableName);
             }
 
             if (!string.IsNullOrEmpty(recordId))
             {
-                sqlad += " AND RecordID = @RecordID";
+                query += " AND RecordID = @RecordID";
                 sqlcmd.Parameters.AddWithValue("@RecordID", recordId);
             }
 
-            sqlad += " ORDER BY AuditDate DESC";
+            query += " ORDER BY AuditDate DESC";
 
-            sqlcmd.CommandText = sqlad;
+            sqlcmd.CommandText = query;
 
             System.Data.DataTable dt = new System.Data.DataTable();
             try
@@ -533,11 +532,11 @@ WHERE 1=1";
             // The cutoff is computed on the server clock. With the default 90, rows older than
             // exactly 90 days before now are deleted. 0 deletes everything older than the current
             // moment.
-            string sqlad = @"
+            string query = @"
 DELETE FROM SecCustomFormsAudit 
 WHERE AuditDate < DATEADD(DAY, -@DaysToKeep, GETDATE())";
 
-            sqlcmd.CommandText = sqlad;
+            sqlcmd.CommandText = query;
             sqlcmd.Parameters.AddWithValue("@DaysToKeep", daysToKeep);
 
             // Returns the number of deleted rows.
