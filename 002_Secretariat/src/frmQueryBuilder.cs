@@ -214,9 +214,9 @@ namespace Secretariat
             List<RepGenReports> reps = new List<RepGenReports>();
             DataSet dsReps = new DataSet();
             dsReps.Tables.Add("Table1");
-            string SelectQuery1 = RepGenReports.SelectAllQuery();
+            string selectQuery = RepGenReports.SelectAllQuery();
 
-            SqlHelper.FillData(SelectQuery1, out dsReps);
+            SqlHelper.FillData(selectQuery, out dsReps);
             if (dsReps.Tables.Count > 0)
             {
                 foreach (DataRow repRow in dsReps.Tables[0].Rows)
@@ -296,7 +296,7 @@ namespace Secretariat
 		this.trvBaseTable.Nodes.Clear();
 		DataSet dsViews = new DataSet();
 		dsViews.Tables.Add("Table1");
-		string SelectQuery1 =
+		string selectQuery =
 			" SELECT TABLE_NAME as ViewName," +
 			" CASE" +
 			" WHEN TABLE_NAME LIKE 'UDT%' THEN N'جدول bpms' " +
@@ -312,7 +312,7 @@ namespace Secretariat
 			" WHERE TABLE_SCHEMA = 'dbo'" +
 			" Order By Id, TABLE_NAME";
 
-		SqlHelper.FillData(SelectQuery1, out dsViews);
+		SqlHelper.FillData(selectQuery, out dsViews);
 		int lastGroupId = -1;
 		if (dsViews.Tables.Count > 0)
 		{
