@@ -222,7 +222,7 @@ namespace Secretariat
 		{
 			System.Collections.ArrayList AL=new System.Collections.ArrayList();
 			
-			if((Tables as System.Collections.Hashtable).Contains(TableName))
+			if(Tables.Contains(TableName))
 			{
 				AL=(Tables[TableName] as HRTableView).Fields;
 			}
