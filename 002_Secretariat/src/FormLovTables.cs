@@ -1,12 +1,10 @@
 using DPA.CommonLibrary;
-using Janus.Windows.GridEX;
 using SecretariatModel;
 using SecretariatDAL;
 using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
-using Secretariat;
 
 namespace Secretariat
 {
@@ -22,13 +20,13 @@ namespace Secretariat
             InitializeComponent();
 
             // The full list is always fetched; the "UDT" filter runs in memory.
-            List<SecCustomTablesModel> dt = SecCustomTablesDAL.SelectAll();
+            List<SecCustomTablesModel> tables = SecCustomTablesDAL.SelectAll();
             if (myform)
-                this.bsTables.DataSource = from p in dt
+                this.bsTables.DataSource = from p in tables
                                            where p.TableName.StartsWith("UDT")
                                            select p;
             else
-                this.bsTables.DataSource = dt;
+                this.bsTables.DataSource = tables;
         }
 
         private void btnOk_Click(object sender, EventArgs e)
