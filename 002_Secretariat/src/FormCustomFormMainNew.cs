@@ -58,12 +58,12 @@ namespace Secretariat
         private int GetWidth(int fldSize)
         {
             if (fldSize == 0) fldSize = 40;
-            int lenght=fldSize * 10;
+            int length=fldSize * 10;
 
-            if (lenght < 60) return 60;
-            if (lenght > 300) return 300;
+            if (length < 60) return 60;
+            if (length > 300) return 300;
 
-            return lenght;
+            return length;
         }
 
         /// <summary>
@@ -398,15 +398,15 @@ namespace Secretariat
                         break;
 
                     case 12:
-                        TextBox txt22 = new TextBox();
-                        txt22.Name = "txt" + item.FieldName;
-                        txt22.Text = Commponet.MRM.CFormTools.GetCurrentTime();
-                        txt22.MaxLength = item.FieldSize;
-                        txt22.Location = new Point(int.Parse(CtrlLocation[0]), int.Parse(CtrlLocation[1]));
-                        txt22.Size = new Size(int.Parse(CtrlSize[0]), int.Parse(CtrlSize[1]));
-                        groupBoxTop1.Controls.Add(txt22);
-                        txt22.Anchor = AnchorStyles.Right | AnchorStyles.Top;
-                        txt22.Enabled = false;
+                        TextBox txt12 = new TextBox();
+                        txt12.Name = "txt" + item.FieldName;
+                        txt12.Text = Commponet.MRM.CFormTools.GetCurrentTime();
+                        txt12.MaxLength = item.FieldSize;
+                        txt12.Location = new Point(int.Parse(CtrlLocation[0]), int.Parse(CtrlLocation[1]));
+                        txt12.Size = new Size(int.Parse(CtrlSize[0]), int.Parse(CtrlSize[1]));
+                        groupBoxTop1.Controls.Add(txt12);
+                        txt12.Anchor = AnchorStyles.Right | AnchorStyles.Top;
+                        txt12.Enabled = false;
                         break;
                 }
 
@@ -1212,16 +1212,15 @@ namespace Secretariat
 
             // The workflow runs only when the form has a stored process file. If there is no row,
             // or ProcessFile is DBNull, the method returns before any workflow argument is built.
-            if (dr.Read() && ((IDataRecord)dr)["ProcessFile"] != DBNull.Value)
+            if (dr.Read() && dr["ProcessFile"] != DBNull.Value)
             {
                 // The temporary file name is the startup folder, "tmp", the form ID with its
                 // dashes turned into "x", and then the decoded TableName column. Each form
                 // therefore writes to its own file, and a later run for the same form overwrites
                 // that file because of FileMode.Create.
-                fileName = Application.StartupPath + @"\tmp" + SecCustomForms.GFormID.ToString().Replace("-", "x") + SecretariatModel.BaseEntity.DecodeString(((IDataRecord)dr)["TableName"].ToString());
+                fileName = Application.StartupPath + @"\tmp" + SecCustomForms.GFormID.ToString().Replace("-", "x") + SecretariatModel.BaseEntity.DecodeString(dr["TableName"].ToString());
 
-                Byte[] byteArray = null;
-                byteArray = (Byte[])((IDataRecord)dr)["ProcessFile"];
+                Byte[] byteArray = (Byte[])dr["ProcessFile"];
                 System.IO.FileStream fs = new System.IO.FileStream(fileName, System.IO.FileMode.Create);
                 fs.Write(byteArray, 0, byteArray.Length);
                 fs.Flush();
@@ -1234,8 +1233,7 @@ namespace Secretariat
                 return;
             }
             DPABPMSBase.BaseArgument baseArg = new DPABPMSBase.BaseArgument();
-            var employModel = CGlobalValue.Person;
-            baseArg.CurrentUserID = employModel.GempID;
+            baseArg.CurrentUserID = CGlobalValue.Person.GempID;
             if (m_crmModel != null)
             {
                 baseArg.Erjah = m_crmModel;
