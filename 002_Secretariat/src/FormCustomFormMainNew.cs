@@ -21,7 +21,7 @@ namespace Secretariat
         private int wfwResult = 0;
         private int _documentStatusCode = 0;
         private Guid _gFormKindID = Guid.Empty;
-        ErjahModel m_crmModel;
+        ErjahModel m_ErjahModel;
 
 
         /// <summary>
@@ -46,7 +46,7 @@ namespace Secretariat
             SecCustomForms = mdl;
             formMode = fMode;
             GTableID = eModel.GLetterID;
-            m_crmModel = eModel;
+            m_ErjahModel = eModel;
             InitForm();
         }
 
@@ -103,9 +103,9 @@ namespace Secretariat
             // Per-activity view settings exist only when the form was opened from a workflow
             // activity (the ErjahModel constructor). Otherwise lstView stays empty and the
             // settings come from the field definitions.
-            if (m_crmModel != null)
+            if (m_ErjahModel != null)
             {
-                lstView = SecretariatDAL.SecCustomViewDAL.SelectAllByActivity(m_crmModel.GActivityID, null, null, "");
+                lstView = SecretariatDAL.SecCustomViewDAL.SelectAllByActivity(m_ErjahModel.GActivityID, null, null, "");
             }
             string[] formSize;
             if (lstView.Count > 0)
@@ -641,7 +641,7 @@ namespace Secretariat
             #region کد مربوط به رکورد جهت ویرایش
             // Update is used whenever the form came from an activity, even in insert mode, so the
             // activity's record is overwritten rather than duplicated.
-            if ( m_crmModel != null || formMode==FormMode.Update)
+            if ( m_ErjahModel != null || formMode==FormMode.Update)
             {
                 foreach (var item in SecCustomForms.ListDetail)
                 {
@@ -1234,10 +1234,10 @@ namespace Secretariat
             }
             DPABPMSBase.BaseArgument baseArg = new DPABPMSBase.BaseArgument();
             baseArg.CurrentUserID = CGlobalValue.Person.GempID;
-            if (m_crmModel != null)
+            if (m_ErjahModel != null)
             {
-                baseArg.Erjah = m_crmModel;
-                baseArg.WfInstanceID = m_crmModel.WfInstanceId;
+                baseArg.Erjah = m_ErjahModel;
+                baseArg.WfInstanceID = m_ErjahModel.WfInstanceId;
             }
             else
             {
@@ -1259,7 +1259,7 @@ namespace Secretariat
             }
             baseArg.lstFormContentKeyValue = keyAndValue;
             // The master ID passed in differs by caller. btnOk_Click passes the saved record ID,
-            // while btnApprove_Click and btnReject_Click pass the activity ID of m_crmModel.
+            // while btnApprove_Click and btnReject_Click pass the activity ID of m_ErjahModel.
             baseArg.GMasterID = id;
             // The workflow receives the path of the file just written, and a new connection object
             // is handed to it unopened.
@@ -1372,7 +1372,7 @@ namespace Secretariat
         /// <summary>
         /// Sends the entries along the workflow from an activity. The receiver is checked first,
         /// then the values are collected, the activity record is updated, and the workflow runs.
-        /// m_crmModel must be set, because the activity ID is taken from it.
+        /// m_ErjahModel must be set, because the activity ID is taken from it.
         /// </summary>
         private void btnApprove_Click(object sender, EventArgs e)
         {
@@ -1617,19 +1617,19 @@ namespace Secretariat
                 }
             }
             // The record is keyed by the activity ID here, not by GTableID.
-            new SecretariatBLL.SecCustomValueBLL().Update(m_crmModel.GActivityID, SecCustomForms, lstValue, "");
-            AuditHelper.Log("UPDATE", SecCustomForms.TableName, m_crmModel.GActivityID.ToString(), null, lstValue);
-            SaveWorkFlow(m_crmModel.GActivityID, lstValue);
+            new SecretariatBLL.SecCustomValueBLL().Update(m_ErjahModel.GActivityID, SecCustomForms, lstValue, "");
+            AuditHelper.Log("UPDATE", SecCustomForms.TableName, m_ErjahModel.GActivityID.ToString(), null, lstValue);
+            SaveWorkFlow(m_ErjahModel.GActivityID, lstValue);
             this.Close();
         }
 
         /// <summary>
-        /// Runs the workflow with no field values and without saving anything. m_crmModel must be
+        /// Runs the workflow with no field values and without saving anything. m_ErjahModel must be
         /// set.
         /// </summary>
         private void btnReject_Click(object sender, EventArgs e)
         {
-            SaveWorkFlow(m_crmModel.GActivityID, new List<SecCustomValueModel>());
+            SaveWorkFlow(m_ErjahModel.GActivityID, new List<SecCustomValueModel>());
             this.Close();
         }
 
