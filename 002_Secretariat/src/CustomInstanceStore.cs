@@ -99,9 +99,7 @@ namespace Secretariat
                 IDataReader reader = cmd.ExecuteReader();
                 if (reader.Read())
                 {
-                    byte[] buffer = new byte[0];
-
-                    buffer = (byte[])reader["Instance"];
+                    byte[] buffer = (byte[])reader["Instance"];
 
                     Stream mem = new MemoryStream(buffer, 0, buffer.Length);
                     mem.Position = 0;

@@ -1,14 +1,10 @@
 using DPABPMSBase;
-using SecretariatBLL;
 using System;
 using System.Collections.Generic;
 using System.Data.SqlClient;
-using System.Linq;
 using System.Threading;
-using System.Activities.Hosting;
 using System.Activities;
 using System.Activities.XamlIntegration;
-using System.Runtime.DurableInstancing;
 using SecretariatDAL;
 namespace Secretariat
 {
@@ -21,7 +17,7 @@ namespace Secretariat
                 // An empty instance ID means no saved workflow exists yet, so a new one is
                 // started; any other ID resumes the saved instance.
                 if (baseArg.WfInstanceID == Guid.Empty)
-                    StatrtWf(baseArg, con, fileName);
+                    StartWf(baseArg, con, fileName);
                 else
                     ResumeWf(baseArg, con, fileName);
             }
@@ -30,7 +26,7 @@ namespace Secretariat
                 throw ex;
             }
         }
-        private static void StatrtWf(BaseArgument baseArg, SqlConnection con, string fileName)
+        private static void StartWf(BaseArgument baseArg, SqlConnection con, string fileName)
         {
             string Exc = string.Empty;
             try
@@ -40,14 +36,13 @@ namespace Secretariat
                 baseArg.BookMarkName = Guid.NewGuid().ToString();
                 // The referral keeps the bookmark's name: ResumeWf resumes by Erjah.BMName.
                 ErjahDAL.UpdateBMName(baseArg.Erjah.GErjahID, baseArg.Erjah.BMName = new Guid(baseArg.BookMarkName));
-                string activityFilePath = fileName;
                 // Definitions are cached by file path, so the XAML is parsed only the first time a
                 // path is used.
-                Activity activity = CachedActivity.GetActivityCached(activityFilePath);
+                Activity activity = CachedActivity.GetActivityCached(fileName);
                 if (activity == null)
                 {
-                    activity = ActivityXamlServices.Load(activityFilePath);
-                    CachedActivity.AddActivity(activityFilePath, activity);
+                    activity = ActivityXamlServices.Load(fileName);
+                    CachedActivity.AddActivity(fileName, activity);
                 }
                 // read the Workflow definition from the file path passed in
 
