@@ -5,11 +5,11 @@ using System.IO;
 namespace Secretariat
 {
     /// <summary>
-    /// Process-wide cache of workflow activities keyed by name; adds and lookups are serialized on Fact.
+    /// Process-wide cache of workflow activities keyed by name; adds and lookups are serialized on CacheLock.
     /// </summary>
     public static class CachedActivity
     {
-        static object Fact;
+        static object CacheLock;
         public static Dictionary<string, Activity> CachedActivityList;
         /// <summary>
         /// Caching is decided once, at type initialization: if the marker file exists, the cache
@@ -17,7 +17,7 @@ namespace Secretariat
         /// </summary>
         static CachedActivity()
         {
-            Fact = new object();
+            CacheLock = new object();
             var filePath = @"E:\Jalnovo\NoCache.txt";
             Enabled = !File.Exists(filePath);
             CachedActivityList = new Dictionary<string, Activity>();
@@ -29,7 +29,7 @@ namespace Secretariat
         public static void AddActivity(string name, Activity activity)
         {
             if (!Enabled) return;
-            lock (Fact)
+            lock (CacheLock)
             {
                 if (!CachedActivityList.ContainsKey(name))
                 {
@@ -47,7 +47,7 @@ namespace Secretariat
         {
             if (!Enabled) return null;
 
-            lock (Fact)
+            lock (CacheLock)
                 if (CachedActivityList.ContainsKey(name))
                     return CachedActivityList[name];
             return null;
