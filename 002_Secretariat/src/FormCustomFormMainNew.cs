@@ -21,7 +21,7 @@ namespace Secretariat
         private int wfwResult = 0;
         private int _documentStatusCode = 0;
         private Guid _gFormKindID = Guid.Empty;
-        ErjahModel m_crmModel;
+        ErjahModel m_ErjahModel;
 
 
         /// <summary>
@@ -46,7 +46,7 @@ namespace Secretariat
             SecCustomForms = mdl;
             formMode = fMode;
             GTableID = eModel.GLetterID;
-            m_crmModel = eModel;
+            m_ErjahModel = eModel;
             InitForm();
         }
 
@@ -58,12 +58,12 @@ namespace Secretariat
         private int GetWidth(int fldSize)
         {
             if (fldSize == 0) fldSize = 40;
-            int lenght=fldSize * 10;
+            int length=fldSize * 10;
 
-            if (lenght < 60) return 60;
-            if (lenght > 300) return 300;
+            if (length < 60) return 60;
+            if (length > 300) return 300;
 
-            return lenght;
+            return length;
         }
 
         /// <summary>
@@ -103,9 +103,9 @@ namespace Secretariat
             // Per-activity view settings exist only when the form was opened from a workflow
             // activity (the ErjahModel constructor). Otherwise lstView stays empty and the
             // settings come from the field definitions.
-            if (m_crmModel != null)
+            if (m_ErjahModel != null)
             {
-                lstView = SecretariatDAL.SecCustomViewDAL.SelectAllByActivity(m_crmModel.GActivityID, null, null, "");
+                lstView = SecretariatDAL.SecCustomViewDAL.SelectAllByActivity(m_ErjahModel.GActivityID, null, null, "");
             }
             string[] formSize;
             if (lstView.Count > 0)
@@ -398,15 +398,15 @@ namespace Secretariat
                         break;
 
                     case 12:
-                        TextBox txt22 = new TextBox();
-                        txt22.Name = "txt" + item.FieldName;
-                        txt22.Text = Commponet.MRM.CFormTools.GetCurrentTime();
-                        txt22.MaxLength = item.FieldSize;
-                        txt22.Location = new Point(int.Parse(CtrlLocation[0]), int.Parse(CtrlLocation[1]));
-                        txt22.Size = new Size(int.Parse(CtrlSize[0]), int.Parse(CtrlSize[1]));
-                        groupBoxTop1.Controls.Add(txt22);
-                        txt22.Anchor = AnchorStyles.Right | AnchorStyles.Top;
-                        txt22.Enabled = false;
+                        TextBox txt12 = new TextBox();
+                        txt12.Name = "txt" + item.FieldName;
+                        txt12.Text = Commponet.MRM.CFormTools.GetCurrentTime();
+                        txt12.MaxLength = item.FieldSize;
+                        txt12.Location = new Point(int.Parse(CtrlLocation[0]), int.Parse(CtrlLocation[1]));
+                        txt12.Size = new Size(int.Parse(CtrlSize[0]), int.Parse(CtrlSize[1]));
+                        groupBoxTop1.Controls.Add(txt12);
+                        txt12.Anchor = AnchorStyles.Right | AnchorStyles.Top;
+                        txt12.Enabled = false;
                         break;
                 }
 
@@ -641,7 +641,7 @@ namespace Secretariat
             #region کد مربوط به رکورد جهت ویرایش
             // Update is used whenever the form came from an activity, even in insert mode, so the
             // activity's record is overwritten rather than duplicated.
-            if ( m_crmModel != null || formMode==FormMode.Update)
+            if ( m_ErjahModel != null || formMode==FormMode.Update)
             {
                 foreach (var item in SecCustomForms.ListDetail)
                 {
@@ -1212,16 +1212,15 @@ namespace Secretariat
 
             // The workflow runs only when the form has a stored process file. If there is no row,
             // or ProcessFile is DBNull, the method returns before any workflow argument is built.
-            if (dr.Read() && ((IDataRecord)dr)["ProcessFile"] != DBNull.Value)
+            if (dr.Read() && dr["ProcessFile"] != DBNull.Value)
             {
                 // The temporary file name is the startup folder, "tmp", the form ID with its
                 // dashes turned into "x", and then the decoded TableName column. Each form
                 // therefore writes to its own file, and a later run for the same form overwrites
                 // that file because of FileMode.Create.
-                fileName = Application.StartupPath + @"\tmp" + SecCustomForms.GFormID.ToString().Replace("-", "x") + SecretariatModel.BaseEntity.DecodeString(((IDataRecord)dr)["TableName"].ToString());
+                fileName = Application.StartupPath + @"\tmp" + SecCustomForms.GFormID.ToString().Replace("-", "x") + SecretariatModel.BaseEntity.DecodeString(dr["TableName"].ToString());
 
-                Byte[] byteArray = null;
-                byteArray = (Byte[])((IDataRecord)dr)["ProcessFile"];
+                Byte[] byteArray = (Byte[])dr["ProcessFile"];
                 System.IO.FileStream fs = new System.IO.FileStream(fileName, System.IO.FileMode.Create);
                 fs.Write(byteArray, 0, byteArray.Length);
                 fs.Flush();
@@ -1234,12 +1233,11 @@ namespace Secretariat
                 return;
             }
             DPABPMSBase.BaseArgument baseArg = new DPABPMSBase.BaseArgument();
-            var employModel = CGlobalValue.Person;
-            baseArg.CurrentUserID = employModel.GempID;
-            if (m_crmModel != null)
+            baseArg.CurrentUserID = CGlobalValue.Person.GempID;
+            if (m_ErjahModel != null)
             {
-                baseArg.Erjah = m_crmModel;
-                baseArg.WfInstanceID = m_crmModel.WfInstanceId;
+                baseArg.Erjah = m_ErjahModel;
+                baseArg.WfInstanceID = m_ErjahModel.WfInstanceId;
             }
             else
             {
@@ -1261,7 +1259,7 @@ namespace Secretariat
             }
             baseArg.lstFormContentKeyValue = keyAndValue;
             // The master ID passed in differs by caller. btnOk_Click passes the saved record ID,
-            // while btnApprove_Click and btnReject_Click pass the activity ID of m_crmModel.
+            // while btnApprove_Click and btnReject_Click pass the activity ID of m_ErjahModel.
             baseArg.GMasterID = id;
             // The workflow receives the path of the file just written, and a new connection object
             // is handed to it unopened.
@@ -1374,7 +1372,7 @@ namespace Secretariat
         /// <summary>
         /// Sends the entries along the workflow from an activity. The receiver is checked first,
         /// then the values are collected, the activity record is updated, and the workflow runs.
-        /// m_crmModel must be set, because the activity ID is taken from it.
+        /// m_ErjahModel must be set, because the activity ID is taken from it.
         /// </summary>
         private void btnApprove_Click(object sender, EventArgs e)
         {
@@ -1619,19 +1617,19 @@ namespace Secretariat
                 }
             }
             // The record is keyed by the activity ID here, not by GTableID.
-            new SecretariatBLL.SecCustomValueBLL().Update(m_crmModel.GActivityID, SecCustomForms, lstValue, "");
-            AuditHelper.Log("UPDATE", SecCustomForms.TableName, m_crmModel.GActivityID.ToString(), null, lstValue);
-            SaveWorkFlow(m_crmModel.GActivityID, lstValue);
+            new SecretariatBLL.SecCustomValueBLL().Update(m_ErjahModel.GActivityID, SecCustomForms, lstValue, "");
+            AuditHelper.Log("UPDATE", SecCustomForms.TableName, m_ErjahModel.GActivityID.ToString(), null, lstValue);
+            SaveWorkFlow(m_ErjahModel.GActivityID, lstValue);
             this.Close();
         }
 
         /// <summary>
-        /// Runs the workflow with no field values and without saving anything. m_crmModel must be
+        /// Runs the workflow with no field values and without saving anything. m_ErjahModel must be
         /// set.
         /// </summary>
         private void btnReject_Click(object sender, EventArgs e)
         {
-            SaveWorkFlow(m_crmModel.GActivityID, new List<SecCustomValueModel>());
+            SaveWorkFlow(m_ErjahModel.GActivityID, new List<SecCustomValueModel>());
             this.Close();
         }
 
