@@ -1,16 +1,11 @@
 using System;
 using System.Collections.Generic;
-using System.ComponentModel;
 using DORSANEX.CommonLibrary;
-using System.Data;
-using System.Data.SqlClient;
 using System.Drawing;
-using System.Text;
 using System.Windows.Forms;
 using SecretariatModel;
 using UserAccessModel;
 using SecretariatDAL;
-using UserAccess;
 
 namespace Secretariat
 {

@@ -3,8 +3,6 @@ using SecretariatDAL;
 using SecretariatModel;
 using System;
 using System.Windows.Forms;
-using Secretariat;
-using Janus.Windows.GridEX;
 namespace Secretariat
 {
     public partial class FormLookUpCustomerEmploy : frmBase

@@ -1,8 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
-using Janus.Windows.GridEX;
-using Janus.Windows.GridEX.EditControls;
 using DORSANEX.CommonLibrary;
 using JalnovoPayrollModel;
 

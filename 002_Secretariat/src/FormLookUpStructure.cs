@@ -5,7 +5,6 @@ using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using SecretariatDAL;
-using SecretariatBLL;
 
 namespace Secretariat
 {

@@ -3,7 +3,6 @@ using System.Windows.Forms;
 using System.Threading;
 using DORSANEX.CommonLibrary;
 using System.IO;
-using JalnovoAccWin;
 using BussAndSale = BuyAndSale.CGolobalValue;
 namespace Secretariat
 {

@@ -1,11 +1,6 @@
 using System;
-using System.Data;
-using System.Data.SqlClient;
 using System.Windows.Forms;
 using SecretariatDAL;
-using SecretariatModel;
-using Utility = SecretariatBLL.Utility;
-using Comon = SecretariatDAL.Comon;
 using DORSANEX.CommonLibrary;
 namespace Secretariat
 {

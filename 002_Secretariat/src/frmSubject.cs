@@ -1,15 +1,10 @@
 #region
 
-using System.Windows.Forms;
 using DPA.CommonLibrary;
 using SecretariatBLL;
 using SecretariatDAL;
 using SecretariatModel;
 using System;
-using System.Data.SqlClient;
-using UserAccess;
-using ArgessAccModel;
-using ArgessAccBusiness;
 
 #endregion
 

@@ -1,10 +1,8 @@
 using System;
 using System.Windows.Forms;
-using System.Data.SqlClient;
 using DORSANEX.CommonLibrary;
 using SecretariatModel;
 using JalnovoPayroll;
-using DORSANEXBackupRestore;
 
 namespace Secretariat
 {
