@@ -287,7 +287,7 @@ namespace Secretariat
             //کلید تکراری سازی با اضافه کردن شرط اینکه 
             if (e.KeyCode == Keys.F2)
             {
-                string _colName = grdErjeh.CurrentColumn.Key.ToString();
+                string _colName = grdErjeh.CurrentColumn.Key;
                 if (ErjahBS.Count > 0)
                 {
                     if (_colName == "ShamsiExpireDate")

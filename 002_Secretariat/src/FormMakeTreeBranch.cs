@@ -150,7 +150,7 @@ namespace Secretariat
             // This local hides the field, which is assigned only on success. New items always get
             // ItemKind 2 and the logged-in user as owner.
             MainPageModel m_MainPage = new MainPageModel();
-            m_MainPage.MainPageCode = ""; m_MainPage.MainPageTitle = txtkName.Text; m_MainPage.ItemKind = (byte)2;
+            m_MainPage.MainPageCode = ""; m_MainPage.MainPageTitle = txtkName.Text; m_MainPage.ItemKind = 2;
             m_MainPage.GuCode = CGlobalValue.User.GUserID;
             switch (m_ShowFormMode)
             {

@@ -146,7 +146,7 @@ namespace Secretariat
             {
                 if (fe.FilterCondition.Value1 != null)
                 {
-                    CRFilter += this.GetCROperation(dt, fe.FilterCondition.Field.Key.ToString(), fe.FilterCondition.ConditionOperator.ToString(), fe.FilterCondition.Value1, fe.FilterCondition.Field.DataTypeCode.ToString());
+                    CRFilter += this.GetCROperation(dt, fe.FilterCondition.Field.Key, fe.FilterCondition.ConditionOperator.ToString(), fe.FilterCondition.Value1, fe.FilterCondition.Field.DataTypeCode.ToString());
                 }
                 for (i = 0; i <= fe.FilterCondition.Conditions.Count - 1; i++)
                 {
@@ -156,7 +156,7 @@ namespace Secretariat
                         {
                             CRFilter += " And ";
                         }
-                        CRFilter += this.GetCROperation(dt, fe.FilterCondition.Conditions[i].Field.Key.ToString(), fe.FilterCondition.Conditions[i].ConditionOperator.ToString(),
+                        CRFilter += this.GetCROperation(dt, fe.FilterCondition.Conditions[i].Field.Key, fe.FilterCondition.Conditions[i].ConditionOperator.ToString(),
                                                                     fe.FilterCondition.Conditions[i].Value1, fe.FilterCondition.Conditions[i].Field.DataTypeCode.ToString());
                     }
                 }

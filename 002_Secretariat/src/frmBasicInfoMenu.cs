@@ -24,7 +24,7 @@ namespace Secretariat
         private void timer1_Tick(object sender, EventArgs e)
         {
             this.Opacity += 0.1;
-            if (this.Opacity >= (double)1) this.timer1.Enabled = false;
+            if (this.Opacity >= 1) this.timer1.Enabled = false;
         }
 
         #endregion

@@ -23,10 +23,10 @@ namespace Secretariat
         {
             if (mode != FormMode.New)
             {
-                txtDabirName.Text = Model.DabirName; ;
+                txtDabirName.Text = Model.DabirName;
                 txtStartIncomeLetter.Text = Model.FirstInLetterNo.ToString();
                 txtStartOutcomeLetter.Text = Model.FirstOutLetterNo.ToString();
-                TxtDabirCode.Text = Model.DabirCode; ;
+                TxtDabirCode.Text = Model.DabirCode;
                 txtDefualtSenderSemat.Tag = Model.GDefaultSenderSematID;
                 txtDefualtSenderSemat.Text = Model.SenderStName;
                 txtDefualtReceiverSematID.Tag = Model.GDefaultReceiverSematID;
@@ -212,12 +212,12 @@ namespace Secretariat
             txtLetterNo.Text = txtLetterNo.Text.Replace("\\", cmbSeperate.Text);
             txtLetterNo.Text = txtLetterNo.Text.Replace(":", cmbSeperate.Text);
 
-            txtLetterNo.Tag = Convert.ToString(txtLetterNo.Tag).Replace("/", cmbSeperate.Text.ToString());
-            txtLetterNo.Tag = Convert.ToString(txtLetterNo.Tag).Replace("-", cmbSeperate.Text.ToString());
-            txtLetterNo.Tag = Convert.ToString(txtLetterNo.Tag).Replace("_", cmbSeperate.Text.ToString());
-            txtLetterNo.Tag = Convert.ToString(txtLetterNo.Tag).Replace("|", cmbSeperate.Text.ToString());
-            txtLetterNo.Tag = Convert.ToString(txtLetterNo.Tag).Replace("\\", cmbSeperate.Text.ToString());
-            txtLetterNo.Tag = Convert.ToString(txtLetterNo.Tag).Replace(":", cmbSeperate.Text.ToString());
+            txtLetterNo.Tag = Convert.ToString(txtLetterNo.Tag).Replace("/", cmbSeperate.Text);
+            txtLetterNo.Tag = Convert.ToString(txtLetterNo.Tag).Replace("-", cmbSeperate.Text);
+            txtLetterNo.Tag = Convert.ToString(txtLetterNo.Tag).Replace("_", cmbSeperate.Text);
+            txtLetterNo.Tag = Convert.ToString(txtLetterNo.Tag).Replace("|", cmbSeperate.Text);
+            txtLetterNo.Tag = Convert.ToString(txtLetterNo.Tag).Replace("\\", cmbSeperate.Text);
+            txtLetterNo.Tag = Convert.ToString(txtLetterNo.Tag).Replace(":", cmbSeperate.Text);
 
 
         }
