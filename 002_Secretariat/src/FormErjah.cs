@@ -116,8 +116,7 @@ namespace Secretariat
                 return;
             }
 
-            bool IsPerformErjah;
-            IsPerformErjah = false;
+            bool IsPerformErjah = false;
             foreach (ErjahModel erjah in newErjahes)
             {
                 // Every checked row needs a description. A single empty one cancels the whole
@@ -317,8 +316,7 @@ namespace Secretariat
                         #region هنگام ویرایش
                         // Both the Gregorian and the Shamsi date are copied, so the two fields
                         // stay in step.
-                        string _DueDate = ((ErjahModel)ErjahBS[ErjahBS.Position + 1]).ExpireDate.ToString();
-                        txtExpireDate.Text = _DueDate;
+                        txtExpireDate.Text = ((ErjahModel)ErjahBS[ErjahBS.Position + 1]).ExpireDate.ToString();
                         ((ErjahModel)ErjahBS.Current).ExpireDate = ((ErjahModel)ErjahBS[ErjahBS.Position + 1]).ExpireDate;
 
                          _dueDate = ((ErjahModel)ErjahBS[ErjahBS.Position + 1]).ShamsiExpireDate;

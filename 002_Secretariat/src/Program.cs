@@ -215,7 +215,6 @@ namespace Secretariat
             Thread.CurrentThread.CurrentUICulture = new System.Globalization.CultureInfo("fa-IR");
             Thread.CurrentThread.CurrentCulture = Thread.CurrentThread.CurrentUICulture;
             string _connstrAdmin;
-            UserAccess.frmLoginAdmin _DlogAdmin;
 
 
             try
@@ -247,7 +246,7 @@ namespace Secretariat
 
 
             // The login runs against the SQLCONFIG string, not the SqlCon one.
-            _DlogAdmin = new UserAccess.frmLoginAdmin(_connstrAdmin, false);
+            UserAccess.frmLoginAdmin _DlogAdmin = new UserAccess.frmLoginAdmin(_connstrAdmin, false);
 
             DialogResult loginResult = _DlogAdmin.ShowDialog();
             AuditHelper.EnsureAuditTableExists();

@@ -651,10 +651,9 @@ namespace Secretariat
         /// </summary>
         protected void ReadGridExProperties(Guid gTmplID)
         {
-            List<FormGridExPropertiesModel> lstGridExModel = new List<FormGridExPropertiesModel>();
             // Loads the saved layout for the template. An empty result leaves every grid
             // unchanged.
-            lstGridExModel = new FormsPropertiesBLL().SelectGridExProperties(gTmplID, "");
+            List<FormGridExPropertiesModel> lstGridExModel = new FormsPropertiesBLL().SelectGridExProperties(gTmplID, "");
             if (lstGridExModel.Count == 0)
                 return;
             foreach (Control item in Grids(this))

@@ -288,7 +288,6 @@ namespace Secretariat.Messages
             // Check values read below include the last box the user ticked.
             dgMessageGroupDetail.Focus();
 
-            List<MessageGroupMasterModel> list = new List<MessageGroupMasterModel>();
             foreach (MessageGroupMasterModel model in messageGroupMasterBS)
             {
                 if (model.Check == true)
