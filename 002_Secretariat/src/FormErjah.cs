@@ -116,7 +116,7 @@ namespace Secretariat
                 return;
             }
 
-            bool IsPerformErjah = false;
+            bool hasOriginal = false;
             foreach (ErjahModel erjah in newErjahes)
             {
                 // Every checked row needs a description. A single empty one cancels the whole
@@ -130,12 +130,12 @@ namespace Secretariat
                 // Only one checked row may go out as an original (ErjahKind 1). The flag turns on
                 // at the first original, so a second one stops the save before anything is
                 // written. Any number of copies (kind 2) may come with it.
-                if (IsPerformErjah && erjah.ErjahKind == 1)
+                if (hasOriginal && erjah.ErjahKind == 1)
                 {
                     FMessageBox.Show("اصل نامه را فقط به یک نفر میتوان ارجاع داد بقیه سطر ها باید رونوشت باشند", "توجه", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                     return;
                 }
-                if (erjah.ErjahKind == 1) IsPerformErjah = true;
+                if (erjah.ErjahKind == 1) hasOriginal = true;
             }
 
             

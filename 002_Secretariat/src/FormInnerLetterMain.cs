@@ -284,7 +284,7 @@ namespace Secretariat
 
             Janus.Windows.GridEX.GridEXRow[] rows = grdIncomeLetter.RootTable.GridEX.GetRows();
 
-            List<LettersModel> dragList1 = new List<LettersModel>();
+            List<LettersModel> dragList = new List<LettersModel>();
 
             Janus.Windows.GridEX.GridEXSelectedItemCollection coll = grdIncomeLetter.SelectedItems;
 
@@ -292,7 +292,7 @@ namespace Secretariat
             {
                 LettersModel dragModel = (LettersModel)this.LettersBS[coll[i].Position];
 
-                dragList1.Add(dragModel);
+                dragList.Add(dragModel);
             }
 
             Bitmap bitmap = new Bitmap(32, 32);

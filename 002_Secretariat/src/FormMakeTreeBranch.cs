@@ -147,11 +147,11 @@ namespace Secretariat
         }
         private void btnOk_Click(object sender, EventArgs e)
         {
-            // This local hides the field, which is assigned only on success. New items always get
-            // ItemKind 2 and the logged-in user as owner.
-            MainPageModel m_MainPage = new MainPageModel();
-            m_MainPage.MainPageCode = ""; m_MainPage.MainPageTitle = txtkName.Text; m_MainPage.ItemKind = 2;
-            m_MainPage.GuCode = CGlobalValue.User.GUserID;
+            // The field is assigned only on success. New items always get ItemKind 2 and the
+            // logged-in user as owner.
+            MainPageModel page = new MainPageModel();
+            page.MainPageCode = ""; page.MainPageTitle = txtkName.Text; page.ItemKind = 2;
+            page.GuCode = CGlobalValue.User.GUserID;
             switch (m_ShowFormMode)
             {
                 case FormMode.Insert:
@@ -159,29 +159,29 @@ namespace Secretariat
                     // empty code. Otherwise it takes the parent's id and copies the parent's code.
                     if (m_ParentMainPage == null)
                     {
-                        m_MainPage.GParentID = Guid.Empty; m_MainPage.MainPageCode = "";
+                        page.GParentID = Guid.Empty; page.MainPageCode = "";
                     }
                     else
                     {
-                        m_MainPage.GParentID = m_ParentMainPage.GMainPageID; m_MainPage.MainPageCode = m_ParentMainPage.MainPageCode;
+                        page.GParentID = m_ParentMainPage.GMainPageID; page.MainPageCode = m_ParentMainPage.MainPageCode;
                     }
                     // If validation fails, DialogResult stays unset and the form remains open for
                     // correction.
-                    if (IsInputDataValid(m_MainPage))
+                    if (IsInputDataValid(page))
                     {
-                        Save(m_MainPage);
-                        this.m_MainPage = m_MainPage;
+                        Save(page);
+                        this.m_MainPage = page;
                         DialogResult = System.Windows.Forms.DialogResult.OK;
 
                     }
                     break;
                 case FormMode.Update:
                     // Id and parent are carried over unchanged; only the title reaches the DAL.
-                    m_MainPage.GMainPageID = m_CurrentMainPage.GMainPageID; m_MainPage.GParentID = m_CurrentMainPage.GParentID;
-                    if (IsInputDataValid(m_MainPage))
+                    page.GMainPageID = m_CurrentMainPage.GMainPageID; page.GParentID = m_CurrentMainPage.GParentID;
+                    if (IsInputDataValid(page))
                     {
-                        Save(m_MainPage);
-                        this.m_MainPage = m_MainPage;
+                        Save(page);
+                        this.m_MainPage = page;
                         DialogResult = System.Windows.Forms.DialogResult.OK;
                     }
                     break;
@@ -189,8 +189,8 @@ namespace Secretariat
                     // Delete runs without title validation or a confirmation prompt.
                     try
                     {
-                        m_MainPage.GMainPageID = m_CurrentMainPage.GMainPageID;
-                        MainPageDAL.Delete(m_MainPage.GMainPageID);
+                        page.GMainPageID = m_CurrentMainPage.GMainPageID;
+                        MainPageDAL.Delete(page.GMainPageID);
                         DialogResult = System.Windows.Forms.DialogResult.OK;
 
                     }

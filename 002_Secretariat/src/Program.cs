@@ -227,14 +227,14 @@ namespace Secretariat
 
                 // The connection is never opened here. It only parses the string so the catalog
                 // and data source can be read.
-                System.Data.SqlClient.SqlConnection conn1 = new System.Data.SqlClient.SqlConnection(_ConnSt);
+                System.Data.SqlClient.SqlConnection conn = new System.Data.SqlClient.SqlConnection(_ConnSt);
 
-                JalnovoPayroll.CGolobalValue.sqlcatalog = conn1.Database;
-                JalnovoPayroll.CGolobalValue.sqldata_source = conn1.DataSource;
+                JalnovoPayroll.CGolobalValue.sqlcatalog = conn.Database;
+                JalnovoPayroll.CGolobalValue.sqldata_source = conn.DataSource;
                 JalnovoPayroll.CGolobalValue.sqlconectionString = _ConnSt;
 
                 CGlobalValue.sqlconectionString = _ConnSt;
-                CGlobalValue.DatabaseName = conn1.Database;
+                CGlobalValue.DatabaseName = conn.Database;
             }
             catch (Exception x)
             {
@@ -246,15 +246,15 @@ namespace Secretariat
 
 
             // The login runs against the SQLCONFIG string, not the SqlCon one.
-            UserAccess.frmLoginAdmin _DlogAdmin = new UserAccess.frmLoginAdmin(_connstrAdmin, false);
+            UserAccess.frmLoginAdmin loginDialog = new UserAccess.frmLoginAdmin(_connstrAdmin, false);
 
-            DialogResult loginResult = _DlogAdmin.ShowDialog();
+            DialogResult loginResult = loginDialog.ShowDialog();
             AuditHelper.EnsureAuditTableExists();
             if (loginResult == DialogResult.OK)
             {
                 new FixTables(CGlobalValue.sqlconectionString).SetNewDataChange();
-                CGlobalValue.User_Code = _DlogAdmin.uID;
-                CGlobalValue.User = SecretariatDAL.UserDAL.Select(_DlogAdmin.uID);
+                CGlobalValue.User_Code = loginDialog.uID;
+                CGlobalValue.User = SecretariatDAL.UserDAL.Select(loginDialog.uID);
                 CGlobalValue.GuCode = CGlobalValue.User.GUserID;
                 AuditHelper.LogLogin(CGlobalValue.User_Code, CGlobalValue.User_Name, true);
 
@@ -286,7 +286,7 @@ namespace Secretariat
             else
             {
                 // A cancelled or failed login shows this message and never opens the main form.
-                AuditHelper.LogLogin(_DlogAdmin.TriedUserID, _DlogAdmin.TriedUserID, false, loginResult.ToString());
+                AuditHelper.LogLogin(loginDialog.TriedUserID, loginDialog.TriedUserID, false, loginResult.ToString());
                 DORSANEX.CommonLibrary.FMessageBox.Show("امكان اتصال به پايگاه داده نيست", "اخطار", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 Application.Exit();
 

@@ -293,33 +293,33 @@ namespace Secretariat
 
         private string ValueOfField(string FieldName)
         {
-            string str = "";
+            string value = "";
             foreach (GenerateLetterNoModel item in generateLetterNoBS)
             {
                 if (FieldName == item.FieldName)
                 {
-                    str = item.FieldValue;
+                    value = item.FieldValue;
                     break;
                 }
             }
-            return str;
+            return value;
         }
 
         private string GenerateGhaleb()
         {
-            string str = string.Empty;
+            string ghaleb = string.Empty;
             foreach (GenerateLetterNoModel item in generateLetterNoBS)
             {
-                str += item.FieldName + Model.Seperate;
+                ghaleb += item.FieldName + Model.Seperate;
             }
             // This cuts off the one trailing separator. It relies on the separator being a single
             // character, and on at least one field existing, which GenerateSample checks before
             // calling this.
-            str = str.Substring(0, str.Length - 1);
+            ghaleb = ghaleb.Substring(0, ghaleb.Length - 1);
             // Keeps the format in the Tag so that btnOk_Click and SaveSettings read the field-name
             // form rather than the sample.
-            txtLetterNo.Tag = str;
-            return str;
+            txtLetterNo.Tag = ghaleb;
+            return ghaleb;
         }
 
         private void btnStructure_Click(object sender, EventArgs e)

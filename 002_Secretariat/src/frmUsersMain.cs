@@ -88,11 +88,11 @@ namespace Secretariat
 
             if (MessageBox.Show("آيا مايل به حذف رابطه بین این پرسنل و کاربر هستيد", "توجه", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
             {
-                EmployToUserModel ArrayModel = (EmployToUserModel)bsEmployToUser.Current;
+                EmployToUserModel link = (EmployToUserModel)bsEmployToUser.Current;
 
                 // The link is deleted by employee id; this identifies one row because each
                 // employee is linked to at most one user.
-                SecretariatDAL.EmployToUserDAL.Delete(ArrayModel.GEmpId);
+                SecretariatDAL.EmployToUserDAL.Delete(link.GEmpId);
 
                 bsEmployToUser.RemoveCurrent();
 
