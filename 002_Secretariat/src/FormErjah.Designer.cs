@@ -186,8 +186,8 @@ namespace Secretariat
             this.Controls.Add(this.toolStrip1);
             this.Name = "FormErjah";
             this.Text = "ارجاع نامه";
-            this.Load += new System.EventHandler(this.FormErjahNew_Load);
-            this.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FormErjahNew1_KeyDown);
+            this.Load += new System.EventHandler(this.FormErjah_Load);
+            this.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FormErjah_KeyDown);
             this.toolStrip1.ResumeLayout(false);
             this.toolStrip1.PerformLayout();
             this.groupBox3.ResumeLayout(false);

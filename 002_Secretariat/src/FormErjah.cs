@@ -178,7 +178,7 @@ namespace Secretariat
         /// Fills the grid with one unchecked row per employee returned for the current user. Every
         /// row starts as an original, and the user ticks Runevesht to make it a copy.
         /// </summary>
-        private void FormErjahNew_Load(object sender, EventArgs e)
+        private void FormErjah_Load(object sender, EventArgs e)
         {
             AHelper.FarsiBuilt(grdErjeh);
             AHelper.Grouping(grdErjeh);
@@ -389,7 +389,7 @@ namespace Secretariat
         /// F5 saves and Esc closes without saving, both going through the same handlers as the
         /// toolbar buttons.
         /// </summary>
-        private void FormErjahNew1_KeyDown(object sender, KeyEventArgs e)
+        private void FormErjah_KeyDown(object sender, KeyEventArgs e)
         {
             if (e.KeyCode == Keys.F5) btnSave_Click(null, null);
             if (e.KeyCode == Keys.Escape) btnUndo_Click(null, null);

@@ -86,7 +86,7 @@ namespace Secretariat
             this.Controls.Add(this.grdPerson);
             this.Name = "FormLookUpCustomerEmploy";
             this.Text = "لیست پرسنل و مشتریان";
-            this.Load += new System.EventHandler(this.FormLookUpUsers_Load);
+            this.Load += new System.EventHandler(this.FormLookUpCustomerEmploy_Load);
             ((System.ComponentModel.ISupportInitialize)(this.grdPerson)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.CustomerEmployBS)).EndInit();
             this.ResumeLayout(false);

@@ -59,7 +59,7 @@ namespace Secretariat
         }
 
        
-        private void FormLookUpUsers_Load(object sender, EventArgs e)
+        private void FormLookUpCustomerEmploy_Load(object sender, EventArgs e)
         {
             AHelper.FarsiBuilt(this.grdPerson);
             AHelper.Grouping(this.grdPerson);
