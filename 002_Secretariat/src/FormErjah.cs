@@ -116,8 +116,7 @@ namespace Secretariat
                 return;
             }
 
-            bool IsPerformErjah;
-            IsPerformErjah = false;
+            bool hasOriginal = false;
             foreach (ErjahModel erjah in newErjahes)
             {
                 // Every checked row needs a description. A single empty one cancels the whole
@@ -131,12 +130,12 @@ namespace Secretariat
                 // Only one checked row may go out as an original (ErjahKind 1). The flag turns on
                 // at the first original, so a second one stops the save before anything is
                 // written. Any number of copies (kind 2) may come with it.
-                if (IsPerformErjah && erjah.ErjahKind == 1)
+                if (hasOriginal && erjah.ErjahKind == 1)
                 {
                     FMessageBox.Show("اصل نامه را فقط به یک نفر میتوان ارجاع داد بقیه سطر ها باید رونوشت باشند", "توجه", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                     return;
                 }
-                if (erjah.ErjahKind == 1) IsPerformErjah = true;
+                if (erjah.ErjahKind == 1) hasOriginal = true;
             }
 
             
@@ -179,7 +178,7 @@ namespace Secretariat
         /// Fills the grid with one unchecked row per employee returned for the current user. Every
         /// row starts as an original, and the user ticks Runevesht to make it a copy.
         /// </summary>
-        private void FormErjahNew_Load(object sender, EventArgs e)
+        private void FormErjah_Load(object sender, EventArgs e)
         {
             AHelper.FarsiBuilt(grdErjeh);
             AHelper.Grouping(grdErjeh);
@@ -287,7 +286,7 @@ namespace Secretariat
             //کلید تکراری سازی با اضافه کردن شرط اینکه 
             if (e.KeyCode == Keys.F2)
             {
-                string _colName = grdErjeh.CurrentColumn.Key.ToString();
+                string _colName = grdErjeh.CurrentColumn.Key;
                 if (ErjahBS.Count > 0)
                 {
                     if (_colName == "ShamsiExpireDate")
@@ -317,8 +316,7 @@ namespace Secretariat
                         #region هنگام ویرایش
                         // Both the Gregorian and the Shamsi date are copied, so the two fields
                         // stay in step.
-                        string _DueDate = ((ErjahModel)ErjahBS[ErjahBS.Position + 1]).ExpireDate.ToString();
-                        txtExpireDate.Text = _DueDate;
+                        txtExpireDate.Text = ((ErjahModel)ErjahBS[ErjahBS.Position + 1]).ExpireDate.ToString();
                         ((ErjahModel)ErjahBS.Current).ExpireDate = ((ErjahModel)ErjahBS[ErjahBS.Position + 1]).ExpireDate;
 
                          _dueDate = ((ErjahModel)ErjahBS[ErjahBS.Position + 1]).ShamsiExpireDate;
@@ -391,7 +389,7 @@ namespace Secretariat
         /// F5 saves and Esc closes without saving, both going through the same handlers as the
         /// toolbar buttons.
         /// </summary>
-        private void FormErjahNew1_KeyDown(object sender, KeyEventArgs e)
+        private void FormErjah_KeyDown(object sender, KeyEventArgs e)
         {
             if (e.KeyCode == Keys.F5) btnSave_Click(null, null);
             if (e.KeyCode == Keys.Escape) btnUndo_Click(null, null);

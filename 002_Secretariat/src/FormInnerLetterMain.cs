@@ -1,16 +1,11 @@
 using System;
 using System.Collections.Generic;
-using System.ComponentModel;
 using DORSANEX.CommonLibrary;
-using System.Data;
-using System.Data.SqlClient;
 using System.Drawing;
-using System.Text;
 using System.Windows.Forms;
 using SecretariatModel;
 using UserAccessModel;
 using SecretariatDAL;
-using UserAccess;
 
 namespace Secretariat
 {
@@ -289,7 +284,7 @@ namespace Secretariat
 
             Janus.Windows.GridEX.GridEXRow[] rows = grdIncomeLetter.RootTable.GridEX.GetRows();
 
-            List<LettersModel> dragList1 = new List<LettersModel>();
+            List<LettersModel> dragList = new List<LettersModel>();
 
             Janus.Windows.GridEX.GridEXSelectedItemCollection coll = grdIncomeLetter.SelectedItems;
 
@@ -297,7 +292,7 @@ namespace Secretariat
             {
                 LettersModel dragModel = (LettersModel)this.LettersBS[coll[i].Position];
 
-                dragList1.Add(dragModel);
+                dragList.Add(dragModel);
             }
 
             Bitmap bitmap = new Bitmap(32, 32);

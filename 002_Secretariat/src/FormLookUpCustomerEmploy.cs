@@ -3,8 +3,6 @@ using SecretariatDAL;
 using SecretariatModel;
 using System;
 using System.Windows.Forms;
-using Secretariat;
-using Janus.Windows.GridEX;
 namespace Secretariat
 {
     public partial class FormLookUpCustomerEmploy : frmBase
@@ -61,7 +59,7 @@ namespace Secretariat
         }
 
        
-        private void FormLookUpUsers_Load(object sender, EventArgs e)
+        private void FormLookUpCustomerEmploy_Load(object sender, EventArgs e)
         {
             AHelper.FarsiBuilt(this.grdPerson);
             AHelper.Grouping(this.grdPerson);

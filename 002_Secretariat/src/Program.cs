@@ -3,7 +3,6 @@ using System.Windows.Forms;
 using System.Threading;
 using DORSANEX.CommonLibrary;
 using System.IO;
-using JalnovoAccWin;
 using BussAndSale = BuyAndSale.CGolobalValue;
 namespace Secretariat
 {
@@ -216,7 +215,6 @@ namespace Secretariat
             Thread.CurrentThread.CurrentUICulture = new System.Globalization.CultureInfo("fa-IR");
             Thread.CurrentThread.CurrentCulture = Thread.CurrentThread.CurrentUICulture;
             string _connstrAdmin;
-            UserAccess.frmLoginAdmin _DlogAdmin;
 
 
             try
@@ -229,14 +227,14 @@ namespace Secretariat
 
                 // The connection is never opened here. It only parses the string so the catalog
                 // and data source can be read.
-                System.Data.SqlClient.SqlConnection conn1 = new System.Data.SqlClient.SqlConnection(_ConnSt);
+                System.Data.SqlClient.SqlConnection conn = new System.Data.SqlClient.SqlConnection(_ConnSt);
 
-                JalnovoPayroll.CGolobalValue.sqlcatalog = conn1.Database;
-                JalnovoPayroll.CGolobalValue.sqldata_source = conn1.DataSource;
+                JalnovoPayroll.CGolobalValue.sqlcatalog = conn.Database;
+                JalnovoPayroll.CGolobalValue.sqldata_source = conn.DataSource;
                 JalnovoPayroll.CGolobalValue.sqlconectionString = _ConnSt;
 
                 CGlobalValue.sqlconectionString = _ConnSt;
-                CGlobalValue.DatabaseName = conn1.Database;
+                CGlobalValue.DatabaseName = conn.Database;
             }
             catch (Exception x)
             {
@@ -248,15 +246,15 @@ namespace Secretariat
 
 
             // The login runs against the SQLCONFIG string, not the SqlCon one.
-            _DlogAdmin = new UserAccess.frmLoginAdmin(_connstrAdmin, false);
+            UserAccess.frmLoginAdmin loginDialog = new UserAccess.frmLoginAdmin(_connstrAdmin, false);
 
-            DialogResult loginResult = _DlogAdmin.ShowDialog();
+            DialogResult loginResult = loginDialog.ShowDialog();
             AuditHelper.EnsureAuditTableExists();
             if (loginResult == DialogResult.OK)
             {
                 new FixTables(CGlobalValue.sqlconectionString).SetNewDataChange();
-                CGlobalValue.User_Code = _DlogAdmin.uID;
-                CGlobalValue.User = SecretariatDAL.UserDAL.Select(_DlogAdmin.uID);
+                CGlobalValue.User_Code = loginDialog.uID;
+                CGlobalValue.User = SecretariatDAL.UserDAL.Select(loginDialog.uID);
                 CGlobalValue.GuCode = CGlobalValue.User.GUserID;
                 AuditHelper.LogLogin(CGlobalValue.User_Code, CGlobalValue.User_Name, true);
 
@@ -288,7 +286,7 @@ namespace Secretariat
             else
             {
                 // A cancelled or failed login shows this message and never opens the main form.
-                AuditHelper.LogLogin(_DlogAdmin.TriedUserID, _DlogAdmin.TriedUserID, false, loginResult.ToString());
+                AuditHelper.LogLogin(loginDialog.TriedUserID, loginDialog.TriedUserID, false, loginResult.ToString());
                 DORSANEX.CommonLibrary.FMessageBox.Show("امكان اتصال به پايگاه داده نيست", "اخطار", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 Application.Exit();
 

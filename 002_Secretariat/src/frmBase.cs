@@ -1,8 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.ComponentModel;
-using System.Drawing;
-using System.Linq;
 using System.Windows.Forms;
 using ArgessAccBusiness;
 using ArgessAccModel;
@@ -654,10 +651,9 @@ namespace Secretariat
         /// </summary>
         protected void ReadGridExProperties(Guid gTmplID)
         {
-            List<FormGridExPropertiesModel> lstGridExModel = new List<FormGridExPropertiesModel>();
             // Loads the saved layout for the template. An empty result leaves every grid
             // unchanged.
-            lstGridExModel = new FormsPropertiesBLL().SelectGridExProperties(gTmplID, "");
+            List<FormGridExPropertiesModel> lstGridExModel = new FormsPropertiesBLL().SelectGridExProperties(gTmplID, "");
             if (lstGridExModel.Count == 0)
                 return;
             foreach (Control item in Grids(this))
