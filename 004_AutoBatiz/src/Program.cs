@@ -63,11 +63,11 @@ namespace AutoBatiz
             string DestDir = "";
             string myComp = "";
 
-            int tarteef = 0;
+            int lineIndex = 0;
 
              while (sr.Peek() > -1)
             {
-                switch (tarteef)
+                switch (lineIndex)
                 {
                     case 0:
                         zSqlMode = sr.ReadLine();
@@ -113,11 +113,11 @@ namespace AutoBatiz
                         break;
 
                 }
-                if (tarteef > 13)
+                if (lineIndex > 13)
                 {
                     break;
                 }
-                tarteef++;
+                lineIndex++;
             }
             sr.Close();
             if (zSqlMode == "33" || zSqlMode == "44")
@@ -222,22 +222,22 @@ namespace AutoBatiz
         static string Decript(string Pass)
         {
             string Ret = "";
-            int Sharib = 1;
+            int multiplier = 1;
             foreach (char c in Pass)
             {
-                Ret = Ret + (char)((c - 12) / Sharib);
-                Sharib++;
+                Ret = Ret + (char)((c - 12) / multiplier);
+                multiplier++;
             }
             return Ret;
         }
         static string Encript(string Pass)
         {
             string Ret = "";
-            int Sharib = 1;
+            int multiplier = 1;
             foreach (char c in Pass)
             {
-                Ret = Ret + (char)(c * Sharib + 12);
-                Sharib++;
+                Ret = Ret + (char)(c * multiplier + 12);
+                multiplier++;
             }
             return Ret;
         }
